@@ -1,0 +1,371 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+using log4net;
+using App.Flyouts;
+using BindingNames;
+
+namespace App.EngineHost
+{
+    /// <summary>
+    /// Hosts a local engine process with all three standard streams redirected. Two dedicated
+    /// threads pass each stdout line to the output handlers and each stderr line to the error
+    /// handlers.
+    /// </summary>
+    class ProcessEngine : Pages.h, IDisposable
+    {
+        protected static log4net.ILog typeLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
+        bool disposed = false;
+        private Pages.g host;
+        protected System.Diagnostics.Process engineProcess;
+        private string engineFile;
+        private Guid serverGuid;
+        public System.DateTime GetStartTime() { if (this.engineProcess == null) { return System.DateTime.MinValue; } return this.engineProcess.StartTime; }
+        public Pages.g GetHost() { return this.host; }
+        private void SetHost(Pages.g localClientProxy) { this.host = localClientProxy; }
+        protected log4net.ILog sessionLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
+        protected log4net.ILog traceLog = log4net.MyLogManager.GetLogger(ResourceKeys.anN());
+        private bool ready = true;
+
+        private readonly Object ExitStateOrKillingProcessLock = new Object();
+        bool checkingStatus = false;
+
+        internal ProcessEngine(Guid serverGuid, Pages.g host)
+        {
+            this.serverGuid = serverGuid;
+            this.SetHost(host);
+        }
+
+        public bool IsReady() { return this.ready; }
+
+        public void StartProcess(string processExeFile, string processParams)
+        {
+            // The message is reported on a background task and then thrown, so the caller gets the
+            // exception without waiting for the report.
+            if (!File.Exists(processExeFile))
+            {
+                string message = ResourceKeys.ann() + processExeFile + ResourceKeys.anO() + processExeFile;
+                Task.Factory.StartNew(() =>
+                {
+                    AppPaths.a(message);
+                }
+                );
+                throw new Exception(message);
+            }
+            this.engineFile = processExeFile;
+            // Any previous process still running is killed before it is replaced. A failed kill is
+            // logged and ignored.
+            if (this.engineProcess != null && !this.engineProcess.HasExited)
+            {
+                try
+                {
+                    this.engineProcess.Kill();
+                }
+                catch (Exception ex)
+                {
+                    this.sessionLog.Error(ex.Message, ex);
+                }
+            }
+            this.engineProcess = new System.Diagnostics.Process();
+            // Files with either extension are not run directly. They are started through the
+            // program in ano(), with the file path and parameters passed as arguments.
+            if ((processExeFile).ToLower().EndsWith(ResourceKeys.aKP()) || (processExeFile).ToLower().EndsWith(ResourceKeys.aKp()))
+            {
+                this.engineProcess.StartInfo.FileName = ResourceKeys.ano();
+                this.engineProcess.StartInfo.Arguments = ResourceKeys.anP() + processExeFile + ResourceKeys.cv() + processParams;
+            }
+            else
+            {
+                this.engineProcess.StartInfo.FileName = processExeFile;
+                this.engineProcess.StartInfo.Arguments = processParams;
+            }            
+            // Redirecting the standard streams requires UseShellExecute to be false.
+            this.engineProcess.StartInfo.UseShellExecute = false; engineProcess.StartInfo.CreateNoWindow = true;
+            this.engineProcess.StartInfo.RedirectStandardOutput = true;
+            this.engineProcess.StartInfo.RedirectStandardError = true;
+            this.engineProcess.StartInfo.RedirectStandardInput = true;
+            this.engineProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+            FileInfo f1 = new FileInfo(processExeFile);
+            // The working directory is the engine's own folder, so relative paths the engine opens
+            // resolve beside it.
+            this.engineProcess.StartInfo.WorkingDirectory = f1.Directory.FullName;
+            this.engineProcess.Start();
+            // PriorityClass can only be set on a started process, so this must follow Start.
+            this.engineProcess.PriorityClass = ProcessPriorityClass.Idle;
+            
+            Thread thStdOut = new Thread(new ParameterizedThreadStart(this.ReadStandardOutput));
+            // Both readers get serverGuid and stop once this object is disposed, the guid or
+            // process instance changes, or the process exits. This lets a restart retire the old
+            // readers.
+            thStdOut.Start(this.serverGuid);
+
+            Thread thStdError = new Thread(new ParameterizedThreadStart(this.ReadStandardError));
+            thStdError.Start(this.serverGuid);
+        }
+
+        public bool IsExited()
+        {
+            return this.engineProcess.HasExited;
+        }
+
+        public virtual void WriteInput(string command)
+        {
+            this.engineProcess.StandardInput.WriteLine(command);
+            // Flushing after every line hands the command to the engine at once instead of leaving
+            // it buffered.
+            this.engineProcess.StandardInput.Flush();
+        }
+
+        private Action<string> outputHandler = null;
+        public void AddOutputHandler(Action<String> handler)
+        {
+            this.outputHandler = Delegate.Combine(this.outputHandler, handler) as Action<String>;
+        }
+
+
+        public void RemoveOutputHandler(Action<String> handler)
+        {
+            this.outputHandler = Delegate.Remove(this.outputHandler, handler) as Action<String>;
+        }
+
+        internal virtual void RaiseOutput(String result)
+        {
+
+               // The delegate is copied first, so a concurrent RemoveOutputHandler cannot null it
+               // between the check and the call.
+               Action<String> gg1 = this.outputHandler;
+                if (gg1 != null)
+                {
+                    gg1(result);
+                }
+        }
+
+
+        private Action<String> errorHandler = null;
+        public void AddErrorHandler(Action<String> handler)
+        {
+            this.errorHandler = Delegate.Combine(this.errorHandler, handler) as Action<String>;
+        }
+
+        public void RemoveErrorHandler(Action<String> handler)
+        {
+            this.errorHandler = Delegate.Remove(this.errorHandler, handler) as Action<String>;
+        }
+
+        internal virtual void RaiseError(String result)
+        {
+
+                Action<String> hh1 = this.errorHandler;
+                if (hh1 != null)
+                {
+                    hh1(result);
+                }
+        }
+
+        public Pages.f GetStatus()
+        {
+            if (this.disposed)
+            {
+                return Pages.f.A;
+            }
+            Pages.f result = Pages.f.A;
+
+            try
+            {
+                this.sessionLog.Debug(String.Format(ResourceKeys.anp(), this.serverGuid));
+                // The flag skips the check on re-entrant calls, which return A. The finally block
+                // clears the flag on every path.
+                if (!this.checkingStatus)
+                {
+                    this.checkingStatus = true;
+                    if (this.engineProcess == null || this.engineProcess.HasExited)
+                    {
+                        result = result | Pages.f.a;
+                    }
+                }
+                return result;
+            }
+            finally
+            {
+                this.checkingStatus = false;
+            }
+        }
+
+        private void ReadStandardOutput(object identifier)
+        {
+            try
+            {
+                this.sessionLog.Info(ResourceKeys.anQ());
+                Guid g = (Guid)identifier;
+                var proc = this.engineProcess;
+                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + g.ToString();
+                // ReadLine blocks, so the exit conditions are only re-checked after a line
+                // arrives.
+                while (!disposed && g == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
+                {
+                    try
+                    {
+                        // At end of stream ReadLine returns null, and the null is passed on to the
+                        // handlers unchanged.
+                        string thinkIn = proc.StandardOutput.ReadLine();
+                        this.RaiseOutput(thinkIn);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.sessionLog.Error(ex.Message, ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                this.sessionLog.Error(ex.Message, ex);
+            }
+            this.sessionLog.Warn(ResourceKeys.anq());
+        }
+
+        private void ReadStandardError(object identifier)
+        {
+            try
+            {
+                this.sessionLog.Info(ResourceKeys.anR());
+                Guid g = (Guid)identifier;
+                var proc = this.engineProcess;
+                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + g.ToString();
+                while (!disposed && g == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
+                {
+                    try
+                    {
+                        string thinkError = proc.StandardError.ReadLine();
+                        this.RaiseError(thinkError);
+                    }
+                    catch (Exception ex)
+                    {
+                        this.sessionLog.Error(ex.Message, ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                this.sessionLog.Error(ex.Message, ex);
+            }
+            this.sessionLog.Warn(ResourceKeys.anr());
+        }
+
+        bool IsKillPrecess = false;
+
+        public void Stop()
+        {
+            IsKillPrecess = true;
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Runs once under the lock. After Stop it waits up to 3 s for the engine to exit by
+        /// itself; otherwise it only checks whether it has already exited. A process still running
+        /// is then killed on a task given 2 s. If that times out, an external command targets the
+        /// process id and is waited on for 5 s.
+        /// </summary>
+        private void Dispose(bool v)
+        {
+            lock (ExitStateOrKillingProcessLock)
+            {
+                if (!this.disposed)
+                {
+                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, v));
+                    bool k = false;
+                    if (this.IsKillPrecess)
+                    {
+                        k = this.engineProcess.WaitForExit(3000);
+                    }
+                    else
+                    {
+                        k = this.engineProcess.WaitForExit(0);
+                    }
+
+                    if (k)
+                    {
+                        this.sessionLog.Error(ResourceKeys.anS());
+                    }
+                    else
+                    {
+                        this.sessionLog.Error(ResourceKeys.ans());
+
+                        // The id is captured before the kill so the fallback command can name the
+                        // same process.
+                        int myProcId = this.engineProcess.Id;
+                        bool wait = Task.Factory.StartNew(new Action(this.KillProcess)).Wait(2000);
+
+
+                        if (!wait)
+                        {
+                            try
+                            {
+                                this.sessionLog.Warn(ResourceKeys.anT());
+                                this.sessionLog.Warn(ResourceKeys.ant());
+                                ProcessStartInfo _processStartInfo1 = new ProcessStartInfo(ResourceKeys.anU(), String.Format(ResourceKeys.anu(), myProcId));
+                                _processStartInfo1.CreateNoWindow = true;
+                                _processStartInfo1.WindowStyle =
+                                  ProcessWindowStyle.Hidden;
+                                Process pp = Process.Start(_processStartInfo1);
+                                wait = pp.WaitForExit(5000);
+                                if (wait)
+                                {
+                                    this.sessionLog.Warn(ResourceKeys.anV());
+                                }
+                                else
+                                {
+                                    this.sessionLog.Warn(ResourceKeys.anv());
+                                }
+                            }
+                            catch (Exception eeeeee)
+                            {
+                                this.sessionLog.Error(eeeeee.Message, eeeeee);
+                            }
+                        }
+
+
+                    }
+
+                    this.disposed = true;
+                    this.sessionLog.Error(ResourceKeys.ang());
+                }
+            }
+
+
+        }
+
+        /// <summary>
+        /// The finalizer passes false but still goes through the same wait-and-kill sequence.
+        /// </summary>
+        ~ProcessEngine()
+        {
+            Dispose(false);
+        }
+
+
+
+
+        private void KillProcess()
+        {
+            try
+            {
+                this.sessionLog.Warn(ResourceKeys.anW());
+                this.engineProcess.Kill();
+            }
+            catch (Exception ex)
+            {
+                this.sessionLog.Error(ex.Message, ex);
+            }
+        }
+    }
+
+
+}

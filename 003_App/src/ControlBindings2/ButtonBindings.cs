@@ -1,0 +1,35 @@
+using System.Runtime.CompilerServices;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Media;
+
+namespace ControlBindings2
+{
+    // Early binding support used by the binding engine.
+    internal static class ButtonBindings
+    {
+
+        public static Uno.UI.DataBinding.IBindableType GetBindableType() { return GetBindableType(null); }
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
+            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(381, typeof(Windows.UI.Xaml.Controls.Button));
+            // This brings in ContentControl and ButtonBase properties, such as Command, before
+            // Flyout is added.
+            ButtonBaseBindings.GetBindableType(___type);
+            // This is true only for a top-level call, so Button's activator replaces ButtonBase's.
+            if(__value == null)
+            {
+                ___type.AddActivator(ActivateInstance);
+            }
+            ___type.AddProperty(global::Windows.UI.Xaml.Controls.Button.FlyoutProperty);
+
+            return ___type;
+        }
+
+        
+        private static object ActivateInstance()
+        {
+            return new global::Windows.UI.Xaml.Controls.Button();
+        }
+
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using App.EngineHost;
+using Proxies;
+using log4net;
+using ResourceKeys = BindingNames.ResourceKeys;
+
+namespace Pages
+{
+    /// <summary>
+    /// Helpers that bind an EngineBase to an EngineHost2 wrapper. Every helper locks on the
+    /// wrapper, so attach, restart and query all see one consistent inner engine.
+    /// </summary>
+    internal static class EngineExtensions
+    {
+        private static ILog Log = MyLogManager.GetCurrentClassLogger();
+        /// <summary>
+        /// create one new WeakUciEngine object from one uci engine
+        /// </summary>
+        /// <returns></returns>
+        public static EngineHost2 CreateTarget()
+        {
+            return new EngineProxy(); //create one new weak object, this new object link to null engine object.
+        }
+
+        /// <summary>
+        /// link one new uciengine to WeakUciEngine, that means WeakUciEngine reference this uciengine
+        /// </summary>
+        /// <param name="target"></param>
+        /// <param name="engine"></param>
+        internal static void AttachEngine(this EngineHost2 target, EngineBase engine)
+        {
+            if(target == null)
+            {
+                throw new Exception(ResourceKeys.Ls());
+            }
+            lock(target)
+            {
+                // Passing the engine that is already attached does nothing, so that engine is
+                // neither detached nor disposed. A null engine just empties the wrapper.
+                IEngine current = target._GetInnerTarget();
+                // the parameter engine maybe null, that means weak uciengine target is null
+                if(current != engine)
+                {
+                    //if already binded, unreference first
+                    if(current != null)
+                    {
+                        //remove link 
+                        current.AttachOwner(null);
+                        // The previous engine is always disposed here, so callers must not reuse
+                        // it after attaching another one.
+                        current.Dispose();
+                    }
+                    string name = (engine != null) ? engine.Id().ToString() : ResourceKeys.LT();
+                    Log.Warn(ResourceKeys.Lt() + name);
+                    if(engine != null)
+                    {
+                        // The new engine gets its owner before the wrapper points to it.
+                        engine.AttachOwner(target);
+                    }
+                    target._SetInnerTarget(engine);
+                }
+            }
+        }
+
+        /// <summary>
+        /// get a exception catch by some execute code of uciengine, firstly cancel the last time execute action
+        /// or the excecute is completed, and then reungister a new uciengine with the same setting to current WeakUciEngine
+        /// It will keep a WeakUciengine object available to call
+        /// </summary>
+        /// <param name="target"></param>
+        public static void RestartEngine(this EngineHost2 target)
+        {
+            if(target == null)
+            {
+                throw new Exception(ResourceKeys.Ls());
+            }
+            lock(target)
+            {
+                // The whole restart runs under the wrapper lock. No other helper can see the gap
+                // between disposing the old engine and attaching the new one.
+                Log.Error(ResourceKeys.LU());
+                //varify wether the original object is MyUciEngineImpl object
+                EngineBase current = target._GetInnerTarget() as EngineBase;
+                EngineOptions options = current.GetOptions();
+                if(current != null)
+                {
+                    current.AttachOwner(null); //disconnect from WeakIPieceUciEngine object
+                                //dispose the current object
+                    current.Dispose();
+                }
+                //regist a new reference
+                AttachEngine(target, EngineBase.Create(options, target));
+                ((IEngine)target).Apply(false);
+                Log.Error(ResourceKeys.Lu());
+            }
+        }
+
+        /// <summary>
+        /// This reads under the same lock as AttachEngine, so the answer is never taken in the
+        /// middle of a swap.
+        /// </summary>
+        public static bool HasInnerTarget(this EngineHost2 target)
+        {
+            if(target == null)
+            {
+                throw new Exception(ResourceKeys.Ls());
+            }
+            lock(target)
+            {
+                IEngine current = target._GetInnerTarget();
+                return current != null;
+            }
+        }
+    }
+}

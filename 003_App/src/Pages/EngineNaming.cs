@@ -1,0 +1,17 @@
+using System.IO;
+using App.EngineHost;
+using ResourceKeys = BindingNames.ResourceKeys;
+
+namespace Pages
+{
+    internal static class EngineNaming
+    {
+        /// <summary>
+        /// Parent folder name of Title, then a separator, then the file name without its extension.
+        /// </summary>
+        public static string GetEngineDisplayName(this EngineHost2 target)
+        {
+            return Path.GetFileName(Path.GetDirectoryName(((IEngine)target).Title())) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(((IEngine)target).Title());
+        }
+    }
+}

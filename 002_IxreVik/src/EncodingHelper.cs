@@ -75,8 +75,8 @@ namespace IxreVik
         }
 
         /// <summary>
-        /// Reads up to four bytes from the stream's current position and returns null when no known
-        /// byte-order mark is found.
+        /// Reads up to four bytes from the stream's current position, seeks back, and returns null
+        /// when no known byte-order mark is found.
         /// </summary>
         static Encoding GetFileEncodingFromBOM(Stream file)
         {
@@ -88,6 +88,8 @@ namespace IxreVik
             {
                 byte[] bom = new byte[4];
                 int bytes = file.Read(bom, 0, 4);
+                // The probe leaves the stream where it found it, so the caller reads from the start.
+                file.Seek(-bytes, SeekOrigin.Current);
 
                 if (bytes >= 4)
                 {

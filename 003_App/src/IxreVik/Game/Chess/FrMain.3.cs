@@ -12,12 +12,10 @@ using App.Flyouts;
 using App.Controls;
 using Hashing;
 using Windows.Graphics;
-using DynamicLoader;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Documents;
 using Windows.UI.Xaml.Input;
-using Microsoft.Extensions.Logging;
 using System.Runtime.CompilerServices;
 using Windows.UI.Xaml.Data;
 using Uno.UI.DataBinding;
@@ -28,7 +26,6 @@ using View = Android.Views.View;
 using Color = Windows.UI.Color;
 using ViewGroup = Android.Views.ViewGroup;
 using IxreVik.Game.Chess.Entity;
-using DynamicLoader.com.youdao.dict;
 using Android.Views;
 using Microsoft.Toolkit.Uwp.UI.Controls;
 
@@ -118,7 +115,7 @@ namespace IxreVik.Game.Chess
             {
                 nameScope.RegisterName(BindingNames.ResourceKeys.UndoButtonName(), element);
                 OwnerPage.SetUndoButton(element);
-                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.UndoCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.SecondCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToolButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 AttachedProperties.SetFactor(element, 1d);
                 // Unlike the new-game and resume tooltips, this one starts with no Content and
@@ -145,7 +142,7 @@ namespace IxreVik.Game.Chess
             {
                 nameScope.RegisterName(BindingNames.ResourceKeys.RedoButtonName(), element);
                 OwnerPage.SetRedoButton(element);
-                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.RedoCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.SeventhCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToolButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 AttachedProperties.SetFactor(element, 1d);
                 ToolTipService.SetToolTip(element, MenuControlExtensions.ControlBinder(new ToolTip { IsParsing = true }, BindingFunctions.RedoToolTipFactory ?? (BindingFunctions.RedoToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.RedoToolTip))));
@@ -208,7 +205,7 @@ namespace IxreVik.Game.Chess
             {
                 nameScope.RegisterName(BindingNames.ResourceKeys.MusicToggleName(), element);
                 OwnerPage.SetMusicToggle(element);
-                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.MusicCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.SixthCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 // OneWay means changes in the view model update the parameter, but the button
                 // never pushes a value back.
                 element.SetBinding(ButtonBase.CommandParameterProperty, ApplyExtensions.BindingApply(new Binding { Mode = BindingMode.OneWay }, SixthImageBinding ?? (SixthImageBinding = new ApplyExtensions.BindingApplyHandler(ProvideMusicCommandParameter))));

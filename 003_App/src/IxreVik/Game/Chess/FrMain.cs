@@ -28,7 +28,7 @@ namespace IxreVik.Game.Chess
         public string statusText;
         public string fenText;
 
-        private Cache<MoveResult> moveCache;
+        private IxreVik.Common.Cache<string, MoveResult> moveCache;
 
         private Process engineProcess;
 

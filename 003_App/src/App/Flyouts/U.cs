@@ -1,0 +1,15 @@
+namespace App.Flyouts
+{
+    /// <summary>
+    /// What a tree node's data does for the tree: learn its owner node, merge an equal node's data
+    /// into itself, and drop what it has cached.
+    /// </summary>
+    interface U<T> where T : U<T>
+    {
+        void A(TreeNode<T> owner);
+
+        void Merge(T other);
+
+        void ClearCache();
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using log4net;
+using log4net.Config;
+using Windows.ApplicationModel.Activation;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
+
+namespace ChessMobile
+{
+    /// <summary>
+    /// The application: its launch puts a frame in the window and shows the main page.
+    /// </summary>
+    public sealed class App : Application
+    {
+        internal static DateTime _startTime;
+
+        public App()
+        {
+            _startTime = DateTime.Now;
+            BasicConfigurator.Configure(MyLogManager.GetMyRepository());
+        }
+
+        protected override void OnLaunched(LaunchActivatedEventArgs e)
+        {
+            var frame = Window.Current.Content as Frame;
+            if (frame == null)
+            {
+                frame = new Frame();
+                Window.Current.Content = frame;
+            }
+            if (frame.Content == null)
+            {
+                frame.Navigate(typeof(IxreVik.Game.Chess.FrMain));
+            }
+            Window.Current.Activate();
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using log4net;
+
+namespace IxreVik.Game.Chess
+{
+	partial class FrMain
+	{
+		private static readonly ILog log = MyLogManager.GetLogger(typeof(FrMain).FullName);
+
+		private void CommandOne_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandOne_CanExecuteRequested));
+		private void CommandOne_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandOne_ExecuteRequested));
+		private void CommandTwo_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandTwo_CanExecuteRequested));
+		private void CommandTwo_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandTwo_ExecuteRequested));
+		private void CommandThree_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandThree_CanExecuteRequested));
+		private void CommandThree_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandThree_ExecuteRequested));
+		private void CommandFour_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandFour_CanExecuteRequested));
+		private void CommandFour_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandFour_ExecuteRequested));
+		private void CommandFive_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandFive_CanExecuteRequested));
+		private void CommandFive_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandFive_ExecuteRequested));
+		private void CommandSix_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandSix_CanExecuteRequested));
+		private void CommandSix_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandSix_ExecuteRequested));
+		private void CommandSeven_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandSeven_CanExecuteRequested));
+		private void CommandSeven_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandSeven_ExecuteRequested));
+		private void ToggleContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleContextOne_Click));
+		private void ToggleContextTwo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleContextTwo_Click));
+		private void ButtonContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ButtonContextOne_Click));
+		private void ToggleItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleItem_Click));
+		private void ToggleItemLoaded_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleItemLoaded_Click));
+		private void SubMenu_Loaded(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SubMenu_Loaded));
+		private void RoadmapItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(RoadmapItem_Click));
+		private void TextMenuItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(TextMenuItem_Click));
+		private void CommandMenuItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(CommandMenuItem_Click));
+		private void ActionMenuItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ActionMenuItem_Click));
+		private void CheckItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(CheckItem_Click));
+		private void ToggleClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleClickItem_Click));
+		private void ClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ClickItem_Click));
+		private void ResourceItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ResourceItem_Click));
+		private void NewGame_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(NewGame_Click));
+		private void Resume_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Resume_Click));
+		private void SoundToggle_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SoundToggle_Click));
+		private void HelpLink_Click(global::Windows.UI.Xaml.Documents.Hyperlink sender, global::Windows.UI.Xaml.Documents.HyperlinkClickEventArgs e) => log.Debug(nameof(HelpLink_Click));
+		private void AboutLink_Click(global::Windows.UI.Xaml.Documents.Hyperlink sender, global::Windows.UI.Xaml.Documents.HyperlinkClickEventArgs e) => log.Debug(nameof(AboutLink_Click));
+		private void Options_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Options_Click));
+		private void Exit_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Exit_Click));
+		private void Help_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Help_Click));
+		private void SizeChanged_SizeChanged(object sender, global::Windows.UI.Xaml.SizeChangedEventArgs e) => log.Debug(nameof(SizeChanged_SizeChanged));
+		private void Difficulty_SelectionChanged(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => log.Debug(nameof(Difficulty_SelectionChanged));
+		private void Color_SelectionChanged(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => log.Debug(nameof(Color_SelectionChanged));
+		private void MoveList_SelectionChanged(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => log.Debug(nameof(MoveList_SelectionChanged));
+		private void MoveList_Tapped(object sender, global::Windows.UI.Xaml.Input.TappedRoutedEventArgs e) => log.Debug(nameof(MoveList_Tapped));
+		private void Bas_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bas_Click));
+		private void Bat_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bat_Click));
+		private void Bau_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bau_Click));
+		private void Bav_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bav_Click));
+		private void Baw_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Baw_Click));
+		private void Bax_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bax_Click));
+		private void Baz_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Baz_Click));
+		private void Bba_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bba_Click));
+		private void Bbb_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbb_Click));
+		private void Bbc_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbc_Click));
+		private void Bbd_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbd_Click));
+		private void Bbe_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbe_Click));
+		private void Bbf_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbf_Click));
+		private void Bbg_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbg_Click));
+		private void UndoMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(UndoMove_Click));
+		private void RegretGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(RegretGo_Click));
+		private void RedoGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(RedoGo_Click));
+		private void TransitionGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(TransitionGo_Click));
+		private void StopEngine_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(StopEngine_Click));
+		private void Videos_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Videos_Click));
+		private void Histories_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Histories_Click));
+		private void FindHistoryMove_Loaded(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FindHistoryMove_Loaded));
+		private void ToolbarPositionTop_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToolbarPositionTop_Click));
+		private void ToolbarPositionBottom_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToolbarPositionBottom_Click));
+		private void ToolbarPositionLeft_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToolbarPositionLeft_Click));
+		private void EditBoard_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(EditBoard_Click));
+		private void FindMateMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FindMateMove_Click));
+	}
+}

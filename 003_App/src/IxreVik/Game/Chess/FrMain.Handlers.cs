@@ -1,0 +1,442 @@
+namespace IxreVik.Game.Chess
+{
+	partial class FrMain
+	{
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CommandContextOne
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference gjs;
+			public global::Uno.UI.DataBinding.ManagedWeakReference a;
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gjs?.Target as FrMain)?.CommandOne_CanExecuteRequested(sender, e);
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandOne_ExecuteRequested(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CommandContextTwo
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference gkd;
+			public global::Uno.UI.DataBinding.ManagedWeakReference a;
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gkd?.Target as FrMain)?.CommandTwo_CanExecuteRequested(sender, e);
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandTwo_ExecuteRequested(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CommandContextThree
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference gko;
+			public global::Uno.UI.DataBinding.ManagedWeakReference a;
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gko?.Target as FrMain)?.CommandThree_CanExecuteRequested(sender, e);
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandThree_ExecuteRequested(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CommandContextFour
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference gkz;
+			public global::Uno.UI.DataBinding.ManagedWeakReference a;
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gkz?.Target as FrMain)?.CommandFour_CanExecuteRequested(sender, e);
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandFour_ExecuteRequested(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CommandContextFive
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference glk;
+			public global::Uno.UI.DataBinding.ManagedWeakReference a;
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (glk?.Target as FrMain)?.CommandFive_CanExecuteRequested(sender, e);
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandFive_ExecuteRequested(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CommandContextSix
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference glr;
+			public global::Uno.UI.DataBinding.ManagedWeakReference a;
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (glr?.Target as FrMain)?.CommandSix_CanExecuteRequested(sender, e);
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandSix_ExecuteRequested(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CommandContextSeven
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference gls;
+			public global::Uno.UI.DataBinding.ManagedWeakReference a;
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gls?.Target as FrMain)?.CommandSeven_CanExecuteRequested(sender, e);
+			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandSeven_ExecuteRequested(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ToggleContextOne
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference gix;
+			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (gix?.Target as FrMain)?.ToggleContextOne_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ToggleContextTwo
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference giy;
+			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (giy?.Target as FrMain)?.ToggleContextTwo_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ButtonContextOne
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference giz;
+			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (giz?.Target as FrMain)?.ButtonContextOne_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ToggleItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ToggleItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ToggleItemLoadedState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ToggleItemLoaded_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class SubMenuState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnLoaded(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SubMenu_Loaded(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class RoadmapItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.RoadmapItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class TextMenuItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.TextMenuItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CommandMenuItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.CommandMenuItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ActionMenuItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ActionMenuItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class CheckItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.CheckItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ToggleClickItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ToggleClickItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ClickItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ResourceItemState
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ResourceItem_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class NewGameClickContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.NewGame_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ResumeClickContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.Resume_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class SoundToggleContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.SoundToggle_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class HelpLinkContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(global::Windows.UI.Xaml.Documents.Hyperlink sender, global::Windows.UI.Xaml.Documents.HyperlinkClickEventArgs e) => (PageReference?.Target as FrMain)?.HelpLink_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class AboutLinkContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(global::Windows.UI.Xaml.Documents.Hyperlink sender, global::Windows.UI.Xaml.Documents.HyperlinkClickEventArgs e) => (PageReference?.Target as FrMain)?.AboutLink_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class OptionsClickContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.Options_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ExitClickContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.Exit_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class HelpClickContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.Help_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class SizeChangedContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.SizeChangedEventArgs e) => (PageReference?.Target as FrMain)?.SizeChanged_SizeChanged(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class DifficultySelectionContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => (PageReference?.Target as FrMain)?.Difficulty_SelectionChanged(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ColorSelectionContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => (PageReference?.Target as FrMain)?.Color_SelectionChanged(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class MoveListSelectionContext
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference TapPageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => (PageReference?.Target as FrMain)?.MoveList_SelectionChanged(sender, e);
+			public void Invoke(object sender, global::Windows.UI.Xaml.Input.TappedRoutedEventArgs e) => (TapPageReference?.Target as FrMain)?.MoveList_Tapped(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBas
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bas_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBat
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bat_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBau
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bau_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBav
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bav_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBaw
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Baw_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBax
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bax_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBaz
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Baz_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBba
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bba_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBbb
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbb_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBbc
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbc_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBbd
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbd_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBbe
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbe_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBbf
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbf_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ClickStateBbg
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbg_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class UndoMoveClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.UndoMove_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class RegretGoClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.RegretGo_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class RedoGoClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.RedoGo_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class TransitionGoClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.TransitionGo_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class StopEngineClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.StopEngine_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class VideosClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.Videos_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class HistoriesClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.Histories_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class FindHistoryMoveLoadedHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.FindHistoryMove_Loaded(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ToolbarPositionTopClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.ToolbarPositionTop_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ToolbarPositionBottomClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.ToolbarPositionBottom_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class ToolbarPositionLeftClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.ToolbarPositionLeft_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class EditBoardClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.EditBoard_Click(sender, e);
+		}
+
+		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
+		internal sealed class FindMateMoveClickHandler
+		{
+			public global::Uno.UI.DataBinding.ManagedWeakReference __WeakReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (__WeakReference?.Target as FrMain)?.FindMateMove_Click(sender, e);
+		}
+
+	}
+}

@@ -34,6 +34,11 @@ namespace App.Controls
             private set { isRear = value; }
         }
 
+        protected override ChessPiece Model
+        {
+            get { return this; }
+        }
+
         /// <summary>
         /// Null-tolerant equality on the three identifying values. Two nulls are equal, and exactly
         /// one null is unequal. IsRear takes part, so a front 车 and a rear 车 of the same side are

@@ -33,19 +33,24 @@ namespace Chess.PieceViews
         internal Rectangle highlightRing;
         private bool isMarked;
 
+        protected override ChessPiece Model
+        {
+            get { return piece; }
+        }
+
         public ChessManSideType Side()
         {
-            return piece.Side();
+            return piece.Side;
         }
 
         public ChessManType PieceType()
         {
-            return piece.Piece();
+            return piece.Piece;
         }
 
         public bool IsCrossedRiver()
         {
-            return piece.IsRear();
+            return piece.IsRear;
         }
 
         internal void AddChangeHandler(Action<ChessPieceView, ChessPiece, ChessPiece> handler)

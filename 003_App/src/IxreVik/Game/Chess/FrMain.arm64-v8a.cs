@@ -17,7 +17,7 @@ namespace IxreVik.Game.Chess
 		/// and handlers. OwnerPage and nameScope must both be set before any Add, Bind or Configure
 		/// method runs, because every one of them dereferences at least one of these fields.
 		/// </summary>
-		private sealed class ChessBoardBindings
+		private sealed partial class ChessBoardBindings
 		{
 			/// <summary>
 			/// The page that receives each finished element through its Set and Store calls, and

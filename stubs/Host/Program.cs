@@ -4,7 +4,7 @@
 //
 // Input lines:
 //   click NAME          click or tap a button, toggle, menu item or link
-//   tap NAME            tap an element
+//   tap NAME [X Y]      tap an element (at a point, in pixels from its top left)
 //   open NAME           open a menu or sub-menu
 //   select NAME INDEX   select an item of a list or combo box
 //   type NAME TEXT      type text into a text box
@@ -70,7 +70,10 @@ namespace ChessMobile.Host
                 switch (parts[0])
                 {
                     case "click": StandIn.Click(target); break;
-                    case "tap": StandIn.Tap((UIElement)target); break;
+                    case "tap":
+                        var point = parts.Length > 2 ? parts[2].Split(' ').Select(double.Parse).ToArray() : new double[2];
+                        ((UIElement)target).PerformTap(new Windows.Foundation.Point(point[0], point[1]));
+                        break;
                     case "open":
                         if (target is MenuBarItem bar) bar.PerformOpen();
                         else ((MenuFlyoutSubItem)target).PerformOpen();
@@ -79,7 +82,7 @@ namespace ChessMobile.Host
                     case "type": StandIn.TypeText((TextBox)target, parts.Length > 2 ? parts[2] : ""); break;
                     default: error = "unknown command " + parts[0]; break;
                 }
-            }).AsTask().Wait(Wait);
+            }).AsTask().ContinueWith(t => error = error ?? t.Exception?.InnerException?.Message).Wait(Wait);
             return error;
         }
 
@@ -146,6 +149,8 @@ namespace ChessMobile.Host
                 case ItemsControl items when items.ItemTemplate == null && items.Items.Count > 0:
                     return string.Join(" | ", Enumerable.Range(0, items.Items.Count).Select(items.GetItemText));
                 case Microsoft.UI.Xaml.Controls.TabViewItem tab: return tab.Header as string;
+                // An element that describes itself, such as the board giving its position.
+                case Panel panel when panel.ToString() != panel.GetType().ToString(): return panel.ToString();
                 default: return null;
             }
         }

@@ -164,8 +164,23 @@ namespace Windows.UI.Core
             }
         }
 
+        /// <summary>Posts continuations of awaits made on the UI thread back to it, as the platform does.</summary>
+        private sealed class UiSynchronizationContext : SynchronizationContext
+        {
+            private readonly CoreDispatcher _dispatcher;
+
+            public UiSynchronizationContext(CoreDispatcher dispatcher) { _dispatcher = dispatcher; }
+
+            public override void Post(SendOrPostCallback d, object state) => _dispatcher.RunAsync(CoreDispatcherPriority.Normal, () => d(state));
+
+            public override void Send(SendOrPostCallback d, object state) => _dispatcher.Invoke(() => d(state));
+
+            public override SynchronizationContext CreateCopy() => this;
+        }
+
         private void Loop()
         {
+            SynchronizationContext.SetSynchronizationContext(new UiSynchronizationContext(this));
             while (true)
             {
                 WorkItem item;

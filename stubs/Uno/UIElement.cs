@@ -163,9 +163,12 @@ namespace Windows.UI.Xaml
         public event DoubleTappedEventHandler DoubleTapped;
 
         /// <summary>Stand-in front end: raises Tapped as a tap on this element would.</summary>
-        public void PerformTap()
+        public void PerformTap() => PerformTap(default(Point));
+
+        /// <summary>Stand-in front end: raises Tapped at a point relative to this element.</summary>
+        public void PerformTap(Point position)
         {
-            Tapped?.Invoke(this, new TappedRoutedEventArgs { OriginalSource = this });
+            Tapped?.Invoke(this, new TappedRoutedEventArgs { OriginalSource = this, Position = position });
         }
 
         /// <summary>Stand-in front end: raises DoubleTapped.</summary>

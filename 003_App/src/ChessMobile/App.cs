@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using App.BoardThemes;
 using log4net;
 using log4net.Config;
 using Windows.ApplicationModel.Activation;
@@ -22,6 +24,12 @@ namespace ChessMobile
 
         protected override void OnLaunched(LaunchActivatedEventArgs e)
         {
+            // The settings and the board's theme are read before the page is made.
+            global::App.Flyouts.AppRuntime.Config2 = Task.Run(() => Pages.ConfigStore.LoadConfigAsync()).Result;
+            var theme = Task.Run(() => ThemedBoardConfig.LoadConfigAsync(null)).Result;
+            ThemedBoardConfig.Instance = new ThemedBoardConfig(theme);
+            Task.Run(() => ThemedBoardConfig.Instance.ApplyBrushesAsync(theme)).Wait();
+            ThemedBoardConfig.Instance.BoardBackgroundBrush = ThemedBoardConfig.Instance.CreateBoardBackgroundBrush();
             var frame = Window.Current.Content as Frame;
             if (frame == null)
             {

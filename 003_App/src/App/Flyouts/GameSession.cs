@@ -1169,11 +1169,11 @@ namespace App.Flyouts
                 addTime = Settings().AddTimePerStep;
             }
 
-            if (CurrentSide() == ChessManSideType.Black)
+            // SwitchSideAfter has flipped the side to move, so Red to move means Black just moved:
+            // the elapsed time is charged to the side that moved. TurnStartTime is reset only
+            // after the clock is settled.
+            if (CurrentSide() == ChessManSideType.Red)
             {
-                // The branch follows the side to move after SwitchSideAfter has flipped it, not
-                // the side of the piece that just moved. TurnStartTime is reset only after both
-                // clocks are settled.
                 BlackTurnElapsed(DateTime.Now - TurnStartTime());
                 TimeSpan used = BlackUsedTime() + BlackTurnElapsed() + offset;
                 if (used.TotalMilliseconds < 0)
@@ -1253,7 +1253,7 @@ namespace App.Flyouts
             FrMain.Instance.Q();
             FrMain.Instance.C(false);
             FrMain.Instance.N();
-            XamlUICommand command = FrMain.Instance.Resources[BindingNames.ResourceKeys.da()] as XamlUICommand;
+            XamlUICommand command = FrMain.Instance.Resources[BindingNames.ResourceKeys.InitialCommandKey()] as XamlUICommand;
             command.NotifyCanExecuteChanged();
             // The position text is written on a worker thread so the move path does not wait on
             // storage.

@@ -6,8 +6,16 @@ namespace IxreVik.Game.Chess
 	{
 		private static readonly ILog log = MyLogManager.GetLogger(typeof(FrMain).FullName);
 
-		private void CommandOne_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandOne_CanExecuteRequested));
-		private void CommandOne_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandOne_ExecuteRequested));
+		private void CommandOne_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e)
+		{
+			log.Debug(nameof(CommandOne_CanExecuteRequested));
+			e.CanExecute = session.ShouldAdvance();
+		}
+		private void CommandOne_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e)
+		{
+			log.Debug(nameof(CommandOne_ExecuteRequested));
+			session.CommitTurn();
+		}
 		private void CommandTwo_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandTwo_CanExecuteRequested));
 		private void CommandTwo_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandTwo_ExecuteRequested));
 		private void CommandThree_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandThree_CanExecuteRequested));
@@ -34,7 +42,11 @@ namespace IxreVik.Game.Chess
 		private void ToggleClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleClickItem_Click));
 		private void ClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ClickItem_Click));
 		private void ResourceItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ResourceItem_Click));
-		private void NewGame_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(NewGame_Click));
+		private void NewGame_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(NewGame_Click));
+			_ = session.LoadGameAsync(global::App.Flyouts.Board.StartingFen, false);
+		}
 		private void Resume_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Resume_Click));
 		private void SoundToggle_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SoundToggle_Click));
 		private void HelpLink_Click(global::Windows.UI.Xaml.Documents.Hyperlink sender, global::Windows.UI.Xaml.Documents.HyperlinkClickEventArgs e) => log.Debug(nameof(HelpLink_Click));

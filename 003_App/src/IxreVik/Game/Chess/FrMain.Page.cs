@@ -8,6 +8,7 @@ namespace IxreVik.Game.Chess
         {
             Instance = this;
             BuildLayout();
+            StartSession();
         }
 
         /// <summary>

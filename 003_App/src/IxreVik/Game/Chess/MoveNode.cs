@@ -28,9 +28,66 @@ namespace IxreVik.Game.Chess
 
         internal TreeNode<MoveNode> Owner { get; private set; }
 
+        private global::App.Flyouts.Board board;
+
         void U<MoveNode>.A(TreeNode<MoveNode> owner)
         {
             Owner = owner;
+            board = null;
+        }
+
+        private MoveNode Parent => Owner?.GetParent()?.Data;
+
+        /// <summary>The position after this node: the root's FEN, or the parent's position with
+        /// this node's move played.</summary>
+        internal global::App.Flyouts.Board Board
+        {
+            get
+            {
+                if (board == null)
+                {
+                    if (Parent == null)
+                    {
+                        board = new global::App.Flyouts.Board(MoveStr, false);
+                    }
+                    else
+                    {
+                        board = Parent.Board.Clone();
+                        board.ApplyMove(MoveStr);
+                    }
+                }
+                return board;
+            }
+        }
+
+        /// <summary>The piece this node's move captured, or null.</summary>
+        internal BoardPiece EatedChessMan
+        {
+            get
+            {
+                if (Parent == null || !global::App.Flyouts.Board.IsMoveCommand(MoveStr))
+                {
+                    return null;
+                }
+                var to = global::App.Flyouts.Board.DecodeMove(MoveStr).To;
+                return Parent.Board.Grid[to.X, to.Y];
+            }
+        }
+
+        /// <summary>Plies since the last capture.</summary>
+        internal int NoEatCount => Parent == null ? 0 : EatedChessMan != null ? 0 : Parent.NoEatCount + 1;
+
+        /// <summary>Consecutive checking moves by the side that made this node's move.</summary>
+        internal int ConitinueCheckMoveCount
+        {
+            get
+            {
+                if (Parent == null || !MoveRules.InCheck(Board.Grid, Board.SideToMove))
+                {
+                    return 0;
+                }
+                return (Parent.Parent?.ConitinueCheckMoveCount ?? 0) + 1;
+            }
         }
 
         public void Merge(MoveNode other)
@@ -43,6 +100,7 @@ namespace IxreVik.Game.Chess
 
         public virtual void ClearCache()
         {
+            board = null;
         }
 
         public override bool Equals(object obj)

@@ -1,0 +1,229 @@
+using System;
+using System.Threading.Tasks;
+using App.BoardThemes;
+using App.Controls;
+using Chess.PieceViews;
+using log4net;
+using Windows.Foundation;
+using Windows.UI.Core;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Input;
+
+namespace App.Flyouts
+{
+    /// <summary>
+    /// The board: shows a position with piece views on the theme's background, lets the user move
+    /// a piece of the side to move by two taps (the piece, then a legal target), and plays the
+    /// moves it is given after their delay. Every finished move is reported to the game session.
+    /// Squares are Cell pixels wide; Red's back rank is at the bottom unless the board is flipped.
+    /// </summary>
+    internal class BoardControl : Canvas
+    {
+        public const double Cell = 40;
+
+        private static readonly ILog log = MyLogManager.GetLogger(typeof(BoardControl).FullName);
+
+        public delegate void aup(string position);
+
+        /// <summary>The game session that the board reports to.</summary>
+        internal GameSession grm;
+
+        /// <summary>The pieces shown, [file, rank].</summary>
+        internal BoardPiece[,] enm = new BoardPiece[9, 10];
+
+        /// <summary>The hidden-piece pool: counts by [side, kind].</summary>
+        internal int[,] eno = new int[3, 7];
+
+        /// <summary>The game the board plays; moves of another game are dropped.</summary>
+        internal Guid enu;
+
+        /// <summary>The piece selected by the first tap, or null.</summary>
+        internal ChessPieceView enb;
+
+        /// <summary>Whether a move is being played on the board.</summary>
+        internal bool gro;
+
+        private ChessManSideType sideToMove = ChessManSideType.Red;
+        private bool flipped;
+        private aup positionCallback;
+
+        public BoardControl()
+        {
+            Tapped += OnTapped;
+            SizeChanged += (sender, e) => positionCallback?.Invoke(grm?.CurrentMoveText());
+        }
+
+        public ChessManSideType G() => sideToMove;
+
+        public void A(ChessManSideType side) => sideToMove = side;
+
+        /// <summary>Whether the board is shown flipped (Black at the bottom).</summary>
+        public bool a() => flipped;
+
+        public void a(bool value)
+        {
+            if (flipped != value)
+            {
+                flipped = value;
+                I();
+            }
+        }
+
+        /// <summary>The user's side: the one at the bottom.</summary>
+        public ChessManSideType b() => flipped ? ChessManSideType.Black : ChessManSideType.Red;
+
+        /// <summary>The side whose moves go to an outside move source: the user's opponent.</summary>
+        public ChessManSideType B() => ChessPiece.Opposite(b());
+
+        /// <summary>Registers what the board calls when it needs its position again.</summary>
+        public void A(aup callback) => positionCallback = callback;
+
+        /// <summary>Shows a position given as FEN, optionally followed by its moves.</summary>
+        public void A(string position)
+        {
+            var board = new Board(position, false);
+            enm = new BoardPiece[9, 10];
+            for (int x = 0; x < 9; x++)
+            {
+                for (int y = 0; y < 10; y++)
+                {
+                    if (board.Grid[x, y] is ChessPiece piece)
+                    {
+                        var view = new ChessPieceView(piece);
+                        view.SetWidth(Cell);
+                        view.SetHeight(Cell);
+                        enm[x, y] = view;
+                    }
+                }
+            }
+            eno = (int[,])board.Pool.Clone();
+            sideToMove = board.SideToMove;
+            enb = null;
+            I();
+        }
+
+        /// <summary>Draws the pieces at their squares.</summary>
+        public void I()
+        {
+            Children.Clear();
+            Background = ThemedBoardConfig.Instance?.BoardBackgroundBrush;
+            for (int x = 0; x < 9; x++)
+            {
+                for (int y = 0; y < 10; y++)
+                {
+                    if (enm[x, y] is ChessPieceView view)
+                    {
+                        var point = SquareOrigin(x, y);
+                        SetLeft(view.Body(), point.X);
+                        SetTop(view.Body(), point.Y);
+                        Children.Add(view.Body());
+                        view.UpdateHighlight();
+                    }
+                }
+            }
+        }
+
+        /// <summary>Plays a move after a delay, if the game has not changed by then.</summary>
+        public void A(global::Pages.PendingMove move, double delayMs, Action done)
+        {
+            var game = enu;
+            gro = true;
+            Task.Delay(TimeSpan.FromMilliseconds(Math.Max(0, delayMs))).ContinueWith(_ => Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
+            {
+                gro = false;
+                if (game == enu)
+                {
+                    var squares = Board.DecodeMove(move.A);
+                    Move(squares.From.X, squares.From.Y, squares.To.X, squares.To.Y);
+                    done?.Invoke();
+                }
+            }));
+        }
+
+        /// <summary>Applies a pool command: ak adds one piece of the letter's kind, aL takes one.</summary>
+        public void a(string command)
+        {
+            foreach (var prefix in new[] { BindingNames.ResourceKeys.ak(), BindingNames.ResourceKeys.aL() })
+            {
+                if (command.StartsWith(prefix))
+                {
+                    var piece = ChessPiece.Parse(command.Substring(prefix.Length));
+                    eno[(int)piece.Side, (int)piece.Piece] += prefix == BindingNames.ResourceKeys.ak() ? 1 : -1;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>Shows Red's and Black's pools again (e, f): the pieces on the board show them.</summary>
+        public void e() => I();
+
+        public void f() => I();
+
+        public override string ToString()
+        {
+            return new Board(enm, eno, sideToMove).ToFen(0, 1);
+        }
+
+        private Point SquareOrigin(int x, int y)
+        {
+            return flipped ? new Point((8 - x) * Cell, y * Cell) : new Point(x * Cell, (9 - y) * Cell);
+        }
+
+        private void OnTapped(object sender, TappedRoutedEventArgs e)
+        {
+            var point = e.GetPosition(this);
+            int column = (int)(point.X / Cell), row = (int)(point.Y / Cell);
+            if (column < 0 || column > 8 || row < 0 || row > 9)
+            {
+                return;
+            }
+            int x = flipped ? 8 - column : column, y = flipped ? row : 9 - row;
+            var target = enm[x, y] as ChessPieceView;
+            if (target != null && target.Side() == sideToMove)
+            {
+                Select(target);
+                return;
+            }
+            if (enb == null)
+            {
+                return;
+            }
+            int fx = -1, fy = -1;
+            for (int i = 0; i < 9; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    if (enm[i, j] == enb)
+                    {
+                        fx = i;
+                        fy = j;
+                    }
+                }
+            }
+            var move = Board.EncodeMove(fx, fy, x, y);
+            if (!MoveValidator.A(enm, sideToMove, move, true))
+            {
+                log.Info(move);
+                return;
+            }
+            Select(null);
+            Move(fx, fy, x, y);
+        }
+
+        private void Select(ChessPieceView view)
+        {
+            enb?.SetSelected(false);
+            enb = view;
+            enb?.SetSelected(true);
+        }
+
+        private void Move(int fx, int fy, int tx, int ty)
+        {
+            var view = (ChessPieceView)enm[fx, fy];
+            enm[tx, ty] = view;
+            enm[fx, fy] = null;
+            I();
+            grm?.BoardMoved(enu, view, fx, fy, tx, ty);
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using IxreVik.Game.Chess;
+using log4net;
+
+namespace Pages
+{
+    /// <summary>Texts of the page's resources by key.</summary>
+    internal static class Localizer
+    {
+        public static string B(string key)
+        {
+            return Uno.UI.ResourceResolver.RetrieveCustomResource<string>(key, null, null, null);
+        }
+    }
+
+    /// <summary>A move the board plays after a delay.</summary>
+    internal class PendingMove
+    {
+        public string A;
+    }
+
+    /// <summary>
+    /// An outside source of positions (a recognised board): the positions it saw, and the moves
+    /// the session sends back to it.
+    /// </summary>
+    internal class MoveSource
+    {
+        /// <summary>Whether the source's board is shown flipped.</summary>
+        public bool hie;
+
+        /// <summary>Positions seen and not yet followed.</summary>
+        public List<global::App.Flyouts.Board> hia = new List<global::App.Flyouts.Board>();
+
+        public readonly List<string> SentMoves = new List<string>();
+
+        public void A(string move, bool force)
+        {
+            SentMoves.Add(move);
+        }
+
+        public void D()
+        {
+            hia.Clear();
+        }
+    }
+}
+
+namespace App.Flyouts
+{
+    /// <summary>The engines of a game between two engines, and its result.</summary>
+    internal class SimulationState
+    {
+        private static readonly ILog log = MyLogManager.GetLogger(typeof(SimulationState).FullName);
+        private static readonly SimulationState current = new SimulationState();
+
+        public static global::App.EngineHost.EngineWrapper RedSimulationEngine;
+        public static global::App.EngineHost.EngineWrapper BlackSimulationEngine;
+
+        public ChessManSideType Winner { get; private set; }
+
+        public static SimulationState A()
+        {
+            return current;
+        }
+
+        /// <summary>Records the winner (Null for a draw).</summary>
+        public void A(ChessManSideType winner)
+        {
+            Winner = winner;
+            log.Info(winner);
+        }
+    }
+
+    /// <summary>The two game clocks: C stops or starts the user's, c the other side's.</summary>
+    internal static class ClockControl
+    {
+        public static bool UserClockStopped;
+        public static bool OtherClockStopped;
+
+        public static void C(bool stop)
+        {
+            UserClockStopped = stop;
+        }
+
+        public static void c(bool stop)
+        {
+            OtherClockStopped = stop;
+        }
+    }
+
+    /// <summary>Hooks run by the engine watchdog.</summary>
+    internal interface IInjection
+    {
+        void EngineInterval(Config config);
+    }
+
+    /// <summary>Observers of the session.</summary>
+    internal interface MySecondOne
+    {
+    }
+
+    internal interface TheAnotherOb
+    {
+    }
+
+    internal class MySecondOneClass : MySecondOne
+    {
+    }
+
+    internal class TheAnotherObImp : TheAnotherOb
+    {
+    }
+
+    /// <summary>An extra handler of the session's events.</summary>
+    internal class o
+    {
+    }
+
+    /// <summary>Marks the app's assembly for its checks.</summary>
+    internal class K
+    {
+    }
+}
+
+namespace App.Controls
+{
+    /// <summary>The watchdog's hook: nothing to do between its rounds.</summary>
+    internal class SolutionInjection : global::App.Flyouts.IInjection
+    {
+        public void EngineInterval(IxreVik.Game.Chess.Config config)
+        {
+        }
+    }
+}

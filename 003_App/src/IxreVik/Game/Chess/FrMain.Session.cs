@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using App.Flyouts;
+using Windows.UI;
+using Windows.UI.Core;
+using Windows.UI.Xaml;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Controls.Primitives;
+using Windows.UI.Xaml.Media;
+
+namespace IxreVik.Game.Chess
+{
+    // What the game session shows on the page and reads from it.
+    partial class FrMain
+    {
+        private GameSession session;
+
+        /// <summary>Starts the game on the page's board: the session, its engines and a new game.</summary>
+        private async void StartSession()
+        {
+            session = new GameSession(_board);
+            session.Start2();
+            await session.InitializeEnginesAsync();
+            await session.LoadGameAsync(global::App.Flyouts.Board.StartingFen, AppRuntime.Config2.RestoreLastSituationAfterStartup);
+        }
+
+        /// <summary>Shows a game result.</summary>
+        internal void A(string text, Color color, bool show)
+        {
+            _winnerText.Text = text;
+            _winnerText.Foreground = new SolidColorBrush(color);
+        }
+
+        /// <summary>Shows a status message.</summary>
+        internal void b(string text) => _statusText.Text = text;
+
+        /// <summary>Shows the book's state.</summary>
+        internal void B(string text) => _hintText.Text = text;
+
+        /// <summary>Checks that an assembly was signed by the same key as the page's own.</summary>
+        internal void b(Assembly assembly)
+        {
+            var own = typeof(FrMain).Assembly.GetName().GetPublicKeyToken() ?? new byte[0];
+            var other = assembly.GetName().GetPublicKeyToken() ?? new byte[0];
+            if (!own.SequenceEqual(other))
+            {
+                log.Error(assembly.FullName);
+                b(assembly.FullName);
+            }
+        }
+
+        internal void B(Assembly assembly) => b(assembly);
+
+        internal void D(Assembly assembly) => b(assembly);
+
+        /// <summary>Shows the engines in use.</summary>
+        internal void E()
+        {
+            _ = Dispatcher.RunAsync(CoreDispatcherPriority.Low, () =>
+                _levelText.Text = string.Join(BindingNames.ResourceKeys.cv(), AppRuntime.Config2.EngineSettings.Where(s => s.IsChecked)
+                    .Select(s => AppRuntime.Config2.EngineConfigItemByGuid(s.EngineGuid)?.Name)));
+        }
+
+        /// <summary>Shows the thinking time.</summary>
+        internal void E(string text) => _counterText.Text = text;
+
+        /// <summary>Shows whose turn it is.</summary>
+        internal void G() => _turnText.Text = session.GetTurnLabel();
+
+        /// <summary>Shows both clocks' remaining time.</summary>
+        internal void h()
+        {
+            _timerText.Text = session.RedRemainingTime().ToString(@"mm\:ss") + BindingNames.ResourceKeys.cv() + session.BlackRemainingTime().ToString(@"mm\:ss");
+        }
+
+        /// <summary>Shows the moves of the game.</summary>
+        internal void i() => _moveText.Text = session.CurrentMoveText();
+
+        /// <summary>A move is about to be shown: the last result and score go.</summary>
+        internal void J()
+        {
+            _winnerText.Text = string.Empty;
+            _scoreText.Text = string.Empty;
+        }
+
+        /// <summary>Shows the score of the position, as the engine saw it.</summary>
+        internal void L()
+        {
+            var info = session.MoveTree.GetChildData().Data.ThinkInfoData;
+            _scoreText.Text = info == null ? string.Empty : info.Score.ToString();
+        }
+
+        internal void N() => G();
+
+        internal void p() => i();
+
+        internal void Q() => i();
+
+        /// <summary>Refreshes the commands that depend on the game.</summary>
+        internal void C(bool force)
+        {
+            foreach (var key in new[] { BindingNames.ResourceKeys.SecondCommandKey(), BindingNames.ResourceKeys.SeventhCommandKey() })
+            {
+                (Resources[key] as Windows.UI.Xaml.Input.XamlUICommand)?.NotifyCanExecuteChanged();
+            }
+        }
+
+        /// <summary>Whether moves are heard.</summary>
+        internal bool S() => _soundToggle.IsChecked == true;
+
+        /// <summary>The sound of a move: this device has none, so it is logged.</summary>
+        internal void s() => log.Debug(nameof(s));
+
+        /// <summary>The menu item that shows the board flipped.</summary>
+        internal IxreVik.WpfControls.MyToggleMenuFlyoutItem aJ() => _mtmiFlipBoard;
+
+        /// <summary>The toolbar toggle that shows the board flipped.</summary>
+        internal ToggleButton BG() => (ToggleButton)FindName(BindingNames.ResourceKeys.JA());
+
+        internal TextBlock BJ() => _statusText;
+
+        internal FrameworkElement Bo() => _board;
+
+        /// <summary>The hidden-piece pool: the board keeps it.</summary>
+        internal BoardControl Bh() => _board;
+
+        private EngineList engineList;
+
+        /// <summary>The list of the engines in use.</summary>
+        internal EngineList Bp() => engineList ?? (engineList = new EngineList(_historyList));
+
+        internal sealed class EngineList
+        {
+            private readonly ListView list;
+
+            public EngineList(ListView list)
+            {
+                this.list = list;
+            }
+
+            public List<EngineSetting> a
+            {
+                get => list.ItemsSource as List<EngineSetting>;
+                set => list.ItemsSource = value;
+            }
+        }
+    }
+}

@@ -18,6 +18,8 @@ for f in sorted(files):
     src = open(f, encoding='utf-8-sig').read()
     aliases = re.findall(r'using\s+(\w+)\s*=\s*(?:global::)?BindingNames\.ResourceKeys\s*;', src)
     prefixes = ['BindingNames\\.ResourceKeys'] + [re.escape(a) for a in aliases]
+    if re.search(r'using\s+BindingNames\s*;', src):
+        prefixes.append('ResourceKeys')
     for p in prefixes:
         names.update(re.findall(r'(?<![\w.])' + p + r'\.@?(\w+)\s*\(', src))
         names.update(re.findall(r'BindingNames\.ResourceKeys\.@?(\w+)\s*\(', src))

@@ -3,6 +3,8 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# The app's local data folder (a setting of the stand-in file system) is a fresh one per run.
+export CHESSMOBILE_DATA="${CHESSMOBILE_DATA:-$(mktemp -d)}"
 dotnet build ChessMobile.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"

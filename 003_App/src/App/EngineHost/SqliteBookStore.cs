@@ -80,17 +80,18 @@ namespace App.EngineHost
 		/// <summary>
 		/// Opens a fresh connection for this read and disposes it before returning.
 		/// </summary>
-		public override List<BookItem> LoadBookItems(string openbookFile, string cmdText, bool getCNMoveStr)
+		public override List<BookItem> LoadBookItems(string openbookFile, string cmdText, bool getCNMoveStr, params SqliteParameter[] parameters)
 		{
             var list = new List<BookItem>();
 			using(var conn= new SqliteConnection(ResourceKeys.ob()+openbookFile))
 			{
 				conn.Open();
 				SqliteCommand myCmd=new SqliteCommand(cmdText, conn);
+				myCmd.Parameters.AddRange(parameters);
 				SqliteDataReader myReader = null;
 
 				// Tries the reader up to ten times, sleeping 100 ms after each SqliteException, so
-				// it waits about one second at most before moving on.
+				// it waits about one second at most before moving on with no items.
 				for (int i = 0; i < 10; ++i)
 				{
 					try
@@ -105,7 +106,7 @@ namespace App.EngineHost
 					}
 				}
 
-                while (myReader.Read())
+                while (myReader != null && myReader.Read())
 				{
 					var item = new BookItem();
                     CopyItem(getCNMoveStr, item, myReader);

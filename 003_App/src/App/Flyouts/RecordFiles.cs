@@ -650,6 +650,7 @@ namespace App.Flyouts
                 fileSaveString += iccsSb.ToString().ToUpper();
                 fileSaveString = fileSaveString.Replace(ResourceKeys.eD(), ResourceKeys.bK());
                 Stream _stream = await file.OpenStreamForWriteAsync();
+                _stream.SetLength(0);
                 // Disposing the writer also closes the stream from OpenStreamForWriteAsync.
                 using (StreamWriter fs = new StreamWriter(_stream, Encoding.UTF8))
                 {
@@ -685,7 +686,7 @@ namespace App.Flyouts
                 {
                     recordName = recordName.Replace(invalidChar.ToString(), ResourceKeys.cF());
                 }
-                StorageFolder folder = await ApplicationData.Current.SharedLocalFolder.CreateFolderAsync(AppFolderName, CreationCollisionOption.GenerateUniqueName);
+                StorageFolder folder = await ApplicationData.Current.SharedLocalFolder.CreateFolderAsync(AppFolderName, CreationCollisionOption.OpenIfExists);
                 string fileName = recordName + ResourceKeys.cv() + DateTime.Now.ToString(ResourceKeys.amg());
                 record.FindOrAddChild(result);
                 RecordType recordType;
@@ -700,7 +701,7 @@ namespace App.Flyouts
                 else if (GameSession.Instance.Settings().RecordAutoSaveFileType == ResourceKeys.HK())
                 {
                     recordType = RecordType.XQF;
-                    file = await folder.CreateFileAsync(fileName + ResourceKeys.Ih());
+                    file = await folder.CreateFileAsync(fileName + ResourceKeys.Kr());
                 }
                 else
                 {

@@ -113,6 +113,11 @@ namespace App.Flyouts {
 		public override object Clone() {
 			TreeCursor<T> aa = new TreeCursor<T>(Data);
 			aa.MergeNode(GetParent());
+			// MergeNode copies the children but not which one is selected at the root.
+			TreeNode<T> selected = GetParent().GetSelectedChild();
+			if (selected != null) {
+				aa.GetParent().SetSelectedChild(aa.GetParent().GetChildren().First(c => c.Data.Equals(selected.Data)));
+			}
 			aa.FindOrAddChild(aa.GetParent());
 
 			// Follows the copy's selected line for as many steps as the source cursor's depth, so

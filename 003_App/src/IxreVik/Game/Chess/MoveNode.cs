@@ -74,6 +74,9 @@ namespace IxreVik.Game.Chess
             }
         }
 
+        /// <summary>This node's move in Chinese notation.</summary>
+        internal string CnMove => Parent == null || !global::App.Flyouts.Board.IsMoveCommand(MoveStr) ? null : global::Pages.MoveTextHelper.ToChineseMove(Parent.Board.Grid, MoveStr);
+
         /// <summary>Plies since the last capture.</summary>
         internal int NoEatCount => Parent == null ? 0 : EatedChessMan != null ? 0 : Parent.NoEatCount + 1;
 

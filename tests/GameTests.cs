@@ -14,16 +14,16 @@ using Keys = BindingNames.ResourceKeys;
 [Collection("app")]
 public class GameTests
 {
-    private static MainBoard Board => (MainBoard)Program.Find(Keys.BoardName());
+    internal static MainBoard Board => (MainBoard)Program.Find(Keys.BoardName());
 
     /// <summary>Starts a game at a position, as loading a game does.</summary>
-    private static void Load(string fen)
+    internal static void Load(string fen)
     {
         StandIn.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () => _ = GameSession.Instance.LoadGameAsync(fen, false)).AsTask().Wait();
         Settle();
     }
 
-    private static void Settle()
+    internal static void Settle()
     {
         for (int i = 0; i < 3; i++)
         {
@@ -33,14 +33,14 @@ public class GameTests
     }
 
     /// <summary>Taps the square (file a..i, rank 0..9) as the board shows it, Red at the bottom.</summary>
-    private static void Tap(string square)
+    internal static void Tap(string square)
     {
         int x = square[0] - 'a', y = square[1] - '0';
         Assert.Null(Program.Run("tap " + Keys.BoardName() + " " + (x * 40 + 20) + " " + ((9 - y) * 40 + 20)));
         Settle();
     }
 
-    private static string Text(string name) => ((Windows.UI.Xaml.Controls.TextBlock)Program.Find(name)).Text;
+    internal static string Text(string name) => ((Windows.UI.Xaml.Controls.TextBlock)Program.Find(name)).Text;
 
     public GameTests(StartedApp app)
     {

@@ -1,3 +1,4 @@
+using App.Flyouts;
 using log4net;
 
 namespace IxreVik.Game.Chess
@@ -19,15 +20,35 @@ namespace IxreVik.Game.Chess
 		private void CommandTwo_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandTwo_CanExecuteRequested));
 		private void CommandTwo_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandTwo_ExecuteRequested));
 		private void CommandThree_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandThree_CanExecuteRequested));
-		private void CommandThree_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandThree_ExecuteRequested));
+		private void CommandThree_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e)
+		{
+			log.Debug(nameof(CommandThree_ExecuteRequested));
+			if (session.CurrentSide() == ChessManSideType.Red)
+			{
+			    _ = session.SetRedEnabledAsync(true);
+			}
+			else
+			{
+			    _ = session.SetBlackEnabledAsync(true);
+			}
+		}
 		private void CommandFour_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandFour_CanExecuteRequested));
 		private void CommandFour_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandFour_ExecuteRequested));
 		private void CommandFive_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandFive_CanExecuteRequested));
 		private void CommandFive_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandFive_ExecuteRequested));
 		private void CommandSix_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandSix_CanExecuteRequested));
 		private void CommandSix_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandSix_ExecuteRequested));
-		private void CommandSeven_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandSeven_CanExecuteRequested));
-		private void CommandSeven_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandSeven_ExecuteRequested));
+		private void CommandSeven_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e)
+		{
+			log.Debug(nameof(CommandSeven_CanExecuteRequested));
+			e.CanExecute = session.MoveTree.GetChildData().GetChildren().Count > 0;
+		}
+		private void CommandSeven_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e)
+		{
+			log.Debug(nameof(CommandSeven_ExecuteRequested));
+			session.MoveTree.FindLineEnd();
+			ShowCurrentMove();
+		}
 		private void ToggleContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleContextOne_Click));
 		private void ToggleContextTwo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleContextTwo_Click));
 		private void ButtonContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ButtonContextOne_Click));
@@ -37,28 +58,62 @@ namespace IxreVik.Game.Chess
 		private void RoadmapItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(RoadmapItem_Click));
 		private void TextMenuItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(TextMenuItem_Click));
 		private void CommandMenuItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(CommandMenuItem_Click));
-		private void ActionMenuItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ActionMenuItem_Click));
+		private void ActionMenuItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ActionMenuItem_Click));
+			Exit_Click(sender, e);
+		}
 		private void CheckItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(CheckItem_Click));
-		private void ToggleClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleClickItem_Click));
-		private void ClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ClickItem_Click));
-		private void ResourceItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ResourceItem_Click));
+		private void ToggleClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ToggleClickItem_Click));
+			isThinking = !isThinking;
+			session.RefreshUiState();
+		}
+		private void ClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ClickItem_Click));
+			NewGame_Click(sender, e);
+		}
+		private void ResourceItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ResourceItem_Click));
+			Resume_Click(sender, e);
+		}
 		private void NewGame_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(NewGame_Click));
 			_ = session.LoadGameAsync(global::App.Flyouts.Board.StartingFen, false);
 		}
-		private void Resume_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Resume_Click));
+		private void Resume_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(Resume_Click));
+			_ = session.LoadGameAsync(session.CurrentMoveText(), true);
+		}
 		private void SoundToggle_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SoundToggle_Click));
 		private void HelpLink_Click(global::Windows.UI.Xaml.Documents.Hyperlink sender, global::Windows.UI.Xaml.Documents.HyperlinkClickEventArgs e) => log.Debug(nameof(HelpLink_Click));
 		private void AboutLink_Click(global::Windows.UI.Xaml.Documents.Hyperlink sender, global::Windows.UI.Xaml.Documents.HyperlinkClickEventArgs e) => log.Debug(nameof(AboutLink_Click));
 		private void Options_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Options_Click));
-		private void Exit_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Exit_Click));
+		private void Exit_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(Exit_Click));
+			session.SaveRecordOnExit();
+			Windows.UI.Xaml.Application.Current.Exit();
+		}
 		private void Help_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Help_Click));
 		private void SizeChanged_SizeChanged(object sender, global::Windows.UI.Xaml.SizeChangedEventArgs e) => log.Debug(nameof(SizeChanged_SizeChanged));
 		private void Difficulty_SelectionChanged(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => log.Debug(nameof(Difficulty_SelectionChanged));
 		private void Color_SelectionChanged(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => log.Debug(nameof(Color_SelectionChanged));
-		private void MoveList_SelectionChanged(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e) => log.Debug(nameof(MoveList_SelectionChanged));
-		private void MoveList_Tapped(object sender, global::Windows.UI.Xaml.Input.TappedRoutedEventArgs e) => log.Debug(nameof(MoveList_Tapped));
+		private void MoveList_SelectionChanged(object sender, global::Windows.UI.Xaml.Controls.SelectionChangedEventArgs e)
+		{
+			log.Debug(nameof(MoveList_SelectionChanged));
+			ShowMove(_moveList.SelectedIndex);
+		}
+		private void MoveList_Tapped(object sender, global::Windows.UI.Xaml.Input.TappedRoutedEventArgs e)
+		{
+			log.Debug(nameof(MoveList_Tapped));
+			ShowMove(_moveList.SelectedIndex);
+		}
 		private void Bas_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bas_Click));
 		private void Bat_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bat_Click));
 		private void Bau_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bau_Click));
@@ -73,11 +128,24 @@ namespace IxreVik.Game.Chess
 		private void Bbe_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbe_Click));
 		private void Bbf_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbf_Click));
 		private void Bbg_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbg_Click));
-		private void UndoMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(UndoMove_Click));
+		private void UndoMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(UndoMove_Click));
+			session.CommitTurn();
+		}
 		private void RegretGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(RegretGo_Click));
-		private void RedoGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(RedoGo_Click));
+		private void RedoGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(RedoGo_Click));
+			session.MoveTree.FindLineEnd();
+			ShowCurrentMove();
+		}
 		private void TransitionGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(TransitionGo_Click));
-		private void StopEngine_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(StopEngine_Click));
+		private void StopEngine_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(StopEngine_Click));
+			session.StopAllEngines();
+		}
 		private void Videos_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Videos_Click));
 		private void Histories_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Histories_Click));
 		private void FindHistoryMove_Loaded(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FindHistoryMove_Loaded));
@@ -85,6 +153,10 @@ namespace IxreVik.Game.Chess
 		private void ToolbarPositionBottom_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToolbarPositionBottom_Click));
 		private void ToolbarPositionLeft_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToolbarPositionLeft_Click));
 		private void EditBoard_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(EditBoard_Click));
-		private void FindMateMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FindMateMove_Click));
+		private void FindMateMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(FindMateMove_Click));
+			_hintText.Text = FindMateMove() ?? string.Empty;
+		}
 	}
 }

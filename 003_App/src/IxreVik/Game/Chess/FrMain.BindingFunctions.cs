@@ -162,7 +162,12 @@ namespace IxreVik.Game.Chess
 				internal void ApplyMoveHeader4(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal void ApplyMoveHeader5(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal void ApplyMoveHeaderEnd(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
-				internal global::Android.Views.View BuildMoveTemplate(object owner) => new StackPanel();
+				internal global::Android.Views.View BuildMoveTemplate(object owner)
+				{
+					var text = new TextBlock();
+					text.SetBinding(TextBlock.TextProperty, new Windows.UI.Xaml.Data.Binding());
+					return text;
+				}
 				internal void ApplyHistoryHeaderRow(global::App.Flyouts.AttachedProperties element) => element.CreationComplete();
 				internal void ApplyHistoryHeaderStart(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal void ApplyHistoryHeader1(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();

@@ -75,8 +75,54 @@ namespace IxreVik.Game.Chess
             _timerText.Text = session.RedRemainingTime().ToString(@"mm\:ss") + BindingNames.ResourceKeys.cv() + session.BlackRemainingTime().ToString(@"mm\:ss");
         }
 
-        /// <summary>Shows the moves of the game.</summary>
-        internal void i() => _moveText.Text = session.CurrentMoveText();
+        private bool fillingMoveList;
+
+        /// <summary>Shows the moves of the game: the text of the line played, and the list of the
+        /// moves of the selected line, the current one selected.</summary>
+        internal void i()
+        {
+            _moveText.Text = session.CurrentMoveText();
+            var line = session.MoveTree.GetDepth().Skip(1).ToList();
+            fillingMoveList = true;
+            _moveList.ItemsSource = line.Select(n => n.Data.CnMove ?? n.Data.MoveStr).ToList();
+            _moveList.SelectedIndex = session.MoveTree.GetChildren() - 1;
+            fillingMoveList = false;
+        }
+
+        /// <summary>Shows the position after a move of the selected line (0 is the first).</summary>
+        private void ShowMove(int index)
+        {
+            var line = session.MoveTree.GetDepth();
+            if (fillingMoveList || index < 0 || index + 1 >= line.Count)
+            {
+                return;
+            }
+            session.MoveTree.FindOrAddChild(line[index + 1]);
+            ShowCurrentMove();
+        }
+
+        /// <summary>Shows the position at the move tree's cursor.</summary>
+        private void ShowCurrentMove()
+        {
+            _board.A(session.CurrentMoveText());
+            i();
+        }
+
+        /// <summary>A move of the side to move after which the other side has no move, or null.</summary>
+        private string FindMateMove()
+        {
+            var side = session.CurrentSide();
+            foreach (var move in MoveGenerator.GenerateMoves(_board.enm, side))
+            {
+                var after = new global::App.Flyouts.Board(_board.enm, _board.eno, side);
+                after.ApplyMove(move);
+                if (MoveValidator.B(after.SideToMove, after.Grid))
+                {
+                    return move;
+                }
+            }
+            return null;
+        }
 
         /// <summary>A move is about to be shown: the last result and score go.</summary>
         internal void J()

@@ -1,0 +1,59 @@
+using ChessMobile.Host;
+using Xunit;
+using static GameTests;
+using Keys = BindingNames.ResourceKeys;
+
+/// <summary>The page's actions, by clicking their elements as a user does.</summary>
+[Collection("app")]
+public class PageActionTests
+{
+    private const string AfterCannonMove = "rnbakabnr/9/1c5c1/p1p1p1p1p/9/9/P1P1P1P1P/1C2C4/9/RNBAKABNR b - - 0 1";
+
+    public PageActionTests(StartedApp app)
+    {
+        Load(global::App.Flyouts.Board.StartingFen);
+    }
+
+    private static void Click(string name)
+    {
+        Assert.Null(Program.Run("click " + name));
+        Settle();
+    }
+
+    [Fact]
+    public void RedoAndTheMoveListStepThroughTheLinePlayed()
+    {
+        Tap("h2");
+        Tap("e2");
+        Tap("h9");
+        Tap("g7");
+        // On the user's turn undo takes back the engine's side's move too.
+        Click(Keys.UndoButtonName());
+        Assert.Equal(global::App.Flyouts.Board.StartingFen, Board.ToString());
+        Click(Keys.RedoButtonName());
+        Assert.Equal(AfterCannonMove, Board.ToString());
+        Click(Keys.RedoButtonName());
+        Assert.StartsWith("rnbakab1r/9/1c4nc1/", Board.ToString());
+        Assert.Null(Program.Run("select " + Keys.MoveListName() + " 0"));
+        Settle();
+        Assert.Equal(AfterCannonMove, Board.ToString());
+    }
+
+    [Fact]
+    public void FindMateShowsTheMatingMove()
+    {
+        Load("4k4/1R7/9/9/9/9/9/9/9/R2K5 w - - 0 1");
+        Click("BtnFindMateMove");
+        Assert.Equal("a0a9", Text(Keys.HintTextName()));
+    }
+
+    [Fact]
+    public void FlipBoardShowsBlackAtTheBottom()
+    {
+        Click("mtmiFlipBoard");
+        Assert.True(Board.a());
+        Assert.Equal(App.Flyouts.ChessManSideType.Black, Board.b());
+        Click("mtmiFlipBoard");
+        Assert.False(Board.a());
+    }
+}

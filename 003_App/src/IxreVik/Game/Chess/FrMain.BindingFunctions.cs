@@ -68,14 +68,16 @@ namespace IxreVik.Game.Chess
 
 			internal sealed class ViewModelBindings
 			{
+				// A command's parameter is the toggle that the command sits on; the other getters give
+				// no value: nothing in the app provides the page's icons.
 				internal object A(object page) => null;
 				internal void A(ToolTip tip) => tip.CreationComplete();
 				internal object a(object page) => null;
 				internal void a(ToolTip tip) => tip.CreationComplete();
-				internal object B(object page) => null;
+				internal object B(object page) => (page as FrMain)?.FindName(BindingNames.ResourceKeys.Ja());
 				internal object b(object page) => null;
 				internal void B(ToolTip tip) => tip.CreationComplete();
-				internal object C(object page) => null;
+				internal object C(object page) => (page as FrMain)?.FindName(BindingNames.ResourceKeys.JB());
 				internal object c(object page) => null;
 				internal void b(ToolTip tip) => tip.CreationComplete();
 				internal object D(object page) => null;
@@ -89,9 +91,9 @@ namespace IxreVik.Game.Chess
 				internal object GetToggleImage(object page) => null;
 				internal object GetSubMenuImage(object page) => null;
 				internal object GetCommandImage(object page) => null;
-				internal object GetToggleParameter(object page) => null;
+				internal object GetToggleParameter(object page) => (page as FrMain)?._mtmiShowTime;
 				internal object GetToggleCommandImage(object page) => null;
-				internal object GetToggleBoundParameter(object page) => null;
+				internal object GetToggleBoundParameter(object page) => (page as FrMain)?._mtmiShowSquares;
 				internal object GetCheckImage(object page) => null;
 				internal object GetCheckToggleImage(object page) => null;
 				internal object GetToggleClickImage(object page) => null;
@@ -110,8 +112,8 @@ namespace IxreVik.Game.Chess
 				internal void SoundToolTip(ToolTip tip) => tip.CreationComplete();
 				internal object SoundImageSource(object page) => null;
 				internal void MusicToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object MusicCommandParameter(object page) => null;
-				internal object GetCommandParameter(object page) => null;
+				internal object MusicCommandParameter(object page) => (page as FrMain)?._musicToggle;
+				internal object GetCommandParameter(object page) => (page as FrMain)?.FindName(BindingNames.ResourceKeys.ToggleMenuItemName());
 				internal object GetFirstImageSource(object page) => null;
 				internal object GetSecondImageSource(object page) => null;
 				internal object GetThirdImageSource(object page) => null;
@@ -127,10 +129,10 @@ namespace IxreVik.Game.Chess
 				internal void ApplyUndoToolTip(ToolTip tip) => tip.CreationComplete();
 				internal object GetToolbarImage2Source(object page) => null;
 				internal void ApplyRegretMoveToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object GetRegretMoveParameter(object page) => null;
+				internal object GetRegretMoveParameter(object page) => (page as FrMain)?._btnRegretMove;
 				internal object GetToolbarImage3Source(object page) => null;
 				internal void ApplyComputerGoToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object GetComputerGoParameter(object page) => null;
+				internal object GetComputerGoParameter(object page) => (page as FrMain)?._blComputerGo;
 				internal object GetToolbarImage4Source(object page) => null;
 				internal void ApplyEditBoardToolTip(ToolTip tip) => tip.CreationComplete();
 				internal object GetToolbarImage5Source(object page) => null;

@@ -11,7 +11,11 @@ for pat in re.findall(r'<Compile Include="([^"]+)"', proj):
 # members whose callers need a value of a particular form (made from the name)
 import hashlib, uuid
 GUID = lambda n: '"%s"' % uuid.UUID(bytes=hashlib.md5(n.encode()).digest())
-FORMS = {'Do': GUID('Do')}
+FORMS = {'Do': GUID('Do'),
+         # lower-case tokens that engine replies are compared with after ToLower()
+         'aPm': '"a.pm"', 'aPN': '"a.pn"', 'aPp': '"a.pp"',
+         # TimedEngine's rewrite patterns: a line starting with the reply token
+         'apl': '"^apk"', 'apm': '"^apL"'}
 KEYWORDS = {'as', 'do', 'if', 'in', 'is', 'of', 'on', 'by'}
 names = set()
 for f in sorted(files):

@@ -44,6 +44,8 @@ public class GameTests
 
     public GameTests(StartedApp app)
     {
+        // The user plays both sides here: the engine that the settings give Black is off.
+        GameSession.Instance.SetBlackEngineEnabled(false);
         Load(global::App.Flyouts.Board.StartingFen);
     }
 

@@ -1,3 +1,4 @@
+
 using ChessMobile.Host;
 using Xunit;
 using static GameTests;
@@ -11,6 +12,8 @@ public class PageActionTests
 
     public PageActionTests(StartedApp app)
     {
+        // The user plays both sides here: the engine that the settings give Black is off.
+        App.Flyouts.GameSession.Instance.SetBlackEngineEnabled(false);
         Load(global::App.Flyouts.Board.StartingFen);
     }
 

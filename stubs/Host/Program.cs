@@ -11,6 +11,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Controls.Primitives;
@@ -104,9 +105,19 @@ namespace ChessMobile.Host
             return text.ToString();
         }
 
+        /// <summary>Prints the screen once it has stopped changing (an engine may still be
+        /// answering), waiting at most a few seconds.</summary>
         private static void PrintScreen()
         {
-            Console.Write(Screen());
+            string screen = Screen(), last = null;
+            for (int i = 0; i < 10 && screen != last; i++)
+            {
+                Thread.Sleep(500);
+                StandIn.WaitForIdle(Wait);
+                last = screen;
+                screen = Screen();
+            }
+            Console.Write(screen);
             Console.WriteLine("----");
         }
 

@@ -95,9 +95,9 @@ namespace Engines
         {
             // The FEN is rebuilt without its move list, then each move is replayed in order.
             FenParts parts = Board.ParseFen(position);
-            string[] moves = parts.Moves.Split(' ');
+            string[] moves = parts.Moves.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
-            string s = Board.BuildFen(parts.Placement, parts.Flags, parts.Side, parts.HalfMoveClock, parts.FullMoveNumber);
+            string s = Board.BuildFen(parts.Placement, parts.Side, parts.Flags, parts.HalfMoveClock, parts.FullMoveNumber);
             this.SendCommand(ResourceKeys.app() + s);
 
             foreach(string move in moves)
@@ -131,7 +131,7 @@ namespace Engines
 
         protected override void SendTimeWithDepth(bool ponder, double time, int depth)
         {
-            this.SendTimedSearch(ponder, time, 0);
+            this.SendMoveTime(ponder, time);
         }
         protected override void SendTimedSearch(bool ponder, double time, int movesToGo)
         {

@@ -80,7 +80,7 @@ namespace Pages
                 // between disposing the old engine and attaching the new one.
                 Log.Error(ResourceKeys.LU());
                 //varify wether the original object is MyUciEngineImpl object
-                EngineBase current = target._GetInnerTarget() as EngineBase;
+                if(!(target._GetInnerTarget() is EngineBase current)) return;
                 EngineOptions options = current.GetOptions();
                 if(current != null)
                 {

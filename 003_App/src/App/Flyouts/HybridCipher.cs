@@ -45,7 +45,7 @@ namespace App.Flyouts
                 decryptor = new OaepEncoding(new RsaEngine());
                 decryptor.Init(false, key);
                 Encryptor = new OaepEncoding(new RsaEngine());
-                Encryptor.Init(true, key);
+                Encryptor.Init(true, key is RsaPrivateCrtKeyParameters crt ? new RsaKeyParameters(false, crt.Modulus, crt.PublicExponent) : key);
                 signer = new RsaDigestSigner(new Sha1Digest());
                 signer.Init(true, key);
                 PrivateKey = key;

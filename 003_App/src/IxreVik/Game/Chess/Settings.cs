@@ -9,8 +9,6 @@ namespace IxreVik.Game.Chess
     {
         UCI,
         UCI_PF,
-        Ready,
-        Timed,
         Cloud
     }
 
@@ -60,6 +58,9 @@ namespace IxreVik.Game.Chess
         public bool IsChecked { get; set; }
         public int HashSize { get; set; }
         public int ThreadNumber { get; set; }
+
+        /// <summary>The engine and book chosen on the cloud engine's server.</summary>
+        public CloudEngineConfig CloudEngineConfig { get; set; } = new CloudEngineConfig();
 
         /// <summary>The running engine's wrapper; made when the engine starts.</summary>
         [XmlIgnore]

@@ -1,0 +1,65 @@
+// Written for the first commit's missing wrapper interfaces (EngineWrapper = EngineHost2, and b,
+// which EngineProxy implements) and for the call forms the engine code uses on engines and hosts.
+using System;
+using IxreVik.DynamicLoader.StaticInterface;
+using IxreVik.Game.Chess;
+using App.Flyouts;
+
+namespace App.EngineHost
+{
+    /// <summary>
+    /// The wrapper that stays in an EngineSetting while the engine behind it is replaced; the
+    /// engine helpers call it EngineHost2.
+    /// </summary>
+    internal interface EngineWrapper : ITargetProxy<Pages.g>, Pages.g
+    {
+    }
+
+    /// <summary>The wrapper interface EngineProxy implements.</summary>
+    internal interface b : EngineWrapper
+    {
+    }
+
+    /// <summary>
+    /// The engine code's call forms of engine, host and move-tree members.
+    /// </summary>
+    internal static class EngineCalls
+    {
+        public static string Title(this Pages.EngineControl engine)
+        {
+            return engine.Title;
+        }
+
+        public static Guid Id(this Pages.EngineControl engine)
+        {
+            return engine.Id;
+        }
+
+        public static EngineSetting a(this Pages.EngineControl engine)
+        {
+            return engine.EngineConfig;
+        }
+
+        /// <summary>Every wrapper is an EngineProxy, so it is a b.</summary>
+        public static void AttachOwner(this Pages.EngineControl engine, EngineHost2 owner)
+        {
+            engine.Options = (b)owner;
+        }
+
+        public static bool HasExited(this Pages.h host)
+        {
+            return host is CloudEngineClient cloud ? cloud.IsDisposed() : ((ProcessEngine)host).IsExited();
+        }
+
+        public static TreeNode<MoveNode> CurrentNode(this TreeCursor<MoveNode> tree)
+        {
+            return tree.GetChildData();
+        }
+
+        /// <summary>The node's position as the engines get it: FEN, cz, the moves to it.</summary>
+        public static string Key(this TreeNode<MoveNode> node)
+        {
+            return GameSession.FormatMoveBranch(node.GetRootCursor(), node);
+        }
+    }
+}

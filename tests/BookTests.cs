@@ -15,7 +15,7 @@ using Keys = BindingNames.ResourceKeys;
 public class BookTests
 {
     /// <summary>A scratch book holding one move for the start position.</summary>
-    static string NewBook()
+    internal static string NewBook()
     {
         string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".obk");
         using (var connection = new SqliteConnection("Data Source=" + path))

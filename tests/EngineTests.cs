@@ -72,6 +72,10 @@ public class EngineTests
         var setting = Bind(EnginePath, "uci", EngineType.UCI, true);
         try
         {
+            // A book is asked first; it gives no move (its connection text is a placeholder), so
+            // the engine plays.
+            Settings.UseOBK = true;
+            Settings.Openbooks.Add(new OpenbookConfigItem { FilePath = BookTests.NewBook(), Enabled = true });
             Tap("h2");
             Tap("e2");
             // Black's best capture: the cannon on b7 takes the horse on b0.
@@ -82,6 +86,8 @@ public class EngineTests
         }
         finally
         {
+            Settings.UseOBK = false;
+            Settings.Openbooks.Clear();
             Unbind(setting);
         }
     }

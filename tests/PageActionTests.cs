@@ -59,4 +59,16 @@ public class PageActionTests
         Click("mtmiFlipBoard");
         Assert.False(Board.a());
     }
+
+    [Fact]
+    public void TheToolbarMovesToTheChosenPosition()
+    {
+        var toolbar = (Windows.UI.Xaml.Controls.StackPanel)Program.Find(Keys.SecondStackPanelName());
+        var root = (Windows.UI.Xaml.Controls.Panel)toolbar.Parent;
+        Click("niToolbarPositionBottom");
+        Assert.Same(toolbar, root.Children[root.Children.Count - 1]);
+        Assert.Contains(Keys.FirstToggleButtonName(), Program.Screen());
+        Click("niToolbarPositionTop");
+        Assert.Same(toolbar, root.Children[0]);
+    }
 }

@@ -149,9 +149,21 @@ namespace IxreVik.Game.Chess
 		private void Videos_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Videos_Click));
 		private void Histories_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Histories_Click));
 		private void FindHistoryMove_Loaded(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FindHistoryMove_Loaded));
-		private void ToolbarPositionTop_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToolbarPositionTop_Click));
-		private void ToolbarPositionBottom_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToolbarPositionBottom_Click));
-		private void ToolbarPositionLeft_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToolbarPositionLeft_Click));
+		private void ToolbarPositionTop_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ToolbarPositionTop_Click));
+			PlaceToolbar(_niToolbarPositionTop, true, Windows.UI.Xaml.Controls.Orientation.Horizontal);
+		}
+		private void ToolbarPositionBottom_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ToolbarPositionBottom_Click));
+			PlaceToolbar(_niToolbarPositionBottom, false, Windows.UI.Xaml.Controls.Orientation.Horizontal);
+		}
+		private void ToolbarPositionLeft_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ToolbarPositionLeft_Click));
+			PlaceToolbar(_niToolbarPositionLeft, true, Windows.UI.Xaml.Controls.Orientation.Vertical);
+		}
 		private void EditBoard_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(EditBoard_Click));
 		private void FindMateMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{

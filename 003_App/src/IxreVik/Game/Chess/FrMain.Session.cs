@@ -108,6 +108,22 @@ namespace IxreVik.Game.Chess
             i();
         }
 
+        /// <summary>Shows the toolbar at the top or the bottom of the page, its buttons in a row or a
+        /// column, and checks the one position item chosen.</summary>
+        private void PlaceToolbar(IxreVik.WpfControls.MyToggleMenuFlyoutItem chosen, bool top, Orientation orientation)
+        {
+            var toolbar = (StackPanel)FindName(BindingNames.ResourceKeys.iz());
+            var root = (Panel)toolbar.Parent;
+            root.Children.Remove(toolbar);
+            root.Children.Insert(top ? 0 : root.Children.Count, toolbar);
+            toolbar.Visibility = Visibility.Visible;
+            ((global::App.Flyouts.AttachedProperties)toolbar.Children[0]).SetOrientation(orientation);
+            foreach (var item in new[] { _niToolbarPositionTop, _niToolbarPositionBottom, _niToolbarPositionLeft })
+            {
+                item.IsChecked = item == chosen;
+            }
+        }
+
         /// <summary>A move of the side to move after which the other side has no move, or null.</summary>
         private string FindMateMove()
         {

@@ -24,7 +24,7 @@ public class PageActionTests
     }
 
     [Fact]
-    public void RedoAndTheMoveListStepThroughTheLinePlayed()
+    public void UndoRedoRegretAndTheMoveListStepThroughTheLinePlayed()
     {
         Tap("h2");
         Tap("e2");
@@ -40,6 +40,9 @@ public class PageActionTests
         Assert.Null(Program.Run("select " + Keys.MoveListName() + " 0"));
         Settle();
         Assert.Equal(AfterCannonMove, Board.ToString());
+        // Regret takes back one move.
+        Click("niRegretGo");
+        Assert.Equal(global::App.Flyouts.Board.StartingFen, Board.ToString());
     }
 
     [Fact]

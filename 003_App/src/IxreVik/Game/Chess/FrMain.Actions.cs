@@ -17,8 +17,16 @@ namespace IxreVik.Game.Chess
 			log.Debug(nameof(CommandOne_ExecuteRequested));
 			session.CommitTurn();
 		}
-		private void CommandTwo_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandTwo_CanExecuteRequested));
-		private void CommandTwo_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => log.Debug(nameof(CommandTwo_ExecuteRequested));
+		private void CommandTwo_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e)
+		{
+			log.Debug(nameof(CommandTwo_CanExecuteRequested));
+			e.CanExecute = session.MoveTree.GetChildren() > 0;
+		}
+		private void CommandTwo_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e)
+		{
+			log.Debug(nameof(CommandTwo_ExecuteRequested));
+			RegretGo_Click(sender, null);
+		}
 		private void CommandThree_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => log.Debug(nameof(CommandThree_CanExecuteRequested));
 		private void CommandThree_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e)
 		{
@@ -133,7 +141,12 @@ namespace IxreVik.Game.Chess
 			log.Debug(nameof(UndoMove_Click));
 			session.CommitTurn();
 		}
-		private void RegretGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(RegretGo_Click));
+		private void RegretGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(RegretGo_Click));
+			session.MoveTree.GetSelectedChild();
+			ShowCurrentMove();
+		}
 		private void RedoGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(RedoGo_Click));

@@ -479,8 +479,8 @@ namespace BindingNames
         public static string iA() => "iA";
         public static string ic() => "ic";
         public static string id() => "id";
-        public static string IH() => "IH";
-        public static string Ih() => "Ih";
+        public static string IH() => "i_h_";
+        public static string Ih() => "i_h";
         public static string InfoStackName() => "InfoStackName";
         public static string InfoViewName() => "InfoViewName";
         public static string InitialCommandKey() => "InitialCommandKey";
@@ -498,9 +498,9 @@ namespace BindingNames
         public static string Jc() => "Jc";
         public static string JD() => "JD";
         public static string Jd() => "Jd";
-        public static string KR() => "KR";
-        public static string Kr() => "Kr";
-        public static string KS() => "KS";
+        public static string KR() => "k_r_";
+        public static string Kr() => "k_r";
+        public static string KS() => "k_s_";
         public static string kU() => "kU";
         public static string ku() => "ku";
         public static string kV() => "kV";

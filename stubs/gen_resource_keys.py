@@ -16,6 +16,10 @@ FORMS = {'Do': GUID('Do'),
          'aPm': '"a.pm"', 'aPN': '"a.pn"', 'aPp': '"a.pp"',
          # TimedEngine's rewrite patterns: a line starting with the reply token
          'apl': '"^apk"', 'apm': '"^apL"'}
+# record file extensions, compared with lower-cased file names: lower-case tokens, a capital
+# written as its small letter and '_' so that IH and Ih stay apart
+LOWER = lambda n: '"%s"' % ''.join(c.lower() + '_' if c.isupper() else c for c in n)
+FORMS.update({n: LOWER(n) for n in ['IH', 'KR', 'Ih', 'Kr', 'KS']})
 KEYWORDS = {'as', 'do', 'if', 'in', 'is', 'of', 'on', 'by'}
 names = set()
 for f in sorted(files):

@@ -61,17 +61,21 @@ public class RecordTests
     }
 
     [Fact]
-    public async Task AnXqfRecordIsSavedAndReadBackIntoTheTree()
+    public async Task AnXqfRecordIsSavedAndLoadsBackOntoTheBoard()
     {
         TreeCursor<MoveNode> game = Game();
         StorageFile file = await NewFile("game" + Keys.Kr());
         Assert.True(await RecordFiles.SaveAsync(game, file, RecordType.XQF));
+        TreeCursor<MoveNode> back;
         using (Stream stream = File.OpenRead(file.Path))
         {
-            TreeCursor<MoveNode> back = XqfMoveNodeCreator.Create(stream);
-            Assert.Equal(GameSession.FormatMoveTree(game), GameSession.FormatMoveTree(back));
-            Assert.Equal(WinSide.Red, back.GetDescendants());
+            back = RecordFiles.ReadRecord(stream, file.Name);
         }
+        Assert.Equal(GameSession.FormatMoveTree(game), GameSession.FormatMoveTree(back));
+        Assert.Equal(WinSide.Red, back.GetDescendants());
+        // The game read back loads into the session and onto the board.
+        GameTests.Load(GameSession.FormatMoveTree(back));
+        Assert.Equal(Board.FromFen(GameSession.FormatMoveTree(game)).ToFen(0, 1), GameTests.Board.ToString());
         Assert.False(await RecordFiles.SaveAsync(game, file, RecordType.PGN_Chinese));
         Assert.False(await RecordFiles.SaveAsync(game, file, RecordType.PGN_WXF));
     }

@@ -74,4 +74,25 @@ public class PageActionTests
         Click("niToolbarPositionTop");
         Assert.Same(toolbar, root.Children[0]);
     }
+
+    [Fact]
+    public void ComputerGoLetsTheEnginePlayTheSideToMove()
+    {
+        var session = App.Flyouts.GameSession.Instance;
+        try
+        {
+            Click("BlComputerGo");
+            for (int i = 0; i < 100 && session.MoveTree.GetChildren() == 0; i++)
+            {
+                Settle();
+            }
+            Assert.True(session.RedEngineEnabled());
+            Assert.Equal(1, session.MoveTree.GetChildren());
+            Assert.Equal(App.Flyouts.ChessManSideType.Black, Board.G());
+        }
+        finally
+        {
+            session.SetRedEngineEnabled(false);
+        }
+    }
 }

@@ -45,6 +45,9 @@ namespace ChessMobile.Host
                 }
                 PrintScreen();
             }
+            // At the end of input the user has left: the process ends, as Android ends an app's
+            // process, engines and their reader threads with it.
+            Environment.Exit(0);
             return 0;
         }
 

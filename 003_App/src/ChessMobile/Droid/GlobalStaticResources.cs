@@ -24,6 +24,7 @@ namespace ChessMobile.Droid
                 resources[Keys.ToggleButtonStyleKey()] = new Style(typeof(ToggleButton));
                 resources[Keys.ToolButtonStyleKey()] = new Style(typeof(Button));
                 resources[Keys.DialogButtonStyleKey()] = new Style(typeof(Button));
+                resources[Keys.ButtonStyleKey()] = new Style(typeof(Button));
                 resources[Keys.MenuItemStyleKey()] = new Style(typeof(MenuFlyoutItem));
                 resources[Keys.ToggleItemStyleKey()] = new Style(typeof(ToggleMenuFlyoutItem));
                 resources[Keys.SubMenuItemStyleKey()] = new Style(typeof(MenuFlyoutSubItem));

@@ -1,5 +1,12 @@
 using System;
+using App.Flyouts;
+using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Controls.Primitives;
+using Windows.UI.Xaml.Data;
+using Dock = Microsoft.Toolkit.Uwp.UI.Controls.Dock;
+using DockPanel = Microsoft.Toolkit.Uwp.UI.Controls.DockPanel;
+using Keys = BindingNames.ResourceKeys;
 
 namespace IxreVik.Game.Chess
 {
@@ -68,8 +75,10 @@ namespace IxreVik.Game.Chess
 
 			internal sealed class ViewModelBindings
 			{
-				// A command's parameter is the toggle that the command sits on; the other getters give
-				// no value: nothing in the app provides the page's icons.
+				// An image's getter gives the page's icon for its key, a command's parameter is the
+				// toggle that the command sits on. The first toolbar panel and the two leading menu
+				// toggles have no icon key (BindingPage, which shows the keys, lacks them): their
+				// getters give no value.
 				internal object A(object page) => null;
 				internal void A(ToolTip tip) => tip.CreationComplete();
 				internal object a(object page) => null;
@@ -86,58 +95,58 @@ namespace IxreVik.Game.Chess
 				internal void c(ToolTip tip) => tip.CreationComplete();
 				internal object E(object page) => null;
 				internal void D(ToolTip tip) => tip.CreationComplete();
-				internal object e(object page) => null;
+				internal object e(object page) => (page as FrMain)?.A(Keys.aLK());
 				internal object F(object page) => null;
 				internal object GetToggleImage(object page) => null;
-				internal object GetSubMenuImage(object page) => null;
-				internal object GetCommandImage(object page) => null;
+				internal object GetSubMenuImage(object page) => (page as FrMain)?.A(Keys.aLL());
+				internal object GetCommandImage(object page) => (page as FrMain)?.A(Keys.aLe());
 				internal object GetToggleParameter(object page) => (page as FrMain)?._mtmiShowTime;
-				internal object GetToggleCommandImage(object page) => null;
+				internal object GetToggleCommandImage(object page) => (page as FrMain)?.A(Keys.aLf());
 				internal object GetToggleBoundParameter(object page) => (page as FrMain)?._mtmiShowSquares;
-				internal object GetCheckImage(object page) => null;
-				internal object GetCheckToggleImage(object page) => null;
-				internal object GetToggleClickImage(object page) => null;
-				internal object GetClickImage(object page) => null;
-				internal object GetDelegateImage(object page) => null;
-				internal object GetResourceImage(object page) => null;
-				internal object GetCommandResourceImage(object page) => null;
+				internal object GetCheckImage(object page) => (page as FrMain)?.A(Keys.aLg());
+				internal object GetCheckToggleImage(object page) => (page as FrMain)?.A(Keys.aLl());
+				internal object GetToggleClickImage(object page) => (page as FrMain)?.A(Keys.aLM());
+				internal object GetClickImage(object page) => (page as FrMain)?.A(Keys.aLm());
+				internal object GetDelegateImage(object page) => (page as FrMain)?.A(Keys.aLh());
+				internal object GetResourceImage(object page) => (page as FrMain)?.A(Keys.aLi());
+				internal object GetCommandResourceImage(object page) => (page as FrMain)?.A(Keys.aLN());
 				internal void NewGameToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object NewGameImageSource(object page) => null;
+				internal object NewGameImageSource(object page) => (page as FrMain)?.A(Keys.aLm());
 				internal void ResumeToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object ResumeImageSource(object page) => null;
-				internal void UndoToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object UndoImageSource(object page) => null;
-				internal void RedoToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object RedoImageSource(object page) => null;
-				internal void SoundToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object SoundImageSource(object page) => null;
-				internal void MusicToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object ResumeImageSource(object page) => (page as FrMain)?.A(Keys.aLh());
+				internal void UndoToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.aLI());
+				internal object UndoImageSource(object page) => (page as FrMain)?.A(Keys.aLi());
+				internal void RedoToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.aLJ());
+				internal object RedoImageSource(object page) => (page as FrMain)?.A(Keys.aLS());
+				internal void SoundToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.ajz());
+				internal object SoundImageSource(object page) => (page as FrMain)?.A(Keys.aLN());
+				internal void MusicToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.aLU());
 				internal object MusicCommandParameter(object page) => (page as FrMain)?._musicToggle;
 				internal object GetCommandParameter(object page) => (page as FrMain)?.FindName(BindingNames.ResourceKeys.ToggleMenuItemName());
-				internal object GetFirstImageSource(object page) => null;
-				internal object GetSecondImageSource(object page) => null;
-				internal object GetThirdImageSource(object page) => null;
-				internal object GetFourthImageSource(object page) => null;
-				internal object GetFifthImageSource(object page) => null;
-				internal object GetSixthImageSource(object page) => null;
-				internal object GetSeventhImageSource(object page) => null;
-				internal object GetEighthImageSource(object page) => null;
-				internal object GetNinthImageSource(object page) => null;
-				internal object GetTenthImageSource(object page) => null;
-				internal object GetEleventhImageSource(object page) => null;
-				internal object GetToolbarImage1Source(object page) => null;
-				internal void ApplyUndoToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object GetToolbarImage2Source(object page) => null;
-				internal void ApplyRegretMoveToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetFirstImageSource(object page) => (page as FrMain)?.A(Keys.aLn());
+				internal object GetSecondImageSource(object page) => (page as FrMain)?.A(Keys.aLO());
+				internal object GetThirdImageSource(object page) => (page as FrMain)?.A(Keys.aLo());
+				internal object GetFourthImageSource(object page) => (page as FrMain)?.A(Keys.aLP());
+				internal object GetFifthImageSource(object page) => (page as FrMain)?.A(Keys.aLp());
+				internal object GetSixthImageSource(object page) => (page as FrMain)?.A(Keys.aLQ());
+				internal object GetSeventhImageSource(object page) => (page as FrMain)?.A(Keys.aLq());
+				internal object GetEighthImageSource(object page) => (page as FrMain)?.A(Keys.aLR());
+				internal object GetNinthImageSource(object page) => (page as FrMain)?.A(Keys.aLr());
+				internal object GetTenthImageSource(object page) => (page as FrMain)?.A(Keys.aLS());
+				internal object GetEleventhImageSource(object page) => (page as FrMain)?.A(Keys.aLs());
+				internal object GetToolbarImage1Source(object page) => (page as FrMain)?.A(Keys.aLL());
+				internal void ApplyUndoToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.aLT());
+				internal object GetToolbarImage2Source(object page) => (page as FrMain)?.A(Keys.aLe());
+				internal void ApplyRegretMoveToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.aLF());
 				internal object GetRegretMoveParameter(object page) => (page as FrMain)?._btnRegretMove;
-				internal object GetToolbarImage3Source(object page) => null;
-				internal void ApplyComputerGoToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetToolbarImage3Source(object page) => (page as FrMain)?.A(Keys.aLf());
+				internal void ApplyComputerGoToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.aLG());
 				internal object GetComputerGoParameter(object page) => (page as FrMain)?._blComputerGo;
-				internal object GetToolbarImage4Source(object page) => null;
-				internal void ApplyEditBoardToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object GetToolbarImage5Source(object page) => null;
-				internal void ApplyFindMateMoveToolTip(ToolTip tip) => tip.CreationComplete();
-				internal object GetToolbarImage6Source(object page) => null;
+				internal object GetToolbarImage4Source(object page) => (page as FrMain)?.A(Keys.aLg());
+				internal void ApplyEditBoardToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.aLH());
+				internal object GetToolbarImage5Source(object page) => (page as FrMain)?.A(Keys.aLl());
+				internal void ApplyFindMateMoveToolTip(ToolTip tip) => ApplyToolTipContent(tip, Keys.aLt());
+				internal object GetToolbarImage6Source(object page) => (page as FrMain)?.A(Keys.aLM());
 				internal void ApplyLeadingSpacer(global::Windows.UI.Xaml.Controls.Control element) => element.CreationComplete();
 				internal void ApplyTrailingSpacer(global::Windows.UI.Xaml.Controls.Control element) => element.CreationComplete();
 				internal void ApplyToolbarRow(global::App.Flyouts.AttachedProperties element) => element.CreationComplete();
@@ -150,11 +159,102 @@ namespace IxreVik.Game.Chess
 				internal void ApplyDivider4(global::Windows.UI.Xaml.Controls.UserControl element) => element.CreationComplete();
 				internal void ApplyLinkText(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal void ApplyButtonStack(global::Windows.UI.Xaml.Controls.StackPanel element) => element.CreationComplete();
-				internal global::Android.Views.View BuildSizeAwareTemplate(object owner) => new StackPanel();
+
+				/// <summary>
+				/// The first tab's item: a row with the auto check box, the game mode picker, the two
+				/// side pickers (collapsed) and the start button, above the item's log list. Each
+				/// control is named in the item's own scope and bound to the item.
+				/// </summary>
+				internal global::Android.Views.View BuildSizeAwareTemplate(object owner)
+				{
+					var scope = new NameScope();
+					var row = new StackPanel { IsParsing = true, Name = "panel1", Orientation = Orientation.Horizontal, VerticalAlignment = VerticalAlignment.Center, Background = SolidColorBrushHelper.FromARGB(255, 233, 236, 250) };
+					var auto = new CheckBox { IsParsing = true, Name = "autoMakeCheckBox", VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(2), Content = "自动" };
+					row.Children.Add(Bound(scope, Keys.CheckBoxName(), auto, ToggleButton.IsCheckedProperty, Keys.CheckedPath()));
+					var mode = new ComboBox { IsParsing = true, MinHeight = 23, HorizontalAlignment = HorizontalAlignment.Left, Name = "gameModeePropertyComboBox", Width = 150, IsEditable = false, Margin = new Thickness(2), DisplayMemberPath = "Name", SelectedValuePath = "GameModeType" };
+					row.Children.Add(Bound(scope, Keys.SelectionComboBoxName(), mode, Selector.SelectedValueProperty, Keys.SelectedModePath()));
+					var firstSide = new ComboBox { IsParsing = true, Name = "sideAProeprtyTextBox", Visibility = Visibility.Collapsed, MinHeight = 23, IsEditable = true, Width = 50 };
+					row.Children.Add(Bound(scope, Keys.TextComboBoxName(), WithItems(firstSide, "rRnNbBqQkKpPRNBQ"), ComboBox.TextProperty, Keys.ComboBoxTextPath()));
+					var secondSide = new ComboBox { IsParsing = true, Name = "sideBProperyTextBox", Visibility = Visibility.Collapsed, MinHeight = 23, IsEditable = true, MinWidth = 60, Margin = new Thickness(2) };
+					row.Children.Add(Bound(scope, Keys.SecondaryComboBoxName(), WithItems(secondSide, "nNbBkKpPRNBQah"), ComboBox.TextProperty, Keys.SecondaryComboBoxTextPath()));
+					var start = new Button { IsParsing = true, Name = "gameStartBtn", Content = "开始", Margin = new Thickness(2) };
+					scope.RegisterName(Keys.StartButtonName(), start);
+					Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(start, FrameworkElement.StyleProperty, Keys.ButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetResourceContext());
+					start.CreationComplete();
+					row.Children.Add(start);
+					scope.RegisterName(Keys.StackPanelName(), row);
+					row.CreationComplete();
+					var log = new ListBox { IsParsing = true, Name = "chessGameByCsvLogBox", HorizontalAlignment = HorizontalAlignment.Stretch, HorizontalContentAlignment = HorizontalAlignment.Stretch, VerticalAlignment = VerticalAlignment.Stretch, Padding = new Thickness(3) };
+					scope.RegisterName(Keys.ListBoxName(), log);
+					AttachedProperties.A(log, 1d);
+					log.SetValue(ScrollViewer.VerticalScrollBarVisibilityProperty, ScrollBarVisibility.Disabled);
+					log.SetValue(ScrollViewer.HorizontalScrollBarVisibilityProperty, ScrollBarVisibility.Auto);
+					log.CreationComplete();
+					var root = new AttachedProperties { IsParsing = true, Name = "gameStartPanel", MinHeight = 32 };
+					root.Children.Add(row);
+					root.Children.Add(log);
+					scope.RegisterName(Keys.PanelName(), root);
+					// BindingPage also binds the panel's ItemsSource (ItemsSourcePath), a property
+					// that AttachedProperties does not have.
+					root.SetBinding(FrameworkElement.HeightProperty, new Binding { Path = Keys.HeightPath() });
+					root.CreationComplete();
+					root.Loading += (sender, args) => Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(owner as DependencyObject);
+					return InScope(root, this, scope);
+				}
+
+				private static T Bound<T>(NameScope scope, string name, T element, DependencyProperty property, string path) where T : FrameworkElement
+				{
+					scope.RegisterName(name, element);
+					element.SetBinding(property, new Binding { Path = path, Mode = BindingMode.OneWay });
+					element.CreationComplete();
+					return element;
+				}
+
+				private static ComboBox WithItems(ComboBox box, string letters)
+				{
+					foreach (var letter in letters)
+					{
+						var item = new ComboBoxItem { IsParsing = true, Content = letter.ToString() };
+						item.CreationComplete();
+						box.Items.Add(item);
+					}
+					return box;
+				}
+
+				// The item's view gets a scope of its own unless it has one; it keeps its maker.
+				private static global::Android.Views.View InScope(FrameworkElement view, object maker, NameScope scope = null)
+				{
+					if (NameScope.GetNameScope(view) == null)
+					{
+						NameScope.SetNameScope(view, scope = scope ?? new NameScope());
+						scope.Owner = view;
+					}
+					Uno.UI.FrameworkElementHelper.AddObjectReference(view, maker);
+					return view;
+				}
+
+				private static void ApplyToolTipContent(ToolTip tip, string key)
+				{
+					tip.Content = Uno.UI.ResourceResolver.RetrieveCustomResource<string>(key, null, null, null);
+					tip.CreationComplete();
+				}
+
+				private static void ApplyCaption(TextBlock element, string key)
+				{
+					element.Text = Uno.UI.ResourceResolver.RetrieveCustomResource<string>(key, null, null, null);
+					element.CreationComplete();
+				}
+
+				private static void ApplyWeight(FrameworkElement element)
+				{
+					AttachedProperties.A(element, 1d);
+					element.CreationComplete();
+				}
+
 				internal void ApplyFirstScroll(global::Windows.UI.Xaml.Controls.ScrollViewer element) => element.CreationComplete();
 				internal void ApplyFirstTab(global::Microsoft.UI.Xaml.Controls.TabViewItem element) => element.CreationComplete();
-				internal void ApplyDifficultyCaption(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
-				internal void ApplyColorCaption(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
+				internal void ApplyDifficultyCaption(global::Windows.UI.Xaml.Controls.TextBlock element) => ApplyCaption(element, Keys.aLu());
+				internal void ApplyColorCaption(global::Windows.UI.Xaml.Controls.TextBlock element) => ApplyCaption(element, Keys.aLV());
 				internal void ApplySelectorStack(global::Windows.UI.Xaml.Controls.StackPanel element) => element.CreationComplete();
 				internal void ApplyMoveHeaderRow(global::App.Flyouts.AttachedProperties element) => element.CreationComplete();
 				internal void ApplyMoveHeaderStart(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
@@ -162,7 +262,8 @@ namespace IxreVik.Game.Chess
 				internal void ApplyMoveHeader2(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal void ApplyMoveHeader3(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal void ApplyMoveHeader4(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
-				internal void ApplyMoveHeader5(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
+				// The last caption takes the row's spare width, as the last column of the rows does.
+				internal void ApplyMoveHeader5(global::Windows.UI.Xaml.Controls.TextBlock element) => ApplyWeight(element);
 				internal void ApplyMoveHeaderEnd(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal global::Android.Views.View BuildMoveTemplate(object owner)
 				{
@@ -176,11 +277,36 @@ namespace IxreVik.Game.Chess
 				internal void ApplyHistoryHeader2(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal void ApplyHistoryHeader3(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
 				internal void ApplyHistoryHeader4(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
-				internal void ApplyHistoryHeader5(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
+				internal void ApplyHistoryHeader5(global::Windows.UI.Xaml.Controls.TextBlock element) => ApplyWeight(element);
 				internal void ApplyHistoryHeaderEnd(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
-				internal global::Android.Views.View BuildHistoryTemplate(object owner) => new StackPanel();
+
+				/// <summary>
+				/// One row of the history list: three columns 80 wide, then a fourth that takes the
+				/// spare width, each bound one way to the item.
+				/// </summary>
+				internal global::Android.Views.View BuildHistoryTemplate(object owner)
+				{
+					var row = new AttachedProperties { IsParsing = true };
+					row.SetOrientation(Orientation.Horizontal);
+					row.Children.Add(ColumnText(new TextBlock { IsParsing = true, Width = 80 }, Keys.FirstColumnPath()));
+					row.Children.Add(ColumnText(new TextBlock { IsParsing = true, Width = 80 }, Keys.SecondColumnPath()));
+					row.Children.Add(ColumnText(new TextBlock { IsParsing = true, Width = 80 }, Keys.ThirdColumnPath()));
+					var last = new TextBlock { IsParsing = true };
+					AttachedProperties.A(last, 1d);
+					row.Children.Add(ColumnText(last, Keys.FourthColumnPath()));
+					row.CreationComplete();
+					return InScope(row, this);
+				}
+
+				private static TextBlock ColumnText(TextBlock text, string path)
+				{
+					text.SetBinding(TextBlock.TextProperty, new Binding { Path = path, Mode = BindingMode.OneWay });
+					text.CreationComplete();
+					return text;
+				}
+
 				internal void ApplyHistoryStack(global::Windows.UI.Xaml.Controls.StackPanel element) => element.CreationComplete();
-				internal void ApplyAnalysisView(global::App.Flyouts.AttachedProperties element) => element.CreationComplete();
+				internal void ApplyAnalysisView(global::App.Flyouts.AttachedProperties element) => ApplyWeight(element);
 				internal void ApplySecondScroll(global::Windows.UI.Xaml.Controls.ScrollViewer element) => element.CreationComplete();
 				internal void ApplySecondTab(global::Microsoft.UI.Xaml.Controls.TabViewItem element) => element.CreationComplete();
 				internal void ApplyTabSpacerStack(global::Windows.UI.Xaml.Controls.StackPanel element) => element.CreationComplete();
@@ -193,12 +319,44 @@ namespace IxreVik.Game.Chess
 				internal void ApplyDetailRow2(global::App.Flyouts.AttachedProperties element) => element.CreationComplete();
 				internal void ApplyDetailRow3(global::App.Flyouts.AttachedProperties element) => element.CreationComplete();
 				internal void ApplyThirdTab(global::Microsoft.UI.Xaml.Controls.TabViewItem element) => element.CreationComplete();
+				// BindingPage has no record list, so its rows are not shown there.
 				internal global::Android.Views.View BuildRecordTemplate(object owner) => new StackPanel();
-				internal global::Android.Views.View BuildBranchTemplate(object owner) => new StackPanel();
-				internal void ApplyRecordCaption(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
-				internal void ApplyEditorCaption(global::Windows.UI.Xaml.Controls.TextBlock element) => element.CreationComplete();
+
+				/// <summary>
+				/// One line of the branch list: a text whose words and colour both come from the item.
+				/// </summary>
+				internal global::Android.Views.View BuildBranchTemplate(object owner)
+				{
+					var text = new TextBlock { IsParsing = true };
+					text.SetBinding(TextBlock.TextProperty, new Binding { Path = Keys.MessageTextPath() });
+					text.SetBinding(TextBlock.ForegroundProperty, new Binding { Path = Keys.MessageForegroundPath() });
+					text.CreationComplete();
+					var panel = new StackPanel { IsParsing = true };
+					panel.Children.Add(text);
+					panel.CreationComplete();
+					return InScope(panel, this);
+				}
+
+				internal void ApplyRecordCaption(global::Windows.UI.Xaml.Controls.TextBlock element)
+				{
+					DockPanel.SetDock(element, Dock.Bottom);
+					ApplyCaption(element, Keys.aLv());
+				}
+
+				internal void ApplyEditorCaption(global::Windows.UI.Xaml.Controls.TextBlock element)
+				{
+					DockPanel.SetDock(element, Dock.Top);
+					ApplyCaption(element, Keys.aLW());
+				}
+
 				internal void ApplyListDock(global::Microsoft.Toolkit.Uwp.UI.Controls.DockPanel element) => element.CreationComplete();
-				internal void ApplyRecordDock(global::Microsoft.Toolkit.Uwp.UI.Controls.DockPanel element) => element.CreationComplete();
+
+				internal void ApplyRecordDock(global::Microsoft.Toolkit.Uwp.UI.Controls.DockPanel element)
+				{
+					DockPanel.SetDock(element, Dock.Right);
+					element.CreationComplete();
+				}
+
 				internal void ApplyEditorRootDock(global::Microsoft.Toolkit.Uwp.UI.Controls.DockPanel element) => element.CreationComplete();
 				internal void ApplyPageDefaults(FrMain page) => page.Name = BindingNames.ResourceKeys.aLw();
 			}

@@ -80,19 +80,19 @@ namespace IxreVik.Game.Chess
 		internal void StoreCommandResourceImageComponent(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
 		internal void SetNewGameButton(global::Windows.UI.Xaml.Controls.Button element) => _newGameButton = element;
 		internal void SetNewGameButtonComponent(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void SetNewGameImage(global::Windows.UI.Xaml.Controls.Image element) => _newGameImage = element;
+		internal void SetNewGameImage(global::Windows.UI.Xaml.Controls.Image element) { _newGameImage = element; bindingComponents.Add(element); }
 		internal void SetResumeButton(global::Windows.UI.Xaml.Controls.Button element) => _resumeButton = element;
 		internal void SetResumeButtonComponent(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void SetResumeImage(global::Windows.UI.Xaml.Controls.Image element) => _resumeImage = element;
+		internal void SetResumeImage(global::Windows.UI.Xaml.Controls.Image element) { _resumeImage = element; bindingComponents.Add(element); }
 		internal void SetUndoButton(global::Windows.UI.Xaml.Controls.Button element) => _undoButton = element;
 		internal void SetUndoButtonComponent(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void SetUndoImage(global::Windows.UI.Xaml.Controls.Image element) => _undoImage = element;
+		internal void SetUndoImage(global::Windows.UI.Xaml.Controls.Image element) { _undoImage = element; bindingComponents.Add(element); }
 		internal void SetRedoButton(global::Windows.UI.Xaml.Controls.Button element) => _redoButton = element;
 		internal void SetRedoButtonComponent(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void SetRedoImage(global::Windows.UI.Xaml.Controls.Image element) => _redoImage = element;
+		internal void SetRedoImage(global::Windows.UI.Xaml.Controls.Image element) { _redoImage = element; bindingComponents.Add(element); }
 		internal void SetSoundToggle(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => _soundToggle = element;
 		internal void SetSoundToggleComponent(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void SetSoundImage(global::Windows.UI.Xaml.Controls.Image element) => _soundImage = element;
+		internal void SetSoundImage(global::Windows.UI.Xaml.Controls.Image element) { _soundImage = element; bindingComponents.Add(element); }
 		internal void SetMusicToggle(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => _musicToggle = element;
 		internal void SetMusicToggleComponent(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
 		internal void SetMoveStack(global::Windows.UI.Xaml.Controls.StackPanel element) => _moveStack = element;

@@ -62,7 +62,6 @@ namespace IxreVik.Game.Chess
             internal void SetupRootView(AttachedProperties element) => Complete(element);
             internal void SetupInfoView(AttachedProperties element) => Complete(element);
             internal void SetupFooterStack(StackPanel element) => Complete(element);
-            internal void SetupTabContentStack(StackPanel element) => Complete(element);
             internal void SetupEditorStack(StackPanel element) => Complete(element);
             internal void SetupContentHost(ContentHost element) => Complete(element);
             internal void SetupEditorDock(DockPanel element) => Complete(element);
@@ -70,6 +69,12 @@ namespace IxreVik.Game.Chess
             internal void SetupSecondaryTextBox(TextBox element) => Complete(element);
 
             internal void SetupTabView(TabView element)
+            {
+                AttachedProperties.A(element, 1d);
+                Complete(element);
+            }
+
+            internal void SetupTabContentStack(StackPanel element)
             {
                 AttachedProperties.A(element, 1d);
                 Complete(element);

@@ -95,4 +95,16 @@ public class PageActionTests
             session.SetRedEngineEnabled(false);
         }
     }
+
+    [Fact]
+    public void EditBoardPutsPiecesAnywhereAndStartsAGameThere()
+    {
+        Click("BtnEditBoard");
+        Tap("a0");
+        Tap("a5");
+        Click("BtnEditBoard");
+        const string edited = "rnbakabnr/9/1c5c1/p1p1p1p1p/R8/9/P1P1P1P1P/1C5C1/9/1NBAKABNR w - - 0 1";
+        Assert.Equal(edited, Board.ToString());
+        Assert.Equal(edited, App.Flyouts.GameSession.Instance.CurrentMoveText());
+    }
 }

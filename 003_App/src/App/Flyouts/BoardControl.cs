@@ -43,6 +43,9 @@ namespace App.Flyouts
         /// <summary>Whether a move is being played on the board.</summary>
         internal bool gro;
 
+        /// <summary>While set, a tapped piece moves to any square, outside the rules and the game.</summary>
+        internal bool Editing;
+
         private ChessManSideType sideToMove = ChessManSideType.Red;
         private bool flipped;
         private aup positionCallback;
@@ -179,6 +182,11 @@ namespace App.Flyouts
             }
             int x = flipped ? 8 - column : column, y = flipped ? row : 9 - row;
             var target = enm[x, y] as ChessPieceView;
+            if (Editing)
+            {
+                Edit(x, y, target);
+                return;
+            }
             if (target != null && target.Side() == sideToMove)
             {
                 Select(target);
@@ -208,6 +216,29 @@ namespace App.Flyouts
             }
             Select(null);
             Move(fx, fy, x, y);
+        }
+
+        /// <summary>Editing: a tap selects a piece, the next tap puts it on that square.</summary>
+        private void Edit(int x, int y, ChessPieceView target)
+        {
+            if (enb == null || enb == target)
+            {
+                Select(enb == target ? null : target);
+                return;
+            }
+            for (int i = 0; i < 9; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    if (enm[i, j] == enb)
+                    {
+                        enm[i, j] = null;
+                    }
+                }
+            }
+            enm[x, y] = enb;
+            Select(null);
+            I();
         }
 
         private void Select(ChessPieceView view)

@@ -177,7 +177,16 @@ namespace IxreVik.Game.Chess
 			log.Debug(nameof(ToolbarPositionLeft_Click));
 			PlaceToolbar(_niToolbarPositionLeft, true, Windows.UI.Xaml.Controls.Orientation.Vertical);
 		}
-		private void EditBoard_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(EditBoard_Click));
+		private void EditBoard_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(EditBoard_Click));
+			// The board is edited while the toggle is checked; the edited position then starts a game.
+			_board.Editing = _btnEditBoard.IsChecked == true;
+			if (!_board.Editing)
+			{
+				_ = session.LoadGameAsync(_board.ToString(), false);
+			}
+		}
 		private void FindMateMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(FindMateMove_Click));

@@ -17,9 +17,7 @@ namespace Windows.UI.Xaml.Data
 {
     public enum BindingMode { OneWay = 1, OneTime = 2, TwoWay = 3 }
 
-    public enum UpdateSourceTrigger { Default = 0, PropertyChanged = 1, Explicit = 2, LostFocus = 3 }
-
-    public enum RelativeSourceMode { None = 0, TemplatedParent = 1, Self = 2 }
+    public enum RelativeSourceMode { Self = 2 }
 
     public interface IValueConverter
     {
@@ -42,8 +40,6 @@ namespace Windows.UI.Xaml.Data
     {
         public RelativeSource() { }
 
-        public RelativeSource(RelativeSourceMode mode) { Mode = mode; }
-
         public RelativeSourceMode Mode { get; set; }
     }
 
@@ -61,22 +57,14 @@ namespace Windows.UI.Xaml.Data
         public string ConverterLanguage { get; set; }
         public object FallbackValue { get; set; }
         public object TargetNullValue { get; set; }
-        public UpdateSourceTrigger UpdateSourceTrigger { get; set; }
 
         // x:Bind data recorded by Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider.
         internal object XBindSource;
         internal Func<object, object> XBindGetter;
-        internal Action<object, object> XBindBack;
         internal string[] XBindPropertyPaths;
 
         /// <summary>True when this binding came from x:Bind (it has a getter).</summary>
         public bool IsXBind => XBindGetter != null;
-    }
-
-    public static class BindingOperations
-    {
-        public static void SetBinding(DependencyObject target, DependencyProperty property, BindingBase binding)
-            => BindingExpression.Set(target, property, binding);
     }
 
     /// <summary>One binding applied to one property of one object.</summary>
@@ -86,7 +74,6 @@ namespace Windows.UI.Xaml.Data
         private readonly List<KeyValuePair<INotifyPropertyChanged, PropertyChangedEventHandler>> _subscriptions
             = new List<KeyValuePair<INotifyPropertyChanged, PropertyChangedEventHandler>>();
         private bool _updatingTarget;
-        private bool _xbindActive;
 
         private BindingExpression(DependencyObject target, DependencyProperty property, Binding binding)
         {
@@ -120,12 +107,6 @@ namespace Windows.UI.Xaml.Data
             }
         }
 
-        /// <summary>Re-reads the source and writes the target.</summary>
-        public void UpdateTarget() => Refresh();
-
-        /// <summary>Writes the target's value back to the source (TwoWay).</summary>
-        public void UpdateSource() => OnTargetChanged(Target.GetValue(TargetProperty));
-
         internal void Refresh()
         {
             var binding = ParentBinding;
@@ -133,7 +114,6 @@ namespace Windows.UI.Xaml.Data
             object value;
             if (binding.IsXBind)
             {
-                _xbindActive = true;
                 try
                 {
                     value = binding.XBindGetter(binding.XBindSource);
@@ -287,11 +267,7 @@ namespace Windows.UI.Xaml.Data
             var binding = ParentBinding;
             // A one-way binding stays in place (as in Uno); the next source change overwrites the value.
             if (binding.Mode != BindingMode.TwoWay) return;
-            if (binding.IsXBind)
-            {
-                binding.XBindBack?.Invoke(binding.XBindSource, newValue);
-                return;
-            }
+            if (binding.IsXBind) return;
             var path = binding.Path?.Path;
             if (string.IsNullOrEmpty(path) || path == ".") return;
             var segments = path.Split('.');
@@ -351,8 +327,6 @@ namespace Windows.UI.Xaml.Data
             if (!ParentBinding.IsXBind) System.Threading.Interlocked.Decrement(ref _ordinaryCount);
         }
 
-        internal bool IsXBindActive => _xbindActive;
-
         /// <summary>The DataContext or tree above an element changed: re-evaluate the ordinary
         /// bindings below it that read the DataContext or an element name.</summary>
         internal static void OnTreeChanged(DependencyObject root)
@@ -377,11 +351,6 @@ namespace Windows.UI.Xaml.Data
 
         public ElementNameSubject() { }
 
-        public ElementNameSubject(bool isRuntimeBound, string name) { IsRuntimeBound = isRuntimeBound; Name = name; }
-
-        public bool IsRuntimeBound { get; }
-        public string Name { get; }
-
         public object ElementInstance
         {
             get => _elementInstance;
@@ -398,27 +367,10 @@ namespace Windows.UI.Xaml.Data
 
 namespace Windows.UI.Xaml.Markup
 {
-    /// <summary>Holds a generated component, weakly when asked.</summary>
+    /// <summary>Uno's holder of generated components; empty here, it keeps the namespace the app
+    /// imports.</summary>
     public class ComponentHolder
     {
-        private object _strong;
-        private WeakReference _weak;
-
-        public ComponentHolder() : this(false) { }
-
-        public ComponentHolder(bool isWeak) { IsWeak = isWeak; }
-
-        public bool IsWeak { get; }
-
-        public object Instance
-        {
-            get => IsWeak ? _weak?.Target : _strong;
-            set
-            {
-                if (IsWeak) _weak = value == null ? null : new WeakReference(value);
-                else _strong = value;
-            }
-        }
     }
 }
 
@@ -469,13 +421,6 @@ namespace Uno.UI.Xaml
             return binding;
         }
 
-        public static Binding SetBindingXBindProvider(Binding binding, object source, Func<object, object> xBindSelector, Action<object, object> xBindBack, string[] propertyPaths)
-        {
-            SetBindingXBindProvider(binding, source, xBindSelector, propertyPaths);
-            binding.XBindBack = xBindBack;
-            return binding;
-        }
-
         /// <summary>Evaluates every x:Bind binding of the object and writes the values.</summary>
         public static void ApplyXBind(DependencyObject instance)
         {
@@ -493,11 +438,6 @@ namespace Uno.UI.Xaml
             Uno.UI.ResourceResolverSingleton.ResolvePending();
             Uno.UI.ResourceResolverSingleton.Instance.Reapply(instance);
         }
-
-        /// <summary>Stops the object's x:Bind bindings from following their source.</summary>
-        public static void SuspendXBind(DependencyObject instance) { }
-
-        public static void ResumeXBind(DependencyObject instance) => ApplyXBind(instance);
     }
 }
 
@@ -532,11 +472,6 @@ namespace Uno.UI
             if (typeof(T) == typeof(string)) return (T)(object)resourceId;
             return default(T);
         }
-
-        /// <summary>Finds a resource for an object: its own and its ancestors' Resources, then the
-        /// application's. False when not found.</summary>
-        public static bool TryStaticRetrieval(object resourceKey, object context, out object value)
-            => ResourceResolverSingleton.TryFind(null, resourceKey, context, out value);
     }
 
     /// <summary>
@@ -584,13 +519,6 @@ namespace Uno.UI
             }
             owner.SetValue(property, value);
         }
-
-        public void ApplyResource(DependencyObject owner, DependencyProperty property, object resourceKey, bool isThemeResourceExtension, object context)
-            => ApplyResource(owner, property, resourceKey, isThemeResourceExtension, false, context);
-
-        /// <summary>Finds a resource as ApplyResource does, without applying it.</summary>
-        public object ResolveResourceStatic(object key, Type type, object context)
-            => TryFind(null, key, context, out var value) ? value : null;
 
         internal void Reapply(DependencyObject owner)
         {
@@ -713,7 +641,5 @@ namespace Uno.UI
             if (instance == null) return;
             _references.GetOrCreateValue(instance).Add(target);
         }
-
-        public static void SetBaseUri(object target, string uri) { }
     }
 }

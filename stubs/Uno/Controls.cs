@@ -1,5 +1,5 @@
 // Stand-in for Uno's Windows.UI.Xaml.Controls (and .Primitives) element classes: Control,
-// ContentControl, UserControl, Page, Frame, panels (StackPanel, Canvas, Grid, Border), TextBlock,
+// ContentControl, UserControl, Page, Frame, panels (StackPanel, Canvas, Grid), TextBlock,
 // TextBox, Image, ScrollViewer, ToolTip/ToolTipService, buttons and toggles. Item and menu
 // controls are in Items.cs and Menus.cs. Properties are plain dependency properties; containers
 // link their children into the stand-in's logical tree. Nothing is measured or drawn.
@@ -19,13 +19,9 @@ namespace Windows.UI.Xaml.Controls
 {
     public enum Orientation { Vertical = 0, Horizontal = 1 }
 
-    public enum ScrollBarVisibility { Disabled = 0, Auto = 1, Hidden = 2, Visible = 3 }
+    public enum ScrollBarVisibility { Disabled = 0, Auto = 1, Visible = 3 }
 
-    public enum ScrollMode { Disabled = 0, Enabled = 1, Auto = 2 }
-
-    public enum ClickMode { Release = 0, Press = 1, Hover = 2 }
-
-    public enum FocusState { Unfocused = 0, Pointer = 1, Keyboard = 2, Programmatic = 3 }
+    public enum ScrollMode { Disabled = 0, Enabled = 1 }
 
     /// <summary>A list whose items are linked into the logical tree under an owner.</summary>
     public class ParentedCollection<T> : Collection<T>
@@ -68,14 +64,6 @@ namespace Windows.UI.Xaml.Controls
             Changed?.Invoke();
         }
 
-        public void Move(uint oldIndex, uint newIndex)
-        {
-            var item = this[(int)oldIndex];
-            base.RemoveItem((int)oldIndex);
-            base.InsertItem((int)newIndex, item);
-            Changed?.Invoke();
-        }
-
         internal void CollectInto(List<DependencyObject> children)
         {
             foreach (var item in this)
@@ -95,17 +83,9 @@ namespace Windows.UI.Xaml.Controls
         public static readonly DependencyProperty PaddingProperty = Reg(nameof(Padding), typeof(Thickness), default(Thickness));
         public static readonly DependencyProperty BackgroundProperty = Reg(nameof(Background), typeof(Brush), null);
         public static readonly DependencyProperty ForegroundProperty = Reg(nameof(Foreground), typeof(Brush), null);
-        public static readonly DependencyProperty BorderBrushProperty = Reg(nameof(BorderBrush), typeof(Brush), null);
-        public static readonly DependencyProperty BorderThicknessProperty = Reg(nameof(BorderThickness), typeof(Thickness), default(Thickness));
-        public static readonly DependencyProperty FontSizeProperty = Reg(nameof(FontSize), typeof(double), 14d);
         public static readonly DependencyProperty FontWeightProperty = Reg(nameof(FontWeight), typeof(FontWeight), FontWeights.Normal);
-        public static readonly DependencyProperty FontFamilyProperty = Reg(nameof(FontFamily), typeof(FontFamily), null);
-        public static readonly DependencyProperty FontStyleProperty = Reg(nameof(FontStyle), typeof(FontStyle), FontStyle.Normal);
         public static readonly DependencyProperty IsEnabledProperty = Reg(nameof(IsEnabled), typeof(bool), true);
-        public static readonly DependencyProperty IsTabStopProperty = Reg(nameof(IsTabStop), typeof(bool), true);
         public static readonly DependencyProperty HorizontalContentAlignmentProperty = Reg(nameof(HorizontalContentAlignment), typeof(HorizontalAlignment), HorizontalAlignment.Left);
-        public static readonly DependencyProperty VerticalContentAlignmentProperty = Reg(nameof(VerticalContentAlignment), typeof(VerticalAlignment), VerticalAlignment.Top);
-        public static readonly DependencyProperty CornerRadiusProperty = Reg(nameof(CornerRadius), typeof(CornerRadius), default(CornerRadius));
 
         private static DependencyProperty Reg(string name, Type type, object defaultValue)
             => DependencyProperty.Register(name, type, typeof(Control), new PropertyMetadata(defaultValue));
@@ -113,36 +93,17 @@ namespace Windows.UI.Xaml.Controls
         public Thickness Padding { get => (Thickness)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
         public Brush Background { get => (Brush)GetValue(BackgroundProperty); set => SetValue(BackgroundProperty, value); }
         public Brush Foreground { get => (Brush)GetValue(ForegroundProperty); set => SetValue(ForegroundProperty, value); }
-        public Brush BorderBrush { get => (Brush)GetValue(BorderBrushProperty); set => SetValue(BorderBrushProperty, value); }
-        public Thickness BorderThickness { get => (Thickness)GetValue(BorderThicknessProperty); set => SetValue(BorderThicknessProperty, value); }
-        public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
         public FontWeight FontWeight { get => (FontWeight)GetValue(FontWeightProperty); set => SetValue(FontWeightProperty, value); }
-        public FontFamily FontFamily { get => (FontFamily)GetValue(FontFamilyProperty); set => SetValue(FontFamilyProperty, value); }
-        public FontStyle FontStyle { get => (FontStyle)GetValue(FontStyleProperty); set => SetValue(FontStyleProperty, value); }
         public bool IsEnabled { get => (bool)GetValue(IsEnabledProperty); set => SetValue(IsEnabledProperty, value); }
-        public bool IsTabStop { get => (bool)GetValue(IsTabStopProperty); set => SetValue(IsTabStopProperty, value); }
         public HorizontalAlignment HorizontalContentAlignment { get => (HorizontalAlignment)GetValue(HorizontalContentAlignmentProperty); set => SetValue(HorizontalContentAlignmentProperty, value); }
-        public VerticalAlignment VerticalContentAlignment { get => (VerticalAlignment)GetValue(VerticalContentAlignmentProperty); set => SetValue(VerticalContentAlignmentProperty, value); }
-        public CornerRadius CornerRadius { get => (CornerRadius)GetValue(CornerRadiusProperty); set => SetValue(CornerRadiusProperty, value); }
-
-        public FocusState FocusState { get; private set; }
-
-        public bool Focus(FocusState value)
-        {
-            FocusState = value;
-            return true;
-        }
     }
 
     public class ContentControl : Control
     {
         public static readonly DependencyProperty ContentProperty = DependencyProperty.Register(
             nameof(Content), typeof(object), typeof(ContentControl), new PropertyMetadata(null, OnContentChanged));
-        public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register(
-            nameof(ContentTemplate), typeof(DataTemplate), typeof(ContentControl), new PropertyMetadata(null));
 
         public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
-        public DataTemplate ContentTemplate { get => (DataTemplate)GetValue(ContentTemplateProperty); set => SetValue(ContentTemplateProperty, value); }
 
         private static void OnContentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -177,13 +138,9 @@ namespace Windows.UI.Xaml.Controls
         }
     }
 
-    public enum NavigationCacheMode { Disabled = 0, Required = 1, Enabled = 2 }
-
     public class Page : UserControl
     {
         public Frame Frame { get; internal set; }
-
-        public NavigationCacheMode NavigationCacheMode { get; set; }
 
         protected internal virtual void OnNavigatedTo(NavigationEventArgs e) { }
 
@@ -199,11 +156,6 @@ namespace Windows.UI.Xaml.Controls
         private readonly List<KeyValuePair<Type, object>> _backStack = new List<KeyValuePair<Type, object>>();
         private KeyValuePair<Type, object> _current;
 
-        public Type SourcePageType => _current.Key;
-        public Type CurrentSourcePageType => _current.Key;
-        public bool CanGoBack => _backStack.Count > 0;
-        public int BackStackDepth => _backStack.Count;
-
         public event NavigatedEventHandler Navigated;
 
         public bool Navigate(Type sourcePageType) => Navigate(sourcePageType, null);
@@ -214,14 +166,6 @@ namespace Windows.UI.Xaml.Controls
             if (_current.Key != null) _backStack.Add(_current);
             Show(sourcePageType, parameter, NavigationMode.New);
             return true;
-        }
-
-        public void GoBack()
-        {
-            if (!CanGoBack) return;
-            var previous = _backStack[_backStack.Count - 1];
-            _backStack.RemoveAt(_backStack.Count - 1);
-            Show(previous.Key, previous.Value, NavigationMode.Back);
         }
 
         private void Show(Type pageType, object parameter, NavigationMode mode)
@@ -273,90 +217,25 @@ namespace Windows.UI.Xaml.Controls
     {
         public static readonly DependencyProperty OrientationProperty = DependencyProperty.Register(
             nameof(Orientation), typeof(Orientation), typeof(StackPanel), new PropertyMetadata(Orientation.Vertical));
-        public static readonly DependencyProperty SpacingProperty = DependencyProperty.Register(
-            nameof(Spacing), typeof(double), typeof(StackPanel), new PropertyMetadata(0d));
 
         public Orientation Orientation { get => (Orientation)GetValue(OrientationProperty); set => SetValue(OrientationProperty, value); }
-        public double Spacing { get => (double)GetValue(SpacingProperty); set => SetValue(SpacingProperty, value); }
     }
 
     public class Canvas : Panel
     {
         public static readonly DependencyProperty LeftProperty = DependencyProperty.RegisterAttached("Left", typeof(double), typeof(Canvas), new PropertyMetadata(0d));
         public static readonly DependencyProperty TopProperty = DependencyProperty.RegisterAttached("Top", typeof(double), typeof(Canvas), new PropertyMetadata(0d));
-        public static readonly DependencyProperty ZIndexProperty = DependencyProperty.RegisterAttached("ZIndex", typeof(int), typeof(Canvas), new PropertyMetadata(0));
 
         public static double GetLeft(UIElement element) => (double)element.GetValue(LeftProperty);
         public static void SetLeft(UIElement element, double length) => element.SetValue(LeftProperty, length);
         public static double GetTop(UIElement element) => (double)element.GetValue(TopProperty);
         public static void SetTop(UIElement element, double length) => element.SetValue(TopProperty, length);
-        public static int GetZIndex(UIElement element) => (int)element.GetValue(ZIndexProperty);
-        public static void SetZIndex(UIElement element, int value) => element.SetValue(ZIndexProperty, value);
-    }
-
-    public class RowDefinition : DependencyObject
-    {
-        public GridLength Height { get; set; } = new GridLength(1, GridUnitType.Star);
-    }
-
-    public class ColumnDefinition : DependencyObject
-    {
-        public GridLength Width { get; set; } = new GridLength(1, GridUnitType.Star);
     }
 
     public class Grid : Panel
     {
         public static readonly DependencyProperty RowProperty = DependencyProperty.RegisterAttached("Row", typeof(int), typeof(Grid), new PropertyMetadata(0));
-        public static readonly DependencyProperty ColumnProperty = DependencyProperty.RegisterAttached("Column", typeof(int), typeof(Grid), new PropertyMetadata(0));
-        public static readonly DependencyProperty RowSpanProperty = DependencyProperty.RegisterAttached("RowSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
-        public static readonly DependencyProperty ColumnSpanProperty = DependencyProperty.RegisterAttached("ColumnSpan", typeof(int), typeof(Grid), new PropertyMetadata(1));
-
-        public IList<RowDefinition> RowDefinitions { get; } = new List<RowDefinition>();
-        public IList<ColumnDefinition> ColumnDefinitions { get; } = new List<ColumnDefinition>();
-
-        public static int GetRow(DependencyObject element) => (int)element.GetValue(RowProperty);
         public static void SetRow(DependencyObject element, int value) => element.SetValue(RowProperty, value);
-        public static int GetColumn(DependencyObject element) => (int)element.GetValue(ColumnProperty);
-        public static void SetColumn(DependencyObject element, int value) => element.SetValue(ColumnProperty, value);
-        public static int GetRowSpan(DependencyObject element) => (int)element.GetValue(RowSpanProperty);
-        public static void SetRowSpan(DependencyObject element, int value) => element.SetValue(RowSpanProperty, value);
-        public static int GetColumnSpan(DependencyObject element) => (int)element.GetValue(ColumnSpanProperty);
-        public static void SetColumnSpan(DependencyObject element, int value) => element.SetValue(ColumnSpanProperty, value);
-    }
-
-    public class Border : FrameworkElement
-    {
-        public static readonly DependencyProperty ChildProperty = DependencyProperty.Register(
-            nameof(Child), typeof(UIElement), typeof(Border), new PropertyMetadata(null, OnChildChanged));
-        public static readonly DependencyProperty BackgroundProperty = DependencyProperty.Register(
-            nameof(Background), typeof(Brush), typeof(Border), new PropertyMetadata(null));
-        public static readonly DependencyProperty BorderBrushProperty = DependencyProperty.Register(
-            nameof(BorderBrush), typeof(Brush), typeof(Border), new PropertyMetadata(null));
-        public static readonly DependencyProperty BorderThicknessProperty = DependencyProperty.Register(
-            nameof(BorderThickness), typeof(Thickness), typeof(Border), new PropertyMetadata(default(Thickness)));
-        public static readonly DependencyProperty PaddingProperty = DependencyProperty.Register(
-            nameof(Padding), typeof(Thickness), typeof(Border), new PropertyMetadata(default(Thickness)));
-        public static readonly DependencyProperty CornerRadiusProperty = DependencyProperty.Register(
-            nameof(CornerRadius), typeof(CornerRadius), typeof(Border), new PropertyMetadata(default(CornerRadius)));
-
-        public UIElement Child { get => (UIElement)GetValue(ChildProperty); set => SetValue(ChildProperty, value); }
-        public Brush Background { get => (Brush)GetValue(BackgroundProperty); set => SetValue(BackgroundProperty, value); }
-        public Brush BorderBrush { get => (Brush)GetValue(BorderBrushProperty); set => SetValue(BorderBrushProperty, value); }
-        public Thickness BorderThickness { get => (Thickness)GetValue(BorderThicknessProperty); set => SetValue(BorderThicknessProperty, value); }
-        public Thickness Padding { get => (Thickness)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
-        public CornerRadius CornerRadius { get => (CornerRadius)GetValue(CornerRadiusProperty); set => SetValue(CornerRadiusProperty, value); }
-
-        private static void OnChildChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            if (e.OldValue is DependencyObject old && ReferenceEquals(old.LogicalParent, d)) SetParent(old, null);
-            SetParent(e.NewValue as DependencyObject, d);
-        }
-
-        internal override void CollectChildren(List<DependencyObject> children, bool includeDeferred)
-        {
-            base.CollectChildren(children, includeDeferred);
-            if (Child != null) children.Add(Child);
-        }
     }
 
     public class ScrollViewer : ContentControl
@@ -365,36 +244,13 @@ namespace Windows.UI.Xaml.Controls
             nameof(HorizontalScrollBarVisibility), typeof(ScrollBarVisibility), typeof(ScrollViewer), new PropertyMetadata(ScrollBarVisibility.Disabled));
         public static readonly DependencyProperty VerticalScrollBarVisibilityProperty = DependencyProperty.RegisterAttached(
             nameof(VerticalScrollBarVisibility), typeof(ScrollBarVisibility), typeof(ScrollViewer), new PropertyMetadata(ScrollBarVisibility.Visible));
-        public static readonly DependencyProperty HorizontalScrollModeProperty = DependencyProperty.RegisterAttached(
-            nameof(HorizontalScrollMode), typeof(ScrollMode), typeof(ScrollViewer), new PropertyMetadata(ScrollMode.Enabled));
         public static readonly DependencyProperty VerticalScrollModeProperty = DependencyProperty.RegisterAttached(
             nameof(VerticalScrollMode), typeof(ScrollMode), typeof(ScrollViewer), new PropertyMetadata(ScrollMode.Enabled));
 
         public ScrollBarVisibility HorizontalScrollBarVisibility { get => (ScrollBarVisibility)GetValue(HorizontalScrollBarVisibilityProperty); set => SetValue(HorizontalScrollBarVisibilityProperty, value); }
         public ScrollBarVisibility VerticalScrollBarVisibility { get => (ScrollBarVisibility)GetValue(VerticalScrollBarVisibilityProperty); set => SetValue(VerticalScrollBarVisibilityProperty, value); }
-        public ScrollMode HorizontalScrollMode { get => (ScrollMode)GetValue(HorizontalScrollModeProperty); set => SetValue(HorizontalScrollModeProperty, value); }
         public ScrollMode VerticalScrollMode { get => (ScrollMode)GetValue(VerticalScrollModeProperty); set => SetValue(VerticalScrollModeProperty, value); }
-
-        public static ScrollBarVisibility GetHorizontalScrollBarVisibility(DependencyObject element) => (ScrollBarVisibility)element.GetValue(HorizontalScrollBarVisibilityProperty);
-        public static void SetHorizontalScrollBarVisibility(DependencyObject element, ScrollBarVisibility horizontalScrollBarVisibility) => element.SetValue(HorizontalScrollBarVisibilityProperty, horizontalScrollBarVisibility);
-        public static ScrollBarVisibility GetVerticalScrollBarVisibility(DependencyObject element) => (ScrollBarVisibility)element.GetValue(VerticalScrollBarVisibilityProperty);
-        public static void SetVerticalScrollBarVisibility(DependencyObject element, ScrollBarVisibility verticalScrollBarVisibility) => element.SetValue(VerticalScrollBarVisibilityProperty, verticalScrollBarVisibility);
-        public static ScrollMode GetHorizontalScrollMode(DependencyObject element) => (ScrollMode)element.GetValue(HorizontalScrollModeProperty);
-        public static void SetHorizontalScrollMode(DependencyObject element, ScrollMode horizontalScrollMode) => element.SetValue(HorizontalScrollModeProperty, horizontalScrollMode);
-        public static ScrollMode GetVerticalScrollMode(DependencyObject element) => (ScrollMode)element.GetValue(VerticalScrollModeProperty);
         public static void SetVerticalScrollMode(DependencyObject element, ScrollMode verticalScrollMode) => element.SetValue(VerticalScrollModeProperty, verticalScrollMode);
-
-        public double HorizontalOffset { get; private set; }
-        public double VerticalOffset { get; private set; }
-
-        public bool ChangeView(double? horizontalOffset, double? verticalOffset, float? zoomFactor) => ChangeView(horizontalOffset, verticalOffset, zoomFactor, false);
-
-        public bool ChangeView(double? horizontalOffset, double? verticalOffset, float? zoomFactor, bool disableAnimation)
-        {
-            if (horizontalOffset.HasValue) HorizontalOffset = horizontalOffset.Value;
-            if (verticalOffset.HasValue) VerticalOffset = verticalOffset.Value;
-            return true;
-        }
     }
 
     public class TextBlock : FrameworkElement
@@ -404,15 +260,9 @@ namespace Windows.UI.Xaml.Controls
         public static readonly DependencyProperty ForegroundProperty = Reg(nameof(Foreground), typeof(Brush), null);
         public static readonly DependencyProperty FontSizeProperty = Reg(nameof(FontSize), typeof(double), 14d);
         public static readonly DependencyProperty FontWeightProperty = Reg(nameof(FontWeight), typeof(FontWeight), FontWeights.Normal);
-        public static readonly DependencyProperty FontFamilyProperty = Reg(nameof(FontFamily), typeof(FontFamily), null);
-        public static readonly DependencyProperty FontStyleProperty = Reg(nameof(FontStyle), typeof(FontStyle), FontStyle.Normal);
         public static readonly DependencyProperty TextWrappingProperty = Reg(nameof(TextWrapping), typeof(TextWrapping), TextWrapping.NoWrap);
-        public static readonly DependencyProperty TextAlignmentProperty = Reg(nameof(TextAlignment), typeof(TextAlignment), TextAlignment.Left);
         public static readonly DependencyProperty HorizontalTextAlignmentProperty = Reg(nameof(HorizontalTextAlignment), typeof(TextAlignment), TextAlignment.Left);
-        public static readonly DependencyProperty TextTrimmingProperty = Reg(nameof(TextTrimming), typeof(TextTrimming), TextTrimming.None);
         public static readonly DependencyProperty PaddingProperty = Reg(nameof(Padding), typeof(Thickness), default(Thickness));
-        public static readonly DependencyProperty MaxLinesProperty = Reg(nameof(MaxLines), typeof(int), 0);
-        public static readonly DependencyProperty IsTextSelectionEnabledProperty = Reg(nameof(IsTextSelectionEnabled), typeof(bool), false);
 
         private static DependencyProperty Reg(string name, Type type, object defaultValue)
             => DependencyProperty.Register(name, type, typeof(TextBlock), new PropertyMetadata(defaultValue));
@@ -429,15 +279,9 @@ namespace Windows.UI.Xaml.Controls
         public Brush Foreground { get => (Brush)GetValue(ForegroundProperty); set => SetValue(ForegroundProperty, value); }
         public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
         public FontWeight FontWeight { get => (FontWeight)GetValue(FontWeightProperty); set => SetValue(FontWeightProperty, value); }
-        public FontFamily FontFamily { get => (FontFamily)GetValue(FontFamilyProperty); set => SetValue(FontFamilyProperty, value); }
-        public FontStyle FontStyle { get => (FontStyle)GetValue(FontStyleProperty); set => SetValue(FontStyleProperty, value); }
         public TextWrapping TextWrapping { get => (TextWrapping)GetValue(TextWrappingProperty); set => SetValue(TextWrappingProperty, value); }
-        public TextAlignment TextAlignment { get => (TextAlignment)GetValue(TextAlignmentProperty); set => SetValue(TextAlignmentProperty, value); }
         public TextAlignment HorizontalTextAlignment { get => (TextAlignment)GetValue(HorizontalTextAlignmentProperty); set => SetValue(HorizontalTextAlignmentProperty, value); }
-        public TextTrimming TextTrimming { get => (TextTrimming)GetValue(TextTrimmingProperty); set => SetValue(TextTrimmingProperty, value); }
         public Thickness Padding { get => (Thickness)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
-        public int MaxLines { get => (int)GetValue(MaxLinesProperty); set => SetValue(MaxLinesProperty, value); }
-        public bool IsTextSelectionEnabled { get => (bool)GetValue(IsTextSelectionEnabledProperty); set => SetValue(IsTextSelectionEnabledProperty, value); }
 
         /// <summary>Recomputes Text from the inlines (called when they change).</summary>
         internal void SyncTextFromInlines()
@@ -492,9 +336,6 @@ namespace Windows.UI.Xaml.Controls
         public static readonly DependencyProperty AcceptsReturnProperty = Reg(nameof(AcceptsReturn), typeof(bool), false);
         public static readonly DependencyProperty IsReadOnlyProperty = Reg(nameof(IsReadOnly), typeof(bool), false);
         public static readonly DependencyProperty TextWrappingProperty = Reg(nameof(TextWrapping), typeof(TextWrapping), TextWrapping.NoWrap);
-        public static readonly DependencyProperty TextAlignmentProperty = Reg(nameof(TextAlignment), typeof(TextAlignment), TextAlignment.Left);
-        public static readonly DependencyProperty PlaceholderTextProperty = Reg(nameof(PlaceholderText), typeof(string), string.Empty);
-        public static readonly DependencyProperty HeaderProperty = Reg(nameof(Header), typeof(object), null);
         public static readonly DependencyProperty MaxLengthProperty = Reg(nameof(MaxLength), typeof(int), 0);
 
         private static DependencyProperty Reg(string name, Type type, object defaultValue)
@@ -504,25 +345,13 @@ namespace Windows.UI.Xaml.Controls
         public bool AcceptsReturn { get => (bool)GetValue(AcceptsReturnProperty); set => SetValue(AcceptsReturnProperty, value); }
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
         public TextWrapping TextWrapping { get => (TextWrapping)GetValue(TextWrappingProperty); set => SetValue(TextWrappingProperty, value); }
-        public TextAlignment TextAlignment { get => (TextAlignment)GetValue(TextAlignmentProperty); set => SetValue(TextAlignmentProperty, value); }
-        public string PlaceholderText { get => (string)GetValue(PlaceholderTextProperty); set => SetValue(PlaceholderTextProperty, value); }
-        public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
         public int MaxLength { get => (int)GetValue(MaxLengthProperty); set => SetValue(MaxLengthProperty, value); }
 
         public int SelectionStart { get; set; }
         public int SelectionLength { get; set; }
-        public string SelectedText => (Text ?? string.Empty).Substring(Math.Min(SelectionStart, Text?.Length ?? 0), Math.Max(0, Math.Min(SelectionLength, (Text?.Length ?? 0) - SelectionStart)));
 
         /// <summary>Raised whenever Text changes.</summary>
         public event TextChangedEventHandler TextChanged;
-
-        public void Select(int start, int length)
-        {
-            SelectionStart = start;
-            SelectionLength = length;
-        }
-
-        public void SelectAll() => Select(0, Text?.Length ?? 0);
 
         /// <summary>Stand-in front end: the user replaces the text (ignored when read-only; line
         /// breaks are dropped unless AcceptsReturn).</summary>
@@ -548,29 +377,12 @@ namespace Windows.UI.Xaml.Controls
     {
         public static readonly DependencyProperty SourceProperty = DependencyProperty.Register(
             nameof(Source), typeof(ImageSource), typeof(Image), new PropertyMetadata(null));
-        public static readonly DependencyProperty StretchProperty = DependencyProperty.Register(
-            nameof(Stretch), typeof(Stretch), typeof(Image), new PropertyMetadata(Stretch.Uniform));
 
         public ImageSource Source { get => (ImageSource)GetValue(SourceProperty); set => SetValue(SourceProperty, value); }
-        public Stretch Stretch { get => (Stretch)GetValue(StretchProperty); set => SetValue(StretchProperty, value); }
-
-        public event RoutedEventHandler ImageOpened;
-        public event ExceptionRoutedEventHandler ImageFailed;
     }
-
-    public class ExceptionRoutedEventArgs : RoutedEventArgs
-    {
-        public string ErrorMessage { get; internal set; }
-    }
-
-    public delegate void ExceptionRoutedEventHandler(object sender, ExceptionRoutedEventArgs e);
 
     public class ToolTip : ContentControl
     {
-        public static readonly DependencyProperty IsOpenProperty = DependencyProperty.Register(
-            nameof(IsOpen), typeof(bool), typeof(ToolTip), new PropertyMetadata(false));
-
-        public bool IsOpen { get => (bool)GetValue(IsOpenProperty); set => SetValue(IsOpenProperty, value); }
     }
 
     public static class ToolTipService
@@ -597,20 +409,9 @@ namespace Windows.UI.Xaml.Controls
 
     public class Button : ButtonBase
     {
-        public FlyoutBase Flyout { get; set; }
-    }
-
-    public class HyperlinkButton : ButtonBase
-    {
-        public Uri NavigateUri { get; set; }
     }
 
     public class CheckBox : ToggleButton { }
-
-    public class RadioButton : ToggleButton
-    {
-        public string GroupName { get; set; }
-    }
 }
 
 namespace Windows.UI.Xaml.Controls.Primitives
@@ -623,14 +424,9 @@ namespace Windows.UI.Xaml.Controls.Primitives
             nameof(Command), typeof(System.Windows.Input.ICommand), typeof(ButtonBase), new PropertyMetadata(null));
         public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register(
             nameof(CommandParameter), typeof(object), typeof(ButtonBase), new PropertyMetadata(null));
-        public static readonly DependencyProperty ClickModeProperty = DependencyProperty.Register(
-            nameof(ClickMode), typeof(ClickMode), typeof(ButtonBase), new PropertyMetadata(ClickMode.Release));
 
         public System.Windows.Input.ICommand Command { get => (System.Windows.Input.ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
         public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
-        public ClickMode ClickMode { get => (ClickMode)GetValue(ClickModeProperty); set => SetValue(ClickModeProperty, value); }
-
-        public bool IsPressed { get; private set; }
 
         public event RoutedEventHandler Click;
 
@@ -685,7 +481,7 @@ namespace Windows.UI.Xaml.Controls.Primitives
 
 namespace Windows.UI.Xaml.Navigation
 {
-    public enum NavigationMode { New = 0, Back = 1, Forward = 2, Refresh = 3 }
+    public enum NavigationMode { New = 0 }
 
     public class NavigationEventArgs : EventArgs
     {
@@ -699,14 +495,11 @@ namespace Windows.UI.Xaml.Navigation
         public Type SourcePageType { get; }
         public object Parameter { get; }
         public NavigationMode NavigationMode { get; }
-        public object Content { get; internal set; }
     }
 
     public sealed class NavigatingCancelEventArgs : NavigationEventArgs
     {
         public NavigatingCancelEventArgs(Type sourcePageType, object parameter, NavigationMode mode) : base(sourcePageType, parameter, mode) { }
-
-        public bool Cancel { get; set; }
     }
 
     public delegate void NavigatedEventHandler(object sender, NavigationEventArgs e);

@@ -16,8 +16,6 @@ namespace Windows.UI.Xaml
 {
     public delegate void PropertyChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e);
 
-    public delegate void DependencyPropertyChangedCallback(DependencyObject sender, DependencyProperty dp);
-
     public sealed class DependencyPropertyChangedEventArgs : EventArgs
     {
         internal DependencyPropertyChangedEventArgs(DependencyProperty property, object oldValue, object newValue)
@@ -44,9 +42,6 @@ namespace Windows.UI.Xaml
 
         public object DefaultValue { get; }
         public PropertyChangedCallback PropertyChangedCallback { get; }
-
-        public static PropertyMetadata Create(object defaultValue) => new PropertyMetadata(defaultValue);
-        public static PropertyMetadata Create(object defaultValue, PropertyChangedCallback propertyChangedCallback) => new PropertyMetadata(defaultValue, propertyChangedCallback);
     }
 
     public sealed class DependencyProperty
@@ -80,8 +75,6 @@ namespace Windows.UI.Xaml
 
         public static DependencyProperty RegisterAttached(string name, Type propertyType, Type ownerType, PropertyMetadata defaultMetadata)
             => new DependencyProperty(name, propertyType, ownerType, defaultMetadata, true);
-
-        public PropertyMetadata GetMetadata(Type forType) => _metadata;
 
         internal object DefaultValue => _metadata.DefaultValue;
 
@@ -126,8 +119,6 @@ namespace Windows.UI.Xaml
     public class DependencyObject : IWeakReferenceProvider
     {
         private Dictionary<DependencyProperty, object> _local;
-        private Dictionary<long, KeyValuePair<DependencyProperty, DependencyPropertyChangedCallback>> _callbacks;
-        private long _nextToken;
         private ManagedWeakReference _weakReference;
         internal Dictionary<DependencyProperty, BindingExpression> _bindings;
         internal List<Uno.UI.ResourceBinding> _resourceBindings;
@@ -171,21 +162,6 @@ namespace Windows.UI.Xaml
             if (!Equals(old, now)) RaisePropertyChanged(dp, old, now);
         }
 
-        public object ReadLocalValue(DependencyProperty dp)
-            => _local != null && _local.TryGetValue(dp, out var value) ? value : DependencyProperty.UnsetValue;
-
-        public object GetAnimationBaseValue(DependencyProperty dp) => GetValue(dp);
-
-        public long RegisterPropertyChangedCallback(DependencyProperty dp, DependencyPropertyChangedCallback callback)
-        {
-            var token = ++_nextToken;
-            (_callbacks ?? (_callbacks = new Dictionary<long, KeyValuePair<DependencyProperty, DependencyPropertyChangedCallback>>()))[token]
-                = new KeyValuePair<DependencyProperty, DependencyPropertyChangedCallback>(dp, callback);
-            return token;
-        }
-
-        public void UnregisterPropertyChangedCallback(DependencyProperty dp, long token) => _callbacks?.Remove(token);
-
         internal bool HasLocalValue(DependencyProperty dp) => _local != null && _local.ContainsKey(dp);
 
         /// <summary>Value when no local value is set: style setter, inherited value, or default.</summary>
@@ -197,13 +173,6 @@ namespace Windows.UI.Xaml
             var args = new DependencyPropertyChangedEventArgs(dp, oldValue, newValue);
             dp.Callback?.Invoke(this, args);
             OnPropertyChangedInternal(args);
-            if (_callbacks != null)
-            {
-                foreach (var entry in _callbacks.Values.ToArray())
-                {
-                    if (entry.Key == dp) entry.Value(this, dp);
-                }
-            }
             if (_bindings != null && _bindings.TryGetValue(dp, out var expression)) expression.OnTargetChanged(newValue);
         }
 
@@ -246,10 +215,6 @@ namespace Windows.UI.Xaml
         private readonly Dictionary<object, object> _entries = new Dictionary<object, object>();
 
         public IList<ResourceDictionary> MergedDictionaries { get; } = new List<ResourceDictionary>();
-
-        public IDictionary<object, object> ThemeDictionaries { get; } = new Dictionary<object, object>();
-
-        public Uri Source { get; set; }
 
         public object this[object key]
         {
@@ -318,18 +283,11 @@ namespace Windows.UI.Xaml
 
     public class SetterBase : DependencyObject
     {
-        public bool IsSealed { get; internal set; }
     }
 
     public sealed class Setter : SetterBase
     {
         public Setter() { }
-
-        public Setter(DependencyProperty targetProperty, object value)
-        {
-            Property = targetProperty;
-            Value = value;
-        }
 
         public DependencyProperty Property { get; set; }
         public object Value { get; set; }
@@ -337,7 +295,6 @@ namespace Windows.UI.Xaml
 
     public sealed class SetterBaseCollection : List<SetterBase>
     {
-        public bool IsSealed { get; internal set; }
     }
 
     public class Style : DependencyObject
@@ -349,9 +306,6 @@ namespace Windows.UI.Xaml
         public Type TargetType { get; set; }
         public Style BasedOn { get; set; }
         public SetterBaseCollection Setters { get; } = new SetterBaseCollection();
-        public bool IsSealed { get; private set; }
-
-        public void Seal() { IsSealed = true; }
 
         /// <summary>The setter value for a property, this style's setters before BasedOn's.</summary>
         internal bool TryGetSetterValue(DependencyProperty dp, out object value)
@@ -410,18 +364,7 @@ namespace Windows.UI.Xaml
             _memberOf.Add(scopedElement, this);
         }
 
-        public void UnregisterName(string name)
-        {
-            if (name != null && _names.TryGetValue(name, out var element))
-            {
-                _names.Remove(name);
-                _memberOf.Remove(element);
-            }
-        }
-
         public object FindName(string name) => name != null && _names.TryGetValue(name, out var element) ? element : null;
-
-        public IEnumerable<string> Names => _names.Keys;
 
         public static void SetNameScope(DependencyObject dependencyObject, NameScope value)
         {
@@ -457,10 +400,6 @@ namespace Uno.UI.DataBinding
         public ManagedWeakReference(object target) { _reference = new WeakReference(target); }
 
         public object Target => _reference.Target;
-
-        public bool IsAlive => _reference.IsAlive;
-
-        public bool IsDisposed => false;
     }
 }
 
@@ -479,8 +418,6 @@ namespace Uno.UI.Xaml
             _owner = new WeakReference(owner);
             _initializer = initializer ?? throw new ArgumentNullException(nameof(initializer));
         }
-
-        public object Owner => _owner.Target;
 
         internal object Create() => _initializer(_owner.Target);
     }

@@ -2,8 +2,8 @@
 // There is one UI thread for the whole process: a background thread started on first use that
 // takes work items from a queue (High before Normal before Low, first in first out within a
 // priority) and runs idle work (RunIdleAsync) only when that queue is empty. Every
-// DependencyObject.Dispatcher, Window.Current.Dispatcher and CoreDispatcher.Main is this one
-// instance. Hosts and tests wait for the queues to drain with WhenIdleAsync / WaitForIdle.
+// DependencyObject.Dispatcher and CoreDispatcher.Main is this one instance. Hosts and tests wait
+// for the queues to drain with WhenIdleAsync / WaitForIdle.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -20,12 +20,7 @@ namespace Windows.UI.Core
 
     public sealed class IdleDispatchedHandlerArgs
     {
-        private readonly CoreDispatcher _dispatcher;
-
-        internal IdleDispatchedHandlerArgs(CoreDispatcher dispatcher) { _dispatcher = dispatcher; }
-
-        /// <summary>True while no ordinary work item is waiting.</summary>
-        public bool IsDispatcherIdle => !_dispatcher.HasPendingWork;
+        internal IdleDispatchedHandlerArgs(CoreDispatcher dispatcher) { }
     }
 
     public sealed class CoreDispatcher
@@ -55,14 +50,6 @@ namespace Windows.UI.Core
         /// <summary>True on the UI thread.</summary>
         public bool HasThreadAccess => _thread != null && Thread.CurrentThread == _thread;
 
-        /// <summary>The UI thread, started on first use.</summary>
-        public Thread Thread { get { EnsureThread(); return _thread; } }
-
-        internal bool HasPendingWork
-        {
-            get { lock (_gate) return _high.Count + _normal.Count + _low.Count > 0; }
-        }
-
         /// <summary>Queues the handler on the UI thread; the action completes when it has run.
         /// An exception thrown by the handler faults the action and is written to Console.Error.</summary>
         public IAsyncAction RunAsync(CoreDispatcherPriority priority, DispatchedHandler agileCallback)
@@ -81,8 +68,6 @@ namespace Windows.UI.Core
             Enqueue(_idle, item);
             return new TaskAsyncAction(item.Done.Task);
         }
-
-        public IAsyncAction TryRunAsync(CoreDispatcherPriority priority, DispatchedHandler agileCallback) => RunAsync(priority, agileCallback);
 
         /// <summary>Runs the function on the UI thread and waits for it (inline when already there);
         /// its exception is rethrown to the caller.</summary>
@@ -212,35 +197,5 @@ namespace Windows.UI.Core
                 item.Done.TrySetException(ex);
             }
         }
-    }
-
-    public enum CoreWindowActivationState { CodeActivated = 0, Deactivated = 1, PointerActivated = 2 }
-
-    public sealed class CoreWindow
-    {
-        private static readonly CoreWindow _current = new CoreWindow();
-
-        public static CoreWindow GetForCurrentThread() => _current;
-
-        public CoreDispatcher Dispatcher => CoreDispatcher.Main;
-    }
-}
-
-namespace Windows.ApplicationModel.Core
-{
-    using Windows.UI.Core;
-
-    public sealed class CoreApplicationView
-    {
-        internal CoreApplicationView() { }
-
-        public CoreDispatcher Dispatcher => CoreDispatcher.Main;
-
-        public CoreWindow CoreWindow => CoreWindow.GetForCurrentThread();
-    }
-
-    public static class CoreApplication
-    {
-        public static CoreApplicationView MainView { get; } = new CoreApplicationView();
     }
 }

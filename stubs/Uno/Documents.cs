@@ -1,43 +1,16 @@
 // Stand-in for Uno's Windows.UI.Xaml.Documents text content: TextElement, Inline, Run, Span,
-// Bold/Italic/Underline, LineBreak, Hyperlink (typed Click) and InlineCollection. A TextBlock's
-// Text follows the text of its inlines.
+// Hyperlink (typed Click) and InlineCollection. A TextBlock's Text follows the text of its inlines.
 using System;
 using System.Collections.Generic;
 using System.Text;
 using Windows.Foundation;
-using Windows.UI.Text;
 using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Media;
 
 namespace Windows.UI.Xaml.Documents
 {
     public abstract class TextElement : DependencyObject
     {
-        public static readonly DependencyProperty ForegroundProperty = DependencyProperty.Register(
-            nameof(Foreground), typeof(Brush), typeof(TextElement), new PropertyMetadata(null));
-        public static readonly DependencyProperty FontSizeProperty = DependencyProperty.Register(
-            nameof(FontSize), typeof(double), typeof(TextElement), new PropertyMetadata(14d));
-        public static readonly DependencyProperty FontWeightProperty = DependencyProperty.Register(
-            nameof(FontWeight), typeof(FontWeight), typeof(TextElement), new PropertyMetadata(FontWeights.Normal));
-        public static readonly DependencyProperty FontFamilyProperty = DependencyProperty.Register(
-            nameof(FontFamily), typeof(FontFamily), typeof(TextElement), new PropertyMetadata(null));
-
         public string Name { get; set; }
-        public Brush Foreground { get => (Brush)GetValue(ForegroundProperty); set => SetValue(ForegroundProperty, value); }
-        public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
-        public FontWeight FontWeight { get => (FontWeight)GetValue(FontWeightProperty); set => SetValue(FontWeightProperty, value); }
-        public FontFamily FontFamily { get => (FontFamily)GetValue(FontFamilyProperty); set => SetValue(FontFamilyProperty, value); }
-
-        public object FindName(string name)
-        {
-            for (DependencyObject node = this; node != null; node = node.LogicalParent)
-            {
-                if (node is FrameworkElement fe) return fe.FindName(name);
-                var found = NameScope.GetNameScope(node)?.FindName(name) ?? NameScope.FindScopeOfMember(node)?.FindName(name);
-                if (found != null) return found;
-            }
-            return null;
-        }
 
         internal abstract void AppendText(StringBuilder text);
 
@@ -67,11 +40,6 @@ namespace Windows.UI.Xaml.Documents
         internal override void AppendText(StringBuilder text) => text.Append(Text);
     }
 
-    public sealed class LineBreak : Inline
-    {
-        internal override void AppendText(StringBuilder text) => text.Append('\n');
-    }
-
     public class Span : Inline
     {
         public Span() { Inlines = new InlineCollection(this); }
@@ -89,12 +57,6 @@ namespace Windows.UI.Xaml.Documents
             Inlines.CollectInto(children);
         }
     }
-
-    public sealed class Bold : Span { }
-
-    public sealed class Italic : Span { }
-
-    public sealed class Underline : Span { }
 
     public sealed class HyperlinkClickEventArgs : RoutedEventArgs
     {

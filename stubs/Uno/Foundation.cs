@@ -1,5 +1,5 @@
 // Stand-in for the WinRT Windows.Foundation types the app uses through Uno (TypedEventHandler,
-// Size/Point/Rect, IAsyncAction/IAsyncOperation) and for the System.WindowsRuntimeSystemExtensions
+// Size/Point, IAsyncAction/IAsyncOperation) and for the System.WindowsRuntimeSystemExtensions
 // bridge (AsTask, GetAwaiter) that lets app code await them. The async objects wrap a Task.
 using System;
 using System.Runtime.CompilerServices;
@@ -17,17 +17,12 @@ namespace Windows.Foundation
 
     public interface IAsyncInfo
     {
-        uint Id { get; }
-        AsyncStatus Status { get; }
         Exception ErrorCode { get; }
-        void Cancel();
-        void Close();
     }
 
     public interface IAsyncAction : IAsyncInfo
     {
         AsyncActionCompletedHandler Completed { get; set; }
-        void GetResults();
     }
 
     public interface IAsyncOperation<TResult> : IAsyncInfo
@@ -39,12 +34,7 @@ namespace Windows.Foundation
     /// <summary>Common part of the Task-backed async objects.</summary>
     internal abstract class TaskAsyncInfo
     {
-        private static int _nextId;
-        private readonly uint _id = (uint)System.Threading.Interlocked.Increment(ref _nextId);
-
         internal abstract Task Task { get; }
-
-        public uint Id => _id;
 
         public AsyncStatus Status
         {
@@ -58,10 +48,6 @@ namespace Windows.Foundation
         }
 
         public Exception ErrorCode => Task.Exception?.GetBaseException();
-
-        public void Cancel() { }
-
-        public void Close() { }
     }
 
     internal sealed class TaskAsyncAction : TaskAsyncInfo, IAsyncAction
@@ -85,8 +71,6 @@ namespace Windows.Foundation
                 }
             }
         }
-
-        public void GetResults() => _task.GetAwaiter().GetResult();
     }
 
     internal sealed class TaskAsyncOperation<TResult> : TaskAsyncInfo, IAsyncOperation<TResult>
@@ -118,11 +102,8 @@ namespace Windows.Foundation
 
     public struct Size
     {
-        public Size(double width, double height) { Width = width; Height = height; }
         public double Width { get; set; }
         public double Height { get; set; }
-        public static Size Empty => new Size(double.NegativeInfinity, double.NegativeInfinity);
-        public bool IsEmpty => double.IsNegativeInfinity(Width);
         public override string ToString() => Width + "," + Height;
     }
 
@@ -132,21 +113,6 @@ namespace Windows.Foundation
         public double X { get; set; }
         public double Y { get; set; }
         public override string ToString() => X + "," + Y;
-    }
-
-    public struct Rect
-    {
-        public Rect(double x, double y, double width, double height) { X = x; Y = y; Width = width; Height = height; }
-        public double X { get; set; }
-        public double Y { get; set; }
-        public double Width { get; set; }
-        public double Height { get; set; }
-        public double Left => X;
-        public double Top => Y;
-        public double Right => X + Width;
-        public double Bottom => Y + Height;
-        public bool Contains(Point point) => point.X >= X && point.X <= Right && point.Y >= Y && point.Y <= Bottom;
-        public override string ToString() => X + "," + Y + "," + Width + "," + Height;
     }
 }
 

@@ -13,8 +13,6 @@ namespace Windows.UI.Xaml.Input
 
         /// <summary>True unless a handler says otherwise.</summary>
         public bool CanExecute { get; set; } = true;
-
-        public bool Handled { get; set; }
     }
 
     public sealed class ExecuteRequestedEventArgs
@@ -22,8 +20,6 @@ namespace Windows.UI.Xaml.Input
         internal ExecuteRequestedEventArgs(object parameter) { Parameter = parameter; }
 
         public object Parameter { get; }
-
-        public bool Handled { get; set; }
     }
 
     public class XamlUICommand : DependencyObject, System.Windows.Input.ICommand
@@ -32,14 +28,11 @@ namespace Windows.UI.Xaml.Input
             nameof(Label), typeof(string), typeof(XamlUICommand), new PropertyMetadata(string.Empty));
         public static readonly DependencyProperty DescriptionProperty = DependencyProperty.Register(
             nameof(Description), typeof(string), typeof(XamlUICommand), new PropertyMetadata(string.Empty));
-        public static readonly DependencyProperty AccessKeyProperty = DependencyProperty.Register(
-            nameof(AccessKey), typeof(string), typeof(XamlUICommand), new PropertyMetadata(string.Empty));
         public static readonly DependencyProperty CommandProperty = DependencyProperty.Register(
             nameof(Command), typeof(System.Windows.Input.ICommand), typeof(XamlUICommand), new PropertyMetadata(null));
 
         public string Label { get => (string)GetValue(LabelProperty); set => SetValue(LabelProperty, value); }
         public string Description { get => (string)GetValue(DescriptionProperty); set => SetValue(DescriptionProperty, value); }
-        public string AccessKey { get => (string)GetValue(AccessKeyProperty); set => SetValue(AccessKeyProperty, value); }
 
         /// <summary>An inner command consulted and run as well, as in UWP.</summary>
         public System.Windows.Input.ICommand Command { get => (System.Windows.Input.ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
@@ -66,19 +59,9 @@ namespace Windows.UI.Xaml.Input
 
     public class TappedRoutedEventArgs : RoutedEventArgs
     {
-        public bool Handled { get; set; }
         public Point Position { get; set; }
         public Point GetPosition(UIElement relativeTo) => Position;
     }
 
     public delegate void TappedEventHandler(object sender, TappedRoutedEventArgs e);
-
-    public class DoubleTappedRoutedEventArgs : RoutedEventArgs
-    {
-        public bool Handled { get; set; }
-        public Point Position { get; set; }
-        public Point GetPosition(UIElement relativeTo) => Position;
-    }
-
-    public delegate void DoubleTappedEventHandler(object sender, DoubleTappedRoutedEventArgs e);
 }

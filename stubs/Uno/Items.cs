@@ -2,7 +2,7 @@
 // ItemCollection/ItemsSource/ItemTemplate, Selector (SelectedIndex/Item/Value kept in step, with
 // SelectionChanged), ListViewBase/ListView, ListBox, ComboBox and their item containers.
 // With an ItemTemplate every item gets an element made by LoadContent with the item as its
-// DataContext (ItemContainers); without one, GetItemText gives the text an item would show.
+// DataContext; without one, GetItemText gives the text an item would show.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -134,22 +134,6 @@ namespace Windows.UI.Xaml.Controls
         public object ItemsSource { get => GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
         public DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
         public string DisplayMemberPath { get => (string)GetValue(DisplayMemberPathProperty); set => SetValue(DisplayMemberPathProperty, value); }
-
-        /// <summary>Stand-in front end: one element per item (the item itself when it is an element,
-        /// else the ItemTemplate's content with the item as DataContext, else null).</summary>
-        public IReadOnlyList<FrameworkElement> ItemContainers => _containers;
-
-        public DependencyObject ContainerFromIndex(int index) => index >= 0 && index < _containers.Count ? _containers[index] : null;
-
-        public DependencyObject ContainerFromItem(object item) => ContainerFromIndex(Items.IndexOf(item));
-
-        public int IndexFromContainer(DependencyObject container) => _containers.IndexOf(container as FrameworkElement);
-
-        public object ItemFromContainer(DependencyObject container)
-        {
-            var index = IndexFromContainer(container);
-            return index >= 0 ? Items[index] : null;
-        }
 
         /// <summary>Stand-in front end: the text an item shows when there is no template
         /// (DisplayMemberPath member, a container's Content, or the item's ToString).</summary>
@@ -301,65 +285,20 @@ namespace Windows.UI.Xaml.Controls
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 
-    public sealed class ItemClickEventArgs : RoutedEventArgs
-    {
-        public ItemClickEventArgs() { }
-
-        public object ClickedItem { get; internal set; }
-    }
-
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-
-    public enum ListViewSelectionMode { None = 0, Single = 1, Multiple = 2, Extended = 3 }
-
-    public enum SelectionMode { Single = 0, Multiple = 1, Extended = 2 }
+    public enum ListViewSelectionMode { Single = 1 }
 
     public class ListViewBase : Selector
     {
         public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register(
             nameof(SelectionMode), typeof(ListViewSelectionMode), typeof(ListViewBase), new PropertyMetadata(ListViewSelectionMode.Single));
-        public static readonly DependencyProperty IsItemClickEnabledProperty = DependencyProperty.Register(
-            nameof(IsItemClickEnabled), typeof(bool), typeof(ListViewBase), new PropertyMetadata(false));
-        public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(
-            nameof(Header), typeof(object), typeof(ListViewBase), new PropertyMetadata(null));
 
         public ListViewSelectionMode SelectionMode { get => (ListViewSelectionMode)GetValue(SelectionModeProperty); set => SetValue(SelectionModeProperty, value); }
-        public bool IsItemClickEnabled { get => (bool)GetValue(IsItemClickEnabledProperty); set => SetValue(IsItemClickEnabledProperty, value); }
-        public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
-
-        public IList<object> SelectedItems
-        {
-            get
-            {
-                var item = SelectedItem;
-                return item == null ? new List<object>() : new List<object> { item };
-            }
-        }
-
-        public event ItemClickEventHandler ItemClick;
-
-        public void ScrollIntoView(object item) { }
-
-        /// <summary>Stand-in front end: a user taps the item at index: ItemClick when enabled, then
-        /// the selection moves to it unless SelectionMode is None.</summary>
-        public void PerformItemClick(int index)
-        {
-            if (index < 0 || index >= Items.Count) throw new ArgumentOutOfRangeException(nameof(index));
-            if (IsItemClickEnabled) ItemClick?.Invoke(this, new ItemClickEventArgs { ClickedItem = Items[index], OriginalSource = this });
-            if (SelectionMode != ListViewSelectionMode.None) SelectedIndex = index;
-        }
     }
 
     public class ListView : ListViewBase { }
 
-    public class GridView : ListViewBase { }
-
     public class ListBox : Selector
     {
-        public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register(
-            nameof(SelectionMode), typeof(SelectionMode), typeof(ListBox), new PropertyMetadata(Controls.SelectionMode.Single));
-
-        public SelectionMode SelectionMode { get => (SelectionMode)GetValue(SelectionModeProperty); set => SetValue(SelectionModeProperty, value); }
     }
 
     public class ComboBox : Selector
@@ -370,38 +309,15 @@ namespace Windows.UI.Xaml.Controls
             nameof(IsEditable), typeof(bool), typeof(ComboBox), new PropertyMetadata(false));
         public static readonly DependencyProperty IsDropDownOpenProperty = DependencyProperty.Register(
             nameof(IsDropDownOpen), typeof(bool), typeof(ComboBox), new PropertyMetadata(false));
-        public static readonly DependencyProperty PlaceholderTextProperty = DependencyProperty.Register(
-            nameof(PlaceholderText), typeof(string), typeof(ComboBox), new PropertyMetadata(string.Empty));
-        public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register(
-            nameof(Header), typeof(object), typeof(ComboBox), new PropertyMetadata(null));
 
         public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
         public bool IsEditable { get => (bool)GetValue(IsEditableProperty); set => SetValue(IsEditableProperty, value); }
         public bool IsDropDownOpen { get => (bool)GetValue(IsDropDownOpenProperty); set => SetValue(IsDropDownOpenProperty, value); }
-        public string PlaceholderText { get => (string)GetValue(PlaceholderTextProperty); set => SetValue(PlaceholderTextProperty, value); }
-        public object Header { get => GetValue(HeaderProperty); set => SetValue(HeaderProperty, value); }
-        public double MaxDropDownHeight { get; set; } = double.PositiveInfinity;
 
         public event EventHandler<object> DropDownOpened;
         public event EventHandler<object> DropDownClosed;
 
         internal override bool ItemsAreDeferred => true;
-
-        /// <summary>Stand-in front end: text typed into an editable box; selects the item showing
-        /// that text, if any.</summary>
-        public void PerformTextInput(string text)
-        {
-            if (!IsEditable) return;
-            Text = text;
-            for (int i = 0; i < Items.Count; i++)
-            {
-                if (GetItemText(i) == text)
-                {
-                    SelectedIndex = i;
-                    return;
-                }
-            }
-        }
 
         internal override void OnSelectionSynced(object selectedItem)
         {
@@ -429,10 +345,6 @@ namespace Windows.UI.Xaml.Controls
     public class ComboBoxItem : SelectorItem { }
 
     public class ListViewItem : SelectorItem { }
-
-    public class ListBoxItem : SelectorItem { }
-
-    public class GridViewItem : SelectorItem { }
 }
 
 namespace Windows.UI.Xaml.Controls.Primitives
@@ -459,8 +371,6 @@ namespace Windows.UI.Xaml.Controls.Primitives
             nameof(SelectedValue), typeof(object), typeof(Selector), new PropertyMetadata(null));
         public static readonly DependencyProperty SelectedValuePathProperty = DependencyProperty.Register(
             nameof(SelectedValuePath), typeof(string), typeof(Selector), new PropertyMetadata(string.Empty));
-        public static readonly DependencyProperty IsSynchronizedWithCurrentItemProperty = DependencyProperty.Register(
-            nameof(IsSynchronizedWithCurrentItem), typeof(bool?), typeof(Selector), new PropertyMetadata(null));
 
         private bool _syncing;
         private bool _hasPendingValue;
@@ -469,7 +379,6 @@ namespace Windows.UI.Xaml.Controls.Primitives
         public object SelectedItem { get => GetValue(SelectedItemProperty); set => SetValue(SelectedItemProperty, value); }
         public object SelectedValue { get => GetValue(SelectedValueProperty); set => SetValue(SelectedValueProperty, value); }
         public string SelectedValuePath { get => (string)GetValue(SelectedValuePathProperty); set => SetValue(SelectedValuePathProperty, value); }
-        public bool? IsSynchronizedWithCurrentItem { get => (bool?)GetValue(IsSynchronizedWithCurrentItemProperty); set => SetValue(IsSynchronizedWithCurrentItemProperty, value); }
 
         public event SelectionChangedEventHandler SelectionChanged;
 

@@ -1,38 +1,15 @@
 // Stand-in for Uno's menus and flyouts: FlyoutBase/Flyout/MenuFlyout, MenuFlyoutItem (with
 // Command/CommandParameter and Click), ToggleMenuFlyoutItem, MenuFlyoutSubItem,
-// MenuFlyoutSeparator, MenuBar/MenuBarItem, icons; WinUI 2's TabView (Microsoft.UI.Xaml.Controls)
+// MenuFlyoutSeparator, MenuBar/MenuBarItem; WinUI 2's TabView (Microsoft.UI.Xaml.Controls)
 // and the Windows Community Toolkit's DockPanel. Menu and flyout content is in the logical tree
 // (for resources and names) but is loaded only when opened (PerformOpen / ShowAt).
 using System;
 using System.Collections.Generic;
-using Windows.Foundation;
 using Windows.UI.Xaml.Controls.Primitives;
 using Windows.UI.Xaml.Input;
-using Windows.UI.Xaml.Media;
 
 namespace Windows.UI.Xaml.Controls
 {
-    public class IconElement : FrameworkElement
-    {
-        public static readonly DependencyProperty ForegroundProperty = DependencyProperty.Register(
-            nameof(Foreground), typeof(Brush), typeof(IconElement), new PropertyMetadata(null));
-
-        public Brush Foreground { get => (Brush)GetValue(ForegroundProperty); set => SetValue(ForegroundProperty, value); }
-    }
-
-    public class BitmapIcon : IconElement
-    {
-        public Uri UriSource { get; set; }
-        public bool ShowAsMonochrome { get; set; } = true;
-    }
-
-    public class FontIcon : IconElement
-    {
-        public string Glyph { get; set; }
-        public FontFamily FontFamily { get; set; }
-        public double FontSize { get; set; } = 20;
-    }
-
     public class MenuFlyoutItemBase : Control { }
 
     public class MenuFlyoutItem : MenuFlyoutItemBase
@@ -43,17 +20,11 @@ namespace Windows.UI.Xaml.Controls
             nameof(Command), typeof(System.Windows.Input.ICommand), typeof(MenuFlyoutItem), new PropertyMetadata(null));
         public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register(
             nameof(CommandParameter), typeof(object), typeof(MenuFlyoutItem), new PropertyMetadata(null));
-        public static readonly DependencyProperty IconProperty = DependencyProperty.Register(
-            nameof(Icon), typeof(IconElement), typeof(MenuFlyoutItem), new PropertyMetadata(null));
-        public static readonly DependencyProperty KeyboardAcceleratorTextOverrideProperty = DependencyProperty.Register(
-            nameof(KeyboardAcceleratorTextOverride), typeof(string), typeof(MenuFlyoutItem), new PropertyMetadata(string.Empty));
 
         /// <summary>The item's text; when not set, the Label of a XamlUICommand Command (as UWP).</summary>
         public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
         public System.Windows.Input.ICommand Command { get => (System.Windows.Input.ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
         public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
-        public IconElement Icon { get => (IconElement)GetValue(IconProperty); set => SetValue(IconProperty, value); }
-        public string KeyboardAcceleratorTextOverride { get => (string)GetValue(KeyboardAcceleratorTextOverrideProperty); set => SetValue(KeyboardAcceleratorTextOverrideProperty, value); }
 
         public event RoutedEventHandler Click;
 
@@ -99,14 +70,11 @@ namespace Windows.UI.Xaml.Controls
     {
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register(
             nameof(Text), typeof(string), typeof(MenuFlyoutSubItem), new PropertyMetadata(string.Empty));
-        public static readonly DependencyProperty IconProperty = DependencyProperty.Register(
-            nameof(Icon), typeof(IconElement), typeof(MenuFlyoutSubItem), new PropertyMetadata(null));
 
         public MenuFlyoutSubItem() { Items = new ParentedCollection<MenuFlyoutItemBase>(this); }
 
         public IList<MenuFlyoutItemBase> Items { get; }
         public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
-        public IconElement Icon { get => (IconElement)GetValue(IconProperty); set => SetValue(IconProperty, value); }
 
         public bool IsOpen { get; private set; }
 
@@ -115,13 +83,6 @@ namespace Windows.UI.Xaml.Controls
         {
             IsOpen = true;
             foreach (var item in Items) StandIn.LoadTree(item);
-        }
-
-        /// <summary>Stand-in front end: closes the submenu, unloading its items.</summary>
-        public void PerformClose()
-        {
-            IsOpen = false;
-            foreach (var item in Items) StandIn.UnloadTree(item);
         }
 
         internal override void CollectChildren(List<DependencyObject> children, bool includeDeferred)
@@ -161,13 +122,6 @@ namespace Windows.UI.Xaml.Controls
         {
             IsOpen = true;
             foreach (var item in Items) StandIn.LoadTree(item);
-        }
-
-        /// <summary>Stand-in front end: closes this menu and everything opened under it.</summary>
-        public void PerformClose()
-        {
-            IsOpen = false;
-            foreach (var item in Items) StandIn.UnloadTree(item);
         }
 
         internal override void CollectChildren(List<DependencyObject> children, bool includeDeferred)
@@ -217,29 +171,18 @@ namespace Windows.UI.Xaml.Controls.Primitives
 
     public enum FlyoutPlacementMode
     {
-        Top = 0, Bottom = 1, Left = 2, Right = 3, Full = 4,
-        TopEdgeAlignedLeft = 5, TopEdgeAlignedRight = 6, BottomEdgeAlignedLeft = 7, BottomEdgeAlignedRight = 8,
-        LeftEdgeAlignedTop = 9, LeftEdgeAlignedBottom = 10, RightEdgeAlignedTop = 11, RightEdgeAlignedBottom = 12, Auto = 13,
+        Top = 0, Auto = 13,
     }
-
-    public enum FlyoutShowMode { Auto = 0, Standard = 1, Transient = 2, TransientWithDismissOnPointerMoveAway = 3 }
 
     public class FlyoutShowOptions
     {
         public FlyoutPlacementMode Placement { get; set; } = FlyoutPlacementMode.Auto;
-        public Point? Position { get; set; }
-        public Rect? ExclusionRect { get; set; }
-        public FlyoutShowMode ShowMode { get; set; } = FlyoutShowMode.Auto;
     }
 
     /// <summary>Popup content shown next to an element. ShowAt links it under the target and loads
     /// its content; Hide unloads it. Opened/Closed are raised.</summary>
     public class FlyoutBase : DependencyObject
     {
-        public static readonly DependencyProperty AttachedFlyoutProperty = DependencyProperty.RegisterAttached(
-            "AttachedFlyout", typeof(FlyoutBase), typeof(FlyoutBase), new PropertyMetadata(null));
-
-        public FlyoutPlacementMode Placement { get; set; } = FlyoutPlacementMode.Top;
         public FrameworkElement Target { get; private set; }
         public bool IsOpen { get; private set; }
         public FlyoutShowOptions LastShowOptions { get; private set; }
@@ -247,8 +190,6 @@ namespace Windows.UI.Xaml.Controls.Primitives
         public event EventHandler<object> Opening;
         public event EventHandler<object> Opened;
         public event EventHandler<object> Closed;
-
-        public void ShowAt(FrameworkElement placementTarget) => ShowAt(placementTarget, null);
 
         public void ShowAt(DependencyObject placementTarget, FlyoutShowOptions showOptions)
         {
@@ -268,12 +209,6 @@ namespace Windows.UI.Xaml.Controls.Primitives
             foreach (var child in GetChildren(includeDeferred: true)) StandIn.UnloadTree(child);
             Closed?.Invoke(this, null);
         }
-
-        public static FlyoutBase GetAttachedFlyout(FrameworkElement element) => (FlyoutBase)element.GetValue(AttachedFlyoutProperty);
-
-        public static void SetAttachedFlyout(FrameworkElement element, FlyoutBase value) => element.SetValue(AttachedFlyoutProperty, value);
-
-        public static void ShowAttachedFlyout(FrameworkElement flyoutOwner) => GetAttachedFlyout(flyoutOwner)?.ShowAt(flyoutOwner);
     }
 }
 
@@ -282,7 +217,7 @@ namespace Microsoft.UI.Xaml.Controls
     using Windows.UI.Xaml;
     using Windows.UI.Xaml.Controls;
 
-    public enum TabViewWidthMode { Equal = 0, SizeToContent = 1, Compact = 2 }
+    public enum TabViewWidthMode { Equal = 0 }
 
     /// <summary>WinUI 2 tab strip: TabItems (any objects; TabViewItems are linked into the tree),
     /// one selected tab.</summary>
@@ -292,8 +227,6 @@ namespace Microsoft.UI.Xaml.Controls
             nameof(TabWidthMode), typeof(TabViewWidthMode), typeof(TabView), new PropertyMetadata(TabViewWidthMode.Equal));
         public static readonly DependencyProperty SelectedIndexProperty = DependencyProperty.Register(
             nameof(SelectedIndex), typeof(int), typeof(TabView), new PropertyMetadata(-1));
-        public static readonly DependencyProperty IsAddTabButtonVisibleProperty = DependencyProperty.Register(
-            nameof(IsAddTabButtonVisible), typeof(bool), typeof(TabView), new PropertyMetadata(true));
 
         public TabView()
         {
@@ -309,13 +242,6 @@ namespace Microsoft.UI.Xaml.Controls
         public IList<object> TabItems { get; }
         public TabViewWidthMode TabWidthMode { get => (TabViewWidthMode)GetValue(TabWidthModeProperty); set => SetValue(TabWidthModeProperty, value); }
         public int SelectedIndex { get => (int)GetValue(SelectedIndexProperty); set => SetValue(SelectedIndexProperty, value); }
-        public bool IsAddTabButtonVisible { get => (bool)GetValue(IsAddTabButtonVisibleProperty); set => SetValue(IsAddTabButtonVisibleProperty, value); }
-
-        public object SelectedItem
-        {
-            get => SelectedIndex >= 0 && SelectedIndex < TabItems.Count ? TabItems[SelectedIndex] : null;
-            set => SelectedIndex = TabItems.IndexOf(value);
-        }
 
         public event SelectionChangedEventHandler SelectionChanged;
 
@@ -370,8 +296,6 @@ namespace Microsoft.Toolkit.Uwp.UI.Controls
             nameof(LastChildFill), typeof(bool), typeof(DockPanel), new PropertyMetadata(true));
 
         public bool LastChildFill { get => (bool)GetValue(LastChildFillProperty); set => SetValue(LastChildFillProperty, value); }
-
-        public static Dock GetDock(DependencyObject obj) => (Dock)obj.GetValue(DockProperty);
 
         public static void SetDock(DependencyObject obj, Dock value) => obj.SetValue(DockProperty, value);
     }

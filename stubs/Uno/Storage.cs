@@ -1,48 +1,28 @@
-// Stand-in for Windows.Storage (ApplicationData, StorageFolder, StorageFile, FileIO),
+// Stand-in for Windows.Storage (ApplicationData, StorageFolder, StorageFile),
 // Windows.Storage.Streams, Windows.ApplicationModel.Package, and the System.IO bridges
 // (WindowsRuntimeStorageExtensions, WindowsRuntimeStreamExtensions), all over System.IO.
 // Folders: installed assets ("ms-appx:///", Package.InstalledLocation) = CHESSMOBILE_APPX or the
 // entry assembly's folder; LocalFolder = CHESSMOBILE_DATA or <LocalApplicationData>/ChessMobile;
-// SharedLocalFolder = <LocalFolder>/Shared; TemporaryFolder = <LocalFolder>/Temp; each is
-// created on first use. The operations run at once; their errors surface when awaited.
+// SharedLocalFolder = <LocalFolder>/Shared; each is created on first use. The operations run at
+// once; their errors surface when awaited.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Threading.Tasks;
 using Windows.Foundation;
-using Windows.Storage.Streams;
 
 namespace Windows.Storage
 {
     public enum CreationCollisionOption { GenerateUniqueName = 0, ReplaceExisting = 1, FailIfExists = 2, OpenIfExists = 3 }
 
-    public enum NameCollisionOption { GenerateUniqueName = 0, ReplaceExisting = 1, FailIfExists = 2 }
-
-    public enum FileAccessMode { Read = 0, ReadWrite = 1 }
-
-    public enum StorageDeleteOption { Default = 0, PermanentDelete = 1 }
-
-    [Flags]
-    public enum FileAttributes { Normal = 0, ReadOnly = 1, Directory = 16, Archive = 32, Temporary = 256 }
-
-    public enum StorageItemTypes { None = 0, File = 1, Folder = 2 }
-
     public interface IStorageItem
     {
-        string Name { get; }
         string Path { get; }
-        FileAttributes Attributes { get; }
-        DateTimeOffset DateCreated { get; }
-        bool IsOfType(StorageItemTypes type);
-        IAsyncAction DeleteAsync();
     }
 
     public interface IStorageFile : IStorageItem
     {
-        string FileType { get; }
-        IAsyncOperation<IRandomAccessStream> OpenAsync(FileAccessMode accessMode);
     }
 
     public interface IStorageFolder : IStorageItem { }
@@ -62,8 +42,6 @@ namespace Windows.Storage
                 return tcs.Task.AsAsyncOperation();
             }
         }
-
-        public static IAsyncAction Run(Action work) => Run<object>(() => { work(); return null; }).AsTask().AsAsyncAction();
 
         public static string Ensure(string path)
         {
@@ -93,11 +71,6 @@ namespace Windows.Storage
         internal StorageFolder(string path) { Path = path; }
 
         public string Path { get; }
-        public string Name => System.IO.Path.GetFileName(Path.TrimEnd(System.IO.Path.DirectorySeparatorChar));
-        public string DisplayName => Name;
-        public FileAttributes Attributes => FileAttributes.Directory;
-        public DateTimeOffset DateCreated => Directory.GetCreationTime(Path);
-        public bool IsOfType(StorageItemTypes type) => type == StorageItemTypes.Folder;
 
         public static IAsyncOperation<StorageFolder> GetFolderFromPathAsync(string path) => Op.Run(() =>
         {
@@ -118,22 +91,6 @@ namespace Windows.Storage
             var path = Op.Combine(Path, name);
             if (!Directory.Exists(path)) throw new FileNotFoundException("The system cannot find the folder specified.", path);
             return new StorageFolder(path);
-        });
-
-        public IAsyncOperation<IStorageItem> TryGetItemAsync(string name) => Op.Run<IStorageItem>(() =>
-        {
-            var path = Op.Combine(Path, name);
-            if (File.Exists(path)) return new StorageFile(path);
-            if (Directory.Exists(path)) return new StorageFolder(path);
-            return null;
-        });
-
-        public IAsyncOperation<IStorageItem> GetItemAsync(string name) => Op.Run<IStorageItem>(() =>
-        {
-            var path = Op.Combine(Path, name);
-            if (File.Exists(path)) return new StorageFile(path);
-            if (Directory.Exists(path)) return new StorageFolder(path);
-            throw new FileNotFoundException("The system cannot find the item specified.", path);
         });
 
         public IAsyncOperation<StorageFile> CreateFileAsync(string desiredName) => CreateFileAsync(desiredName, CreationCollisionOption.FailIfExists);
@@ -160,8 +117,6 @@ namespace Windows.Storage
             return new StorageFile(path);
         });
 
-        public IAsyncOperation<StorageFolder> CreateFolderAsync(string desiredName) => CreateFolderAsync(desiredName, CreationCollisionOption.FailIfExists);
-
         public IAsyncOperation<StorageFolder> CreateFolderAsync(string desiredName, CreationCollisionOption options) => Op.Run(() =>
         {
             var path = Op.Combine(Path, desiredName);
@@ -186,17 +141,6 @@ namespace Windows.Storage
         /// <summary>The files directly in this folder, by name.</summary>
         public IAsyncOperation<IReadOnlyList<StorageFile>> GetFilesAsync() => Op.Run<IReadOnlyList<StorageFile>>(() =>
             Directory.GetFiles(Path).OrderBy(p => p, StringComparer.OrdinalIgnoreCase).Select(p => new StorageFile(p)).ToList());
-
-        public IAsyncOperation<IReadOnlyList<StorageFolder>> GetFoldersAsync() => Op.Run<IReadOnlyList<StorageFolder>>(() =>
-            Directory.GetDirectories(Path).OrderBy(p => p, StringComparer.OrdinalIgnoreCase).Select(p => new StorageFolder(p)).ToList());
-
-        public IAsyncOperation<IReadOnlyList<IStorageItem>> GetItemsAsync() => Op.Run<IReadOnlyList<IStorageItem>>(() =>
-            Directory.GetDirectories(Path).OrderBy(p => p, StringComparer.OrdinalIgnoreCase).Select(p => (IStorageItem)new StorageFolder(p))
-                .Concat(Directory.GetFiles(Path).OrderBy(p => p, StringComparer.OrdinalIgnoreCase).Select(p => (IStorageItem)new StorageFile(p))).ToList());
-
-        public IAsyncAction DeleteAsync() => Op.Run(() => Directory.Delete(Path, true));
-
-        public IAsyncAction DeleteAsync(StorageDeleteOption option) => DeleteAsync();
     }
 
     public sealed class StorageFile : IStorageFile
@@ -205,13 +149,6 @@ namespace Windows.Storage
 
         public string Path { get; }
         public string Name => System.IO.Path.GetFileName(Path);
-        public string DisplayName => System.IO.Path.GetFileNameWithoutExtension(Path);
-        public string FileType => System.IO.Path.GetExtension(Path);
-        public string ContentType => "application/octet-stream";
-        public FileAttributes Attributes => FileAttributes.Normal;
-        public DateTimeOffset DateCreated => File.GetCreationTime(Path);
-        public bool IsAvailable => File.Exists(Path);
-        public bool IsOfType(StorageItemTypes type) => type == StorageItemTypes.File;
 
         /// <summary>"ms-appx:///a/b" maps to the installed-assets folder, "ms-appdata:///local/…"
         /// (also roaming, temp) to the data folders; FileNotFoundException when missing.</summary>
@@ -222,43 +159,6 @@ namespace Windows.Storage
             if (!File.Exists(path)) throw new FileNotFoundException("The system cannot find the file specified.", path);
             return new StorageFile(path);
         });
-
-        public static IAsyncOperation<StorageFile> GetFileFromPathAsync(string path) => Op.Run(() =>
-        {
-            if (!File.Exists(path)) throw new FileNotFoundException("The system cannot find the file specified.", path);
-            return new StorageFile(System.IO.Path.GetFullPath(path));
-        });
-
-        public IAsyncOperation<IRandomAccessStream> OpenAsync(FileAccessMode accessMode) => Op.Run<IRandomAccessStream>(() =>
-            new StreamRandomAccess(accessMode == FileAccessMode.Read
-                ? new FileStream(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)
-                : new FileStream(Path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read)));
-
-        public IAsyncOperation<IRandomAccessStreamWithContentType> OpenReadAsync() => Op.Run<IRandomAccessStreamWithContentType>(() =>
-            new StreamRandomAccess(new FileStream(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)));
-
-        public IAsyncAction DeleteAsync() => Op.Run(() => File.Delete(Path));
-
-        public IAsyncAction DeleteAsync(StorageDeleteOption option) => DeleteAsync();
-
-        public IAsyncOperation<StorageFile> CopyAsync(IStorageFolder destinationFolder) => CopyAsync(destinationFolder, Name, NameCollisionOption.FailIfExists);
-
-        public IAsyncOperation<StorageFile> CopyAsync(IStorageFolder destinationFolder, string desiredNewName, NameCollisionOption option) => Op.Run(() =>
-        {
-            var target = System.IO.Path.Combine(destinationFolder.Path, desiredNewName);
-            if (File.Exists(target) && option == NameCollisionOption.GenerateUniqueName) target = Op.UniqueName(destinationFolder.Path, desiredNewName, true);
-            File.Copy(Path, target, option == NameCollisionOption.ReplaceExisting);
-            return new StorageFile(target);
-        });
-
-        public IAsyncAction RenameAsync(string desiredName) => Op.Run(() => File.Move(Path, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Path), desiredName)));
-    }
-
-    public sealed class ApplicationDataContainer
-    {
-        internal ApplicationDataContainer() { }
-
-        public IDictionary<string, object> Values { get; } = new Dictionary<string, object>();
     }
 
     public sealed class ApplicationData
@@ -290,12 +190,7 @@ namespace Windows.Storage
         }
 
         public StorageFolder LocalFolder => new StorageFolder(Op.Ensure(DataRoot));
-        public StorageFolder RoamingFolder => LocalFolder;
         public StorageFolder SharedLocalFolder => new StorageFolder(Op.Ensure(System.IO.Path.Combine(DataRoot, "Shared")));
-        public StorageFolder TemporaryFolder => new StorageFolder(Op.Ensure(System.IO.Path.Combine(DataRoot, "Temp")));
-        public StorageFolder LocalCacheFolder => new StorageFolder(Op.Ensure(System.IO.Path.Combine(DataRoot, "Cache")));
-        public ApplicationDataContainer LocalSettings { get; } = new ApplicationDataContainer();
-        public ApplicationDataContainer RoamingSettings { get; } = new ApplicationDataContainer();
 
         internal static string MapUri(Uri uri)
         {
@@ -322,21 +217,6 @@ namespace Windows.Storage
             throw new ArgumentException("Unsupported application URI: " + uri, nameof(uri));
         }
     }
-
-    public static class FileIO
-    {
-        public static IAsyncOperation<string> ReadTextAsync(IStorageFile file) => Op.Run(() => File.ReadAllText(file.Path));
-
-        public static IAsyncAction WriteTextAsync(IStorageFile file, string contents) => Op.Run(() => File.WriteAllText(file.Path, contents, new UTF8Encoding(false)));
-
-        public static IAsyncAction AppendTextAsync(IStorageFile file, string contents) => Op.Run(() => File.AppendAllText(file.Path, contents, new UTF8Encoding(false)));
-
-        public static IAsyncOperation<IList<string>> ReadLinesAsync(IStorageFile file) => Op.Run<IList<string>>(() => File.ReadAllLines(file.Path).ToList());
-
-        public static IAsyncAction WriteLinesAsync(IStorageFile file, IEnumerable<string> lines) => Op.Run(() => File.WriteAllLines(file.Path, lines, new UTF8Encoding(false)));
-
-        public static IAsyncAction WriteBytesAsync(IStorageFile file, byte[] buffer) => Op.Run(() => File.WriteAllBytes(file.Path, buffer));
-    }
 }
 
 namespace Windows.Storage.Streams
@@ -347,17 +227,10 @@ namespace Windows.Storage.Streams
 
     public interface IRandomAccessStream : IInputStream, IOutputStream
     {
-        ulong Size { get; set; }
-        ulong Position { get; }
-        bool CanRead { get; }
-        bool CanWrite { get; }
-        void Seek(ulong position);
-        IRandomAccessStream CloneStream();
     }
 
     public interface IRandomAccessStreamWithContentType : IRandomAccessStream
     {
-        string ContentType { get; }
     }
 
     /// <summary>A random-access stream over a System.IO stream.</summary>
@@ -367,24 +240,6 @@ namespace Windows.Storage.Streams
 
         internal Stream Stream { get; }
 
-        public ulong Size { get => (ulong)Stream.Length; set => Stream.SetLength((long)value); }
-        public ulong Position => (ulong)Stream.Position;
-        public bool CanRead => Stream.CanRead;
-        public bool CanWrite => Stream.CanWrite;
-        public string ContentType => "application/octet-stream";
-        public void Seek(ulong position) => Stream.Position = (long)position;
-
-        public IRandomAccessStream CloneStream()
-        {
-            var copy = new MemoryStream();
-            var position = Stream.Position;
-            Stream.Position = 0;
-            Stream.CopyTo(copy);
-            Stream.Position = position;
-            copy.Position = 0;
-            return new StreamRandomAccess(copy);
-        }
-
         public void Dispose() => Stream.Dispose();
     }
 
@@ -393,13 +248,6 @@ namespace Windows.Storage.Streams
         private readonly StreamRandomAccess _inner = new StreamRandomAccess(new MemoryStream());
 
         internal Stream Stream => _inner.Stream;
-
-        public ulong Size { get => _inner.Size; set => _inner.Size = value; }
-        public ulong Position => _inner.Position;
-        public bool CanRead => true;
-        public bool CanWrite => true;
-        public void Seek(ulong position) => _inner.Seek(position);
-        public IRandomAccessStream CloneStream() => _inner.CloneStream();
         public void Dispose() => _inner.Dispose();
     }
 }
@@ -407,14 +255,6 @@ namespace Windows.Storage.Streams
 namespace Windows.ApplicationModel
 {
     using global::Windows.Storage;
-
-    public sealed class PackageId
-    {
-        internal PackageId() { }
-
-        public string Name => "ChessMobile";
-        public string FullName => "ChessMobile";
-    }
 
     public sealed class Package
     {
@@ -426,10 +266,6 @@ namespace Windows.ApplicationModel
 
         /// <summary>The installed-assets folder (CHESSMOBILE_APPX or the entry assembly's folder).</summary>
         public StorageFolder InstalledLocation => new StorageFolder(ApplicationData.AppxRoot);
-
-        public PackageId Id { get; } = new PackageId();
-
-        public string DisplayName => "ChessMobile";
     }
 }
 
@@ -465,9 +301,6 @@ namespace System.IO
             }
         }
 
-        public static Task<Stream> OpenStreamForReadAsync(this IStorageFolder rootDirectory, string relativePath)
-            => new StorageFile(Path.Combine(rootDirectory.Path, relativePath)).OpenStreamForReadAsync();
-
         private static Task<T> FromException<T>(Exception ex)
         {
             var tcs = new TaskCompletionSource<T>();
@@ -489,13 +322,5 @@ namespace System.IO
                 default: throw new NotSupportedException("Only stand-in streams can be converted.");
             }
         }
-
-        public static Stream AsStreamForRead(this IInputStream windowsRuntimeStream) => ((IRandomAccessStream)windowsRuntimeStream).AsStream();
-
-        public static Stream AsStreamForWrite(this IOutputStream windowsRuntimeStream) => ((IRandomAccessStream)windowsRuntimeStream).AsStream();
-
-        public static IInputStream AsInputStream(this Stream stream) => new StreamRandomAccess(stream);
-
-        public static IOutputStream AsOutputStream(this Stream stream) => new StreamRandomAccess(stream);
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Uno's Windows.UI.Xaml element base: UIElement, FrameworkElement, the layout value
 // types and enums, routed/size events, DataTemplate, Window, Application and Uno's Android
 // ApplicationActivity; plus Uno.UI.Controls.BindableView (the base through which Uno elements are
-// Android views). No layout or rendering: sizes change only when a host calls RaiseSizeChanged.
+// Android views). No layout or rendering: sizes never change (SizeChanged is not raised).
 // Loading/Loaded are raised by Window.Activate for the window's tree, by attaching an element to a
 // loaded parent, or by a host through StandIn.LoadTree / RaiseLoading / RaiseLoaded.
 using System;
@@ -22,13 +22,6 @@ namespace Uno.UI.Controls
         /// BindingHelper.ApplyXBind; any other binding is evaluated now and on DataContext changes.</summary>
         public void SetBinding(Windows.UI.Xaml.DependencyProperty dependencyProperty, BindingBase binding)
             => BindingExpression.Set(this, dependencyProperty, binding);
-
-        public void SetBinding(string dependencyProperty, BindingBase binding)
-        {
-            var dp = Windows.UI.Xaml.StandIn.FindProperty(GetType(), dependencyProperty)
-                ?? throw new ArgumentException("No dependency property named " + dependencyProperty, nameof(dependencyProperty));
-            SetBinding(dp, binding);
-        }
     }
 }
 
@@ -36,23 +29,13 @@ namespace Windows.UI.Xaml
 {
     public enum Visibility { Visible = 0, Collapsed = 1 }
 
-    public enum HorizontalAlignment { Left = 0, Center = 1, Right = 2, Stretch = 3 }
+    public enum HorizontalAlignment { Left = 0, Right = 2, Stretch = 3 }
 
-    public enum VerticalAlignment { Top = 0, Center = 1, Bottom = 2, Stretch = 3 }
+    public enum VerticalAlignment { Center = 1, Stretch = 3 }
 
-    public enum TextAlignment { Center = 0, Left = 1, Start = 1, Right = 2, End = 2, Justify = 3, DetectFromContent = 4 }
+    public enum TextAlignment { Center = 0, Left = 1, Right = 2 }
 
-    public enum TextWrapping { NoWrap = 1, Wrap = 2, WrapWholeWords = 3 }
-
-    public enum TextTrimming { None = 0, CharacterEllipsis = 1, WordEllipsis = 2, Clip = 3 }
-
-    public enum FlowDirection { LeftToRight = 0, RightToLeft = 1 }
-
-    public enum ElementTheme { Default = 0, Light = 1, Dark = 2 }
-
-    public enum ApplicationTheme { Light = 0, Dark = 1 }
-
-    public enum GridUnitType { Auto = 0, Pixel = 1, Star = 2 }
+    public enum TextWrapping { NoWrap = 1 }
 
     public struct Thickness
     {
@@ -73,35 +56,6 @@ namespace Windows.UI.Xaml
         public override string ToString() => Left + "," + Top + "," + Right + "," + Bottom;
     }
 
-    public struct CornerRadius
-    {
-        public CornerRadius(double uniformRadius) : this(uniformRadius, uniformRadius, uniformRadius, uniformRadius) { }
-
-        public CornerRadius(double topLeft, double topRight, double bottomRight, double bottomLeft)
-        {
-            TopLeft = topLeft; TopRight = topRight; BottomRight = bottomRight; BottomLeft = bottomLeft;
-        }
-
-        public double TopLeft { get; set; }
-        public double TopRight { get; set; }
-        public double BottomRight { get; set; }
-        public double BottomLeft { get; set; }
-    }
-
-    public struct GridLength
-    {
-        public GridLength(double pixels) : this(pixels, GridUnitType.Pixel) { }
-
-        public GridLength(double value, GridUnitType type) { Value = value; GridUnitType = type; }
-
-        public double Value { get; }
-        public GridUnitType GridUnitType { get; }
-        public bool IsAuto => GridUnitType == GridUnitType.Auto;
-        public bool IsStar => GridUnitType == GridUnitType.Star;
-        public bool IsAbsolute => GridUnitType == GridUnitType.Pixel;
-        public static GridLength Auto => new GridLength(1, GridUnitType.Auto);
-    }
-
     public class RoutedEventArgs : EventArgs
     {
         public RoutedEventArgs() { }
@@ -115,13 +69,6 @@ namespace Windows.UI.Xaml
 
     public sealed class SizeChangedEventArgs : RoutedEventArgs
     {
-        public SizeChangedEventArgs(object originalSource, Size previousSize, Size newSize) : base(originalSource)
-        {
-            PreviousSize = previousSize;
-            NewSize = newSize;
-        }
-
-        public Size PreviousSize { get; }
         public Size NewSize { get; }
     }
 
@@ -132,10 +79,6 @@ namespace Windows.UI.Xaml
     {
         public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register(
             nameof(Visibility), typeof(Visibility), typeof(UIElement), new PropertyMetadata(Visibility.Visible));
-        public static readonly DependencyProperty OpacityProperty = DependencyProperty.Register(
-            nameof(Opacity), typeof(double), typeof(UIElement), new PropertyMetadata(1d));
-        public static readonly DependencyProperty IsHitTestVisibleProperty = DependencyProperty.Register(
-            nameof(IsHitTestVisible), typeof(bool), typeof(UIElement), new PropertyMetadata(true));
 
         public Visibility Visibility
         {
@@ -143,45 +86,13 @@ namespace Windows.UI.Xaml
             set => SetValue(VisibilityProperty, value);
         }
 
-        public double Opacity
-        {
-            get => (double)GetValue(OpacityProperty);
-            set => SetValue(OpacityProperty, value);
-        }
-
-        public bool IsHitTestVisible
-        {
-            get => (bool)GetValue(IsHitTestVisibleProperty);
-            set => SetValue(IsHitTestVisibleProperty, value);
-        }
-
-        public Size RenderSize { get; internal set; }
-
-        public Size DesiredSize => RenderSize;
-
         public event TappedEventHandler Tapped;
-        public event DoubleTappedEventHandler DoubleTapped;
-
-        /// <summary>Stand-in front end: raises Tapped as a tap on this element would.</summary>
-        public void PerformTap() => PerformTap(default(Point));
 
         /// <summary>Stand-in front end: raises Tapped at a point relative to this element.</summary>
         public void PerformTap(Point position)
         {
             Tapped?.Invoke(this, new TappedRoutedEventArgs { OriginalSource = this, Position = position });
         }
-
-        /// <summary>Stand-in front end: raises DoubleTapped.</summary>
-        public void PerformDoubleTap()
-        {
-            DoubleTapped?.Invoke(this, new DoubleTappedRoutedEventArgs { OriginalSource = this });
-        }
-
-        public void InvalidateMeasure() { }
-        public void InvalidateArrange() { }
-        public void UpdateLayout() { }
-        public void Measure(Size availableSize) { }
-        public void Arrange(Rect finalRect) { }
     }
 
     public class FrameworkElement : UIElement
@@ -195,12 +106,9 @@ namespace Windows.UI.Xaml
         public static readonly DependencyProperty MinWidthProperty = Reg(nameof(MinWidth), typeof(double), 0d);
         public static readonly DependencyProperty MinHeightProperty = Reg(nameof(MinHeight), typeof(double), 0d);
         public static readonly DependencyProperty MaxWidthProperty = Reg(nameof(MaxWidth), typeof(double), double.PositiveInfinity);
-        public static readonly DependencyProperty MaxHeightProperty = Reg(nameof(MaxHeight), typeof(double), double.PositiveInfinity);
         public static readonly DependencyProperty MarginProperty = Reg(nameof(Margin), typeof(Thickness), default(Thickness));
         public static readonly DependencyProperty HorizontalAlignmentProperty = Reg(nameof(HorizontalAlignment), typeof(HorizontalAlignment), HorizontalAlignment.Stretch);
         public static readonly DependencyProperty VerticalAlignmentProperty = Reg(nameof(VerticalAlignment), typeof(VerticalAlignment), VerticalAlignment.Stretch);
-        public static readonly DependencyProperty FlowDirectionProperty = Reg(nameof(FlowDirection), typeof(FlowDirection), FlowDirection.LeftToRight);
-        public static readonly DependencyProperty RequestedThemeProperty = Reg(nameof(RequestedTheme), typeof(ElementTheme), ElementTheme.Default);
 
         private static DependencyProperty Reg(string name, Type type, object defaultValue)
             => DependencyProperty.Register(name, type, typeof(FrameworkElement), new PropertyMetadata(defaultValue));
@@ -217,12 +125,9 @@ namespace Windows.UI.Xaml
         public double MinWidth { get => (double)GetValue(MinWidthProperty); set => SetValue(MinWidthProperty, value); }
         public double MinHeight { get => (double)GetValue(MinHeightProperty); set => SetValue(MinHeightProperty, value); }
         public double MaxWidth { get => (double)GetValue(MaxWidthProperty); set => SetValue(MaxWidthProperty, value); }
-        public double MaxHeight { get => (double)GetValue(MaxHeightProperty); set => SetValue(MaxHeightProperty, value); }
         public Thickness Margin { get => (Thickness)GetValue(MarginProperty); set => SetValue(MarginProperty, value); }
         public HorizontalAlignment HorizontalAlignment { get => (HorizontalAlignment)GetValue(HorizontalAlignmentProperty); set => SetValue(HorizontalAlignmentProperty, value); }
         public VerticalAlignment VerticalAlignment { get => (VerticalAlignment)GetValue(VerticalAlignmentProperty); set => SetValue(VerticalAlignmentProperty, value); }
-        public FlowDirection FlowDirection { get => (FlowDirection)GetValue(FlowDirectionProperty); set => SetValue(FlowDirectionProperty, value); }
-        public ElementTheme RequestedTheme { get => (ElementTheme)GetValue(RequestedThemeProperty); set => SetValue(RequestedThemeProperty, value); }
 
         public ResourceDictionary Resources
         {
@@ -234,10 +139,6 @@ namespace Windows.UI.Xaml
 
         /// <summary>The logical parent: panel, content owner, item owner or tooltip owner.</summary>
         public DependencyObject Parent => _parent;
-
-        public double ActualWidth { get; private set; }
-        public double ActualHeight { get; private set; }
-        public Size ActualSize => new Size(ActualWidth, ActualHeight);
 
         public bool IsLoaded => _isLoaded;
 
@@ -251,7 +152,6 @@ namespace Windows.UI.Xaml
         public event RoutedEventHandler Loaded;
         public event RoutedEventHandler Unloaded;
         public event SizeChangedEventHandler SizeChanged;
-        public event EventHandler<object> LayoutUpdated;
 
         /// <summary>Searches the name scope of this element and of its ancestors.</summary>
         public object FindName(string name)
@@ -263,9 +163,6 @@ namespace Windows.UI.Xaml
             }
             return null;
         }
-
-        public BindingExpression GetBindingExpression(DependencyProperty dp)
-            => _bindings != null && _bindings.TryGetValue(dp, out var expression) ? expression : null;
 
         /// <summary>Stand-in front end: raises Loading for this element alone (marks nothing).</summary>
         public void RaiseLoading() => Loading?.Invoke(this, null);
@@ -282,20 +179,6 @@ namespace Windows.UI.Xaml
         {
             _isLoaded = false;
             Unloaded?.Invoke(this, new RoutedEventArgs(this));
-        }
-
-        /// <summary>Stand-in front end: sets the actual size and raises SizeChanged when it changed.</summary>
-        public void RaiseSizeChanged(Size newSize)
-        {
-            var previous = new Size(ActualWidth, ActualHeight);
-            ActualWidth = newSize.Width;
-            ActualHeight = newSize.Height;
-            RenderSize = newSize;
-            if (previous.Width != newSize.Width || previous.Height != newSize.Height)
-            {
-                SizeChanged?.Invoke(this, new SizeChangedEventArgs(this, previous, newSize));
-            }
-            LayoutUpdated?.Invoke(this, null);
         }
 
         internal override object GetNonLocalValue(DependencyProperty dp)
@@ -351,13 +234,10 @@ namespace Windows.UI.Xaml
 
     public class FrameworkTemplate : DependencyObject
     {
-        private readonly Func<Android.Views.View> _factory;
         private readonly FrameworkTemplateBuilder _builder;
         private readonly object _owner;
 
         public FrameworkTemplate() { }
-
-        public FrameworkTemplate(Func<Android.Views.View> factory) { _factory = factory; }
 
         public FrameworkTemplate(object owner, FrameworkTemplateBuilder factory)
         {
@@ -367,14 +247,12 @@ namespace Windows.UI.Xaml
 
         /// <summary>Builds a new copy of the template's content.</summary>
         public Android.Views.View LoadContent()
-            => _builder != null ? _builder(_owner) : _factory?.Invoke();
+            => _builder?.Invoke(_owner);
     }
 
     public class DataTemplate : FrameworkTemplate
     {
         public DataTemplate() { }
-
-        public DataTemplate(Func<Android.Views.View> factory) : base(factory) { }
 
         public DataTemplate(object owner, FrameworkTemplateBuilder factory) : base(owner, factory) { }
     }
@@ -404,20 +282,6 @@ namespace Windows.UI.Xaml
         }
 
         public bool Visible { get; private set; }
-
-        public CoreDispatcher Dispatcher => CoreDispatcher.Main;
-
-        public CoreWindow CoreWindow => CoreWindow.GetForCurrentThread();
-
-        public Rect Bounds
-        {
-            get
-            {
-                var metrics = new Android.Util.DisplayMetrics();
-                Android.Views.Display.Default.GetRealMetrics(metrics);
-                return new Rect(0, 0, metrics.WidthPixels, metrics.HeightPixels);
-            }
-        }
 
         public event EventHandler Activated;
         public event EventHandler Closed;
@@ -460,8 +324,6 @@ namespace Windows.UI.Xaml
             set { _resources = value ?? new ResourceDictionary(); Uno.UI.ResourceResolverSingleton.ResolvePending(); }
         }
 
-        public ApplicationTheme RequestedTheme { get; set; }
-
         protected virtual void OnLaunched(Windows.ApplicationModel.Activation.LaunchActivatedEventArgs args) { }
 
         /// <summary>On the UI thread: makes the application through the callback, then calls its
@@ -496,8 +358,6 @@ namespace Windows.UI.Xaml
 
         /// <summary>Waits until the UI thread's work and idle queues are drained.</summary>
         public static bool WaitForIdle(TimeSpan timeout) => CoreDispatcher.Main.WaitForIdle(timeout);
-
-        public static System.Threading.Tasks.Task WhenIdleAsync() => CoreDispatcher.Main.WhenIdleAsync();
 
         /// <summary>Raises Loading, then Loaded, for every element of the tree not loaded yet (menu,
         /// flyout and tooltip content excepted: they load when shown).</summary>
@@ -542,10 +402,6 @@ namespace Windows.UI.Xaml
         /// <summary>The children of an object; closed menus, flyouts and tooltips only with includeDeferred.</summary>
         public static IReadOnlyList<DependencyObject> Children(DependencyObject node, bool includeDeferred = false) => node.GetChildren(includeDeferred);
 
-        /// <summary>First element below root (menus and flyouts included) whose Name is name.</summary>
-        public static FrameworkElement FindByName(DependencyObject root, string name)
-            => Descendants(root).OfType<FrameworkElement>().FirstOrDefault(e => e.Name == name);
-
         /// <summary>Clicks a button, toggle, menu item or hyperlink (see their PerformClick).</summary>
         public static void Click(object element)
         {
@@ -558,13 +414,9 @@ namespace Windows.UI.Xaml
             }
         }
 
-        public static void Tap(UIElement element) => element.PerformTap();
-
         public static void Select(Controls.Primitives.Selector selector, int index) => selector.SelectedIndex = index;
 
         public static void TypeText(Controls.TextBox textBox, string text) => textBox.PerformTextInput(text);
-
-        public static void Resize(FrameworkElement element, double width, double height) => element.RaiseSizeChanged(new Size(width, height));
 
         internal static bool IsInLoadedTree(DependencyObject node) => node is FrameworkElement fe && fe.IsLoaded;
 
@@ -585,20 +437,8 @@ namespace Windows.UI.Xaml
 
 namespace Windows.ApplicationModel.Activation
 {
-    public enum ActivationKind { Launch = 0 }
-
-    public enum ApplicationExecutionState { NotRunning = 0, Running = 1, Suspended = 2, Terminated = 3, ClosedByUser = 4 }
-
     public sealed class LaunchActivatedEventArgs
     {
         public LaunchActivatedEventArgs() { }
-
-        public LaunchActivatedEventArgs(string arguments) { Arguments = arguments; }
-
-        public string Arguments { get; } = string.Empty;
-        public string TileId { get; } = string.Empty;
-        public bool PrelaunchActivated => false;
-        public ActivationKind Kind => ActivationKind.Launch;
-        public ApplicationExecutionState PreviousExecutionState => ApplicationExecutionState.NotRunning;
     }
 }

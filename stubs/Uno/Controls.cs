@@ -107,8 +107,7 @@ namespace Windows.UI.Xaml.Controls
 
         private static void OnContentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (e.OldValue is DependencyObject old && ReferenceEquals(old.LogicalParent, d)) SetParent(old, null);
-            if (e.NewValue is UIElement element) SetParent(element, d);
+            ReplaceChild(d, e.OldValue, e.NewValue as UIElement);
         }
 
         internal override void CollectChildren(List<DependencyObject> children, bool includeDeferred)
@@ -127,8 +126,7 @@ namespace Windows.UI.Xaml.Controls
 
         private static void OnContentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (e.OldValue is DependencyObject old && ReferenceEquals(old.LogicalParent, d)) SetParent(old, null);
-            SetParent(e.NewValue as DependencyObject, d);
+            ReplaceChild(d, e.OldValue, e.NewValue as DependencyObject);
         }
 
         internal override void CollectChildren(List<DependencyObject> children, bool includeDeferred)
@@ -396,8 +394,7 @@ namespace Windows.UI.Xaml.Controls
 
         private static void OnToolTipChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (e.OldValue is DependencyObject old && ReferenceEquals(old.LogicalParent, d)) DependencyObject.SetParent(old, null);
-            if (e.NewValue is ToolTip tip) DependencyObject.SetParent(tip, d);
+            DependencyObject.ReplaceChild(d, e.OldValue, e.NewValue as ToolTip);
         }
 
         /// <summary>The tooltip set on an element, a deferred child of it in the tree.</summary>

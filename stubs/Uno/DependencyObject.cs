@@ -194,6 +194,13 @@ namespace Windows.UI.Xaml
             return list;
         }
 
+        /// <summary>Unlinks the old child if this parent holds it, and links the new one (if any).</summary>
+        internal static void ReplaceChild(DependencyObject parent, object oldChild, DependencyObject newChild)
+        {
+            if (oldChild is DependencyObject old && ReferenceEquals(old.LogicalParent, parent)) SetParent(old, null);
+            SetParent(newChild, parent);
+        }
+
         /// <summary>Links a child into the tree under this object (or unlinks it with null parent).</summary>
         internal static void SetParent(DependencyObject child, DependencyObject parent)
         {

@@ -140,8 +140,7 @@ namespace Windows.UI.Xaml.Controls
 
         private static void OnContentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (e.OldValue is DependencyObject old && ReferenceEquals(old.LogicalParent, d)) SetParent(old, null);
-            SetParent(e.NewValue as DependencyObject, d);
+            ReplaceChild(d, e.OldValue, e.NewValue as DependencyObject);
         }
 
         internal override void CollectChildren(List<DependencyObject> children, bool includeDeferred)

@@ -597,10 +597,12 @@ namespace BindingNames
         public static string MoveListName() => "MoveListName";
         public static string MoveStackName() => "MoveStackName";
         public static string MoveTextName() => "MoveTextName";
+        public static string MusicCommandKey() => "MusicCommandKey";
         public static string MusicToggleName() => "MusicToggleName";
         public static string NavigationStackName() => "NavigationStackName";
         public static string NewGameButtonName() => "NewGameButtonName";
         public static string NewGameToolTip() => "NewGameToolTip";
+        public static string NinthItemCommandKey() => "NinthItemCommandKey";
         public static string NinthItemName() => "NinthItemName";
         public static string NinthItemText() => "NinthItemText";
         public static string Nk() => "Nk";
@@ -609,10 +611,12 @@ namespace BindingNames
         public static string NoticeTextName() => "NoticeTextName";
         public static string ob() => "ob";
         public static string Oc() => "Oc";
+        public static string oP() => "oP";
         public static string OpenTagPrefix() => "OpenTagPrefix";
         public static string OptionsButtonName() => "OptionsButtonName";
         public static string OptionsButtonText() => "OptionsButtonText";
         public static string Oq() => "Oq";
+        public static string oQ() => "oQ";
         public static string OR() => "OR";
         public static string Os() => "Os";
         public static string os() => "os";
@@ -633,6 +637,7 @@ namespace BindingNames
         public static string PromptTextName() => "PromptTextName";
         public static string RecordListName() => "RecordListName";
         public static string RedoButtonName() => "RedoButtonName";
+        public static string RedoCommandKey() => "RedoCommandKey";
         public static string RegressionZeroVarianceMessage() => "RegressionZeroVarianceMessage";
         public static string ResourceItemName() => "ResourceItemName";
         public static string ResumeButtonName() => "ResumeButtonName";
@@ -672,6 +677,7 @@ namespace BindingNames
         public static string SixteenthItemName() => "SixteenthItemName";
         public static string SixteenthItemText() => "SixteenthItemText";
         public static string SixthCommandKey() => "SixthCommandKey";
+        public static string SixthItemCommandKey() => "SixthItemCommandKey";
         public static string SixthItemName() => "SixthItemName";
         public static string SixthItemText() => "SixthItemText";
         public static string SizeAwareViewName() => "SizeAwareViewName";
@@ -727,6 +733,7 @@ namespace BindingNames
         public static string ToggleItemCName() => "ToggleItemCName";
         public static string ToggleItemName() => "ToggleItemName";
         public static string ToggleItemStyleKey() => "ToggleItemStyleKey";
+        public static string ToggleMenuItemCommandKey() => "ToggleMenuItemCommandKey";
         public static string ToggleMenuItemName() => "ToggleMenuItemName";
         public static string ToggleMenuItemText() => "ToggleMenuItemText";
         public static string ToolButtonStyleKey() => "ToolButtonStyleKey";
@@ -734,6 +741,7 @@ namespace BindingNames
         public static string TwelfthItemName() => "TwelfthItemName";
         public static string TwelfthItemText() => "TwelfthItemText";
         public static string UndoButtonName() => "UndoButtonName";
+        public static string UndoCommandKey() => "UndoCommandKey";
         public static string Vb() => "Vb";
         public static string ViewExtensionName() => "ViewExtensionName";
         public static string Vt() => "Vt";

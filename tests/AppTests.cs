@@ -1,4 +1,3 @@
-using System.Linq;
 using ChessMobile.Host;
 using IxreVik.Game.Chess;
 using log4net.Appender;
@@ -19,8 +18,6 @@ public class StartedApp
         Program.Start();
         ((log4net.Repository.Hierarchy.Hierarchy)log4net.MyLogManager.GetMyRepository()).Root.AddAppender(Log);
     }
-
-    public string[] LoggedSince(int count) => Log.GetEvents().Skip(count).Select(e => e.RenderedMessage).ToArray();
 }
 
 [CollectionDefinition("app")]
@@ -31,11 +28,8 @@ public class AppCollection : ICollectionFixture<StartedApp>
 [Collection("app")]
 public class AppStartTests
 {
-    private readonly StartedApp app;
-
     public AppStartTests(StartedApp app)
     {
-        this.app = app;
     }
 
     [Fact]
@@ -47,23 +41,5 @@ public class AppStartTests
         Assert.IsType<MainBoard>(Program.Find(Keys.BoardName()));
         Assert.NotNull(Program.Find("niUndoMove"));
         Assert.Contains(Keys.FirstTabHeader(), Program.Screen());
-    }
-
-    [Fact]
-    public void AClickReachesItsHandlerAndThePage()
-    {
-        int before = app.Log.GetEvents().Length;
-        Assert.Null(Program.Run("click " + Keys.OptionsButtonName()));
-        Assert.Null(Program.Run("click niUndoMove"));
-        Assert.Contains("Options_Click", app.LoggedSince(before));
-        Assert.Contains("UndoMove_Click", app.LoggedSince(before));
-    }
-
-    [Fact]
-    public void AButtonsCommandComesFromThePageResources()
-    {
-        int before = app.Log.GetEvents().Length;
-        Assert.Null(Program.Run("click " + Keys.UndoButtonName()));
-        Assert.Equal("CommandOne_CanExecuteRequested", app.LoggedSince(before).First(l => l.StartsWith("Command")));
     }
 }

@@ -43,6 +43,37 @@ public class PageActionTests
         // Regret takes back one move.
         Click("niRegretGo");
         Assert.Equal(global::App.Flyouts.Board.StartingFen, Board.ToString());
+        // The toolbar's regret and undo buttons and the menu's undo item do as the others.
+        Click(Keys.RedoButtonName());
+        Click(Keys.RedoButtonName());
+        Click("BtnRegretMove");
+        Assert.Equal(AfterCannonMove, Board.ToString());
+        Click("BtnUndo");
+        Assert.Equal(global::App.Flyouts.Board.StartingFen, Board.ToString());
+        Click(Keys.RedoButtonName());
+        Click(Keys.RedoButtonName());
+        Click("niUndoMove");
+        Assert.Equal(global::App.Flyouts.Board.StartingFen, Board.ToString());
+    }
+
+    [Fact]
+    public void ElementsWithNoActionOfTheirOwnLeaveTheGameAsItIs()
+    {
+        var session = App.Flyouts.GameSession.Instance;
+        Tap("h2");
+        Tap("e2");
+        Tap("h9");
+        Tap("g7");
+        Click("niRegretGo");
+        foreach (var name in new[] { "mfsBigBoard", "mtmiShowTime", "mtmiShowSquares", "mfsSquares", "mfsPiece", Keys.MusicToggleName(), Keys.ToggleMenuItemName(), Keys.SixthItemName(), Keys.NinthItemName() })
+        {
+            Click(name);
+            Assert.Equal(AfterCannonMove, Board.ToString());
+        }
+        Assert.False(session.RedEngineEnabled() || session.BlackEngineEnabled());
+        // A toggle item keeps its check.
+        Assert.True(((Windows.UI.Xaml.Controls.ToggleMenuFlyoutItem)Program.Find("mtmiShowTime")).IsChecked);
+        Click("mtmiShowTime");
     }
 
     [Fact]
@@ -60,6 +91,11 @@ public class PageActionTests
         Assert.True(Board.a());
         Assert.Equal(App.Flyouts.ChessManSideType.Black, Board.b());
         Click("mtmiFlipBoard");
+        Assert.False(Board.a());
+        // The menu's flip-board item and the toolbar's flip toggle do the same.
+        Click("mfsFlipBoard");
+        Assert.True(Board.a());
+        Click(Keys.JA());
         Assert.False(Board.a());
     }
 

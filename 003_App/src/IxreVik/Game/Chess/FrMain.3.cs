@@ -115,7 +115,7 @@ namespace IxreVik.Game.Chess
             {
                 nameScope.RegisterName(BindingNames.ResourceKeys.UndoButtonName(), element);
                 OwnerPage.SetUndoButton(element);
-                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.SecondCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.UndoCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToolButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 AttachedProperties.SetFactor(element, 1d);
                 // Unlike the new-game and resume tooltips, this one starts with no Content and
@@ -142,7 +142,7 @@ namespace IxreVik.Game.Chess
             {
                 nameScope.RegisterName(BindingNames.ResourceKeys.RedoButtonName(), element);
                 OwnerPage.SetRedoButton(element);
-                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.SeventhCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.RedoCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToolButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 AttachedProperties.SetFactor(element, 1d);
                 ToolTipService.SetToolTip(element, MenuControlExtensions.ControlBinder(new ToolTip { IsParsing = true }, BindingFunctions.RedoToolTipFactory ?? (BindingFunctions.RedoToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.RedoToolTip))));
@@ -205,7 +205,7 @@ namespace IxreVik.Game.Chess
             {
                 nameScope.RegisterName(BindingNames.ResourceKeys.MusicToggleName(), element);
                 OwnerPage.SetMusicToggle(element);
-                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.SixthCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+                ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.MusicCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 // OneWay means changes in the view model update the parameter, but the button
                 // never pushes a value back.
                 element.SetBinding(ButtonBase.CommandParameterProperty, ApplyExtensions.BindingApply(new Binding { Mode = BindingMode.OneWay }, SixthImageBinding ?? (SixthImageBinding = new ApplyExtensions.BindingApplyHandler(ProvideMusicCommandParameter))));

@@ -31,6 +31,11 @@ namespace IxreVik.Game.Chess
 		private void CommandThree_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e)
 		{
 			log.Debug(nameof(CommandThree_ExecuteRequested));
+			ComputerGo();
+		}
+		/// <summary>Lets the engine play the side to move.</summary>
+		internal void ComputerGo()
+		{
 			if (session.CurrentSide() == ChessManSideType.Red)
 			{
 			    _ = session.SetRedEnabledAsync(true);
@@ -57,7 +62,11 @@ namespace IxreVik.Game.Chess
 			session.MoveTree.FindLineEnd();
 			ShowCurrentMove();
 		}
-		private void ToggleContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleContextOne_Click));
+		private void ToggleContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ToggleContextOne_Click));
+			ToggleClickItem_Click(sender, e);
+		}
 		private void ToggleContextTwo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleContextTwo_Click));
 		private void ButtonContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ButtonContextOne_Click));
 		private void ToggleItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleItem_Click));
@@ -86,7 +95,7 @@ namespace IxreVik.Game.Chess
 		private void ResourceItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(ResourceItem_Click));
-			Resume_Click(sender, e);
+			ToggleClickItem_Click(sender, e);
 		}
 		private void NewGame_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
@@ -136,18 +145,18 @@ namespace IxreVik.Game.Chess
 		private void Bbe_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbe_Click));
 		private void Bbf_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbf_Click));
 		private void Bbg_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbg_Click));
-		private void UndoMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		internal void UndoMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(UndoMove_Click));
 			session.CommitTurn();
 		}
-		private void RegretGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		internal void RegretGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(RegretGo_Click));
 			session.MoveTree.GetSelectedChild();
 			ShowCurrentMove();
 		}
-		private void RedoGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		internal void RedoGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(RedoGo_Click));
 			session.MoveTree.FindLineEnd();

@@ -28,7 +28,7 @@ namespace IxreVik.Game.Chess
 				((global::Windows.UI.Xaml.Controls.MenuFlyoutItem)cy).Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(global::BindingNames.ResourceKeys.ToggleMenuItemText(), null, null, null);
 				// The command is looked up by resource key rather than bound to the view model.
 				// Only the command parameter below follows the view model.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.SixthCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.ToggleMenuItemCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				((Uno.UI.Controls.BindableView)cy).SetBinding(global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, commandParamHandler ?? (commandParamHandler = new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(ResolveCommandParameter))));
 				// This runs after name, style, text, command and parameter are set, so the page
 				// receives a fully configured item.
@@ -289,7 +289,7 @@ namespace IxreVik.Game.Chess
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(global::BindingNames.ResourceKeys.SixthItemText(), null, null, null);
 				// The command is set only after style and text. A Command set directly on the item
 				// overrides any Command setter in the style.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.FifthCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.SixthItemCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.AssignSixthItemComponent(cy);
 				((global::Windows.UI.Xaml.FrameworkElement)cy).CreationComplete();
 			}
@@ -393,7 +393,7 @@ namespace IxreVik.Game.Chess
 				OwnerPage.AssignNinthItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(global::BindingNames.ResourceKeys.NinthItemText(), null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.FourthCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.NinthItemCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.AssignNinthItemComponent(cy);
 				((global::Windows.UI.Xaml.FrameworkElement)cy).CreationComplete();
 			}

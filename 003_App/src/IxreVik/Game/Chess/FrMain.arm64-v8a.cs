@@ -64,7 +64,7 @@ namespace IxreVik.Game.Chess
 				this.OwnerPage.SetMtmiMenuOpenFile(cy);
 				// The style is applied as a static resource, not as a theme resource, and without
 				// hot reload, within the app's shared parse context.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// The text is looked up by the key FrMain_<name>_Text, so renaming the element
 				// also means renaming its text resource.
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mtmiMenuOpenFile_Text", null, null, null);
@@ -115,7 +115,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mtmiMenuConfig", cy);
 				this.OwnerPage.SetMtmiMenuConfig(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
 				this.OwnerPage.StoreMtmiMenuConfigComponent(cy);
@@ -132,7 +132,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mfsiMenu", cy);
 				this.OwnerPage.SetMfsiMenu(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutSubItemMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mfsiMenu_Text", null, null, null);
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				// Attached before CreationComplete, so a Loaded event that arrives after setup
@@ -152,7 +152,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mfsRoadmap", cy);
 				this.OwnerPage.SetMfsRoadmap(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
 				this.OwnerPage.StoreMfsRoadmapComponent(cy);
@@ -168,7 +168,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mfsHelp", cy);
 				this.OwnerPage.SetMfsHelp(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mfsHelp_Text", null, null, null);
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
@@ -185,7 +185,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mfsAbout", cy);
 				this.OwnerPage.SetMfsAbout(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mfsAbout_Text", null, null, null);
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
@@ -202,7 +202,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mfsExit", cy);
 				this.OwnerPage.SetMfsExit(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mfsExit_Text", null, null, null);
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
@@ -219,7 +219,7 @@ namespace IxreVik.Game.Chess
 				// Here the text is set before the style, the reverse of the order in the other
 				// items.
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mfsiView_Text", null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutSubItemMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				this.OwnerPage.StoreViewSubMenuComponent(cy);
 				cy.CreationComplete();
 			}
@@ -247,11 +247,11 @@ namespace IxreVik.Game.Chess
 			{
 				this.nameScope.RegisterName("mfsBigBoard", cy);
 				this.OwnerPage.SetMfsBigBoard(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mfsBigBoard_Text", null, null, null);
 				// The command is resolved by resource key like the style, so that key must exist
 				// in the resources the parse context can reach.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.LeadingCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, "MenuFlyoutItemOriginalIsCheckedCommand", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				this.OwnerPage.StoreMfsBigBoardComponent(cy);
 				cy.CreationComplete();
 			}
@@ -276,11 +276,11 @@ namespace IxreVik.Game.Chess
 			{
 				this.nameScope.RegisterName("mtmiShowTime", cy);
 				this.OwnerPage.SetMtmiShowTime(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mtmiShowTime_Text", null, null, null);
 				// The command is set before the parameter binding. Both are in place before
 				// CreationComplete, so the item never finishes setup without them.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.FirstCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, "MenuFlyoutItemOriginalForceNotifyCommand", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// IconBinding4 holds the handler for the command parameter, not for an icon. The
 				// parameter follows the view model one way.
 				cy.SetBinding(MenuFlyoutItem.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding{Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay}, IconBinding4 ?? (IconBinding4 = new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ResolveToggleParameterBinding))));
@@ -316,9 +316,9 @@ namespace IxreVik.Game.Chess
 			{
 				this.nameScope.RegisterName("mtmiShowSquares", cy);
 				this.OwnerPage.SetMtmiShowSquares(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mtmiShowSquares_Text", null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.ThirdCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, "MenuFlyoutItemOriginalNotifyCommand", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// IconBinding6 holds the handler for the command parameter, not for an icon.
 				cy.SetBinding(MenuFlyoutItem.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding{Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay}, IconBinding6 ?? (IconBinding6 = new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ResolveToggleBoundBinding))));
 				this.OwnerPage.StoreMtmiShowSquaresComponent(cy);
@@ -351,7 +351,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mtmiStartHint", cy);
 				this.OwnerPage.SetMtmiStartHint(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mtmiStartHint_Text", null, null, null);
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
@@ -381,7 +381,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mtmiFlipBoard", cy);
 				this.OwnerPage.SetMtmiFlipBoard(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mtmiFlipBoard_Text", null, null, null);
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
@@ -411,7 +411,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mfsStart", cy);
 				this.OwnerPage.SetMfsStart(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
 				this.OwnerPage.StoreMfsStartComponent(cy);
@@ -440,7 +440,7 @@ namespace IxreVik.Game.Chess
 
 				this.nameScope.RegisterName("mfsFlipBoard", cy);
 				this.OwnerPage.SetMfsFlipBoard(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cz.OwnerReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.OnClick;
 				this.OwnerPage.StoreMfsFlipBoardComponent(cy);
@@ -467,9 +467,9 @@ namespace IxreVik.Game.Chess
 			{
 				this.nameScope.RegisterName("mfsSquares", cy);
 				this.OwnerPage.SetMfsSquares(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mfsSquares_Text", null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.SecondCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, "MenuFlyoutItemOriginalShowSquareCommand", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				this.OwnerPage.StoreMfsSquaresComponent(cy);
 				cy.CreationComplete();
 			}
@@ -494,9 +494,9 @@ namespace IxreVik.Game.Chess
 			{
 				this.nameScope.RegisterName("mfsPiece", cy);
 				this.OwnerPage.SetMfsPiece(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, FrameworkElement.StyleProperty, "MenuFlyoutItemWithIconMyStyles", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("FrMain_mfsPiece_Text", null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, global::BindingNames.ResourceKeys.SeventhCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, MenuFlyoutItem.CommandProperty, "MenuFlyoutItemOriginalRandomChangePieceCommand", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				this.OwnerPage.StoreMfsPieceComponent(cy);
 				cy.CreationComplete();
 			}

@@ -21,7 +21,7 @@ namespace IxreVik.Game.Chess
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiLanguage.Text", null, null, null);
 				// The style is resolved through the shared parse context. Hot reload is turned off
 				// for this resource, as it is for every resource on this page.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutSubItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.CompleteMiLanguage(cy);
 				cy.CreationComplete();
 			}
@@ -31,7 +31,7 @@ namespace IxreVik.Game.Chess
 				var cz = new UndoMoveClickHandler();
 				nameScope.RegisterName(@"niUndoMove", cy);
 				OwnerPage.SetNiUndoMove(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// The handler holds only a weak reference to the page, so the Click subscription
 				// on the menu item does not keep the page alive. The reference is assigned before
 				// subscribing, so it is already in place when any click arrives.
@@ -46,7 +46,7 @@ namespace IxreVik.Game.Chess
 				var cz = new RegretGoClickHandler();
 				nameScope.RegisterName(@"niRegretGo", cy);
 				OwnerPage.SetNiRegretGo(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
 				OwnerPage.CompleteNiRegretGo(cy);
@@ -58,7 +58,7 @@ namespace IxreVik.Game.Chess
 				var cz = new RedoGoClickHandler();
 				nameScope.RegisterName(@"niRedoGo", cy);
 				OwnerPage.SetNiRedoGo(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
 				OwnerPage.CompleteNiRedoGo(cy);
@@ -70,7 +70,7 @@ namespace IxreVik.Game.Chess
 				var cz = new TransitionGoClickHandler();
 				nameScope.RegisterName(@"niTransitionGo", cy);
 				OwnerPage.SetNiTransitionGo(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
 				OwnerPage.CompleteNiTransitionGo(cy);
@@ -85,7 +85,7 @@ namespace IxreVik.Game.Chess
 			{
 				nameScope.RegisterName(@"miGo", cy);
 				OwnerPage.SetMiGo(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutSubItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.CompleteMiGo(cy);
 				cy.CreationComplete();
 			}
@@ -95,7 +95,7 @@ namespace IxreVik.Game.Chess
 				var cz = new StopEngineClickHandler();
 				nameScope.RegisterName(@"niStopEngine", cy);
 				OwnerPage.SetNiStopEngine(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiMe.Text", null, null, null);
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
@@ -108,7 +108,7 @@ namespace IxreVik.Game.Chess
 				var cz = new VideosClickHandler();
 				nameScope.RegisterName(@"niVideos", cy);
 				OwnerPage.SetNiVideos(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiVideo.Text", null, null, null);
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
@@ -121,7 +121,7 @@ namespace IxreVik.Game.Chess
 				var cz = new HistoriesClickHandler();
 				nameScope.RegisterName(@"niHistories", cy);
 				OwnerPage.SetNiHistories(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiHistory.Text", null, null, null);
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
@@ -136,7 +136,7 @@ namespace IxreVik.Game.Chess
 				var cz = new FindHistoryMoveLoadedHandler();
 				nameScope.RegisterName(@"miFindHistoryMove", cy);
 				OwnerPage.SetMiFindHistoryMove(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutSubItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// This is the only item in this set whose handler is tied to Loaded rather than
 				// Click. The cast makes it subscribe to the FrameworkElement Loaded event.
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
@@ -150,7 +150,7 @@ namespace IxreVik.Game.Chess
 				nameScope.RegisterName(@"miToolbarPosition", cy);
 				OwnerPage.SetMiToolbarPosition(cy);
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiToolbarPosition.Text", null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutSubItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.CompleteMiToolbarPosition(cy);
 				cy.CreationComplete();
 			}
@@ -162,7 +162,7 @@ namespace IxreVik.Game.Chess
 				OwnerPage.SetNiToolbarPositionTop(cy);
 				// All three toolbar-position toggles share this style, so a change to it affects
 				// every one of them.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.ToggleItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutKeepCloseToggleItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiToolbarPositionLeft.Text", null, null, null);
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
@@ -175,7 +175,7 @@ namespace IxreVik.Game.Chess
 				var cz = new ToolbarPositionBottomClickHandler();
 				nameScope.RegisterName(@"niToolbarPositionBottom", cy);
 				OwnerPage.SetNiToolbarPositionBottom(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.ToggleItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutKeepCloseToggleItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiToolbarPositionRight.Text", null, null, null);
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
@@ -188,7 +188,7 @@ namespace IxreVik.Game.Chess
 				var cz = new ToolbarPositionLeftClickHandler();
 				nameScope.RegisterName(@"niToolbarPositionLeft", cy);
 				OwnerPage.SetNiToolbarPositionLeft(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.ToggleItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutKeepCloseToggleItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiToolbarPositionTop.Text", null, null, null);
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += cz.Invoke;
@@ -201,7 +201,7 @@ namespace IxreVik.Game.Chess
 				nameScope.RegisterName(@"miSkin", cy);
 				OwnerPage.SetMiSkin(cy);
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiSkin.Text", null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutSubItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.CompleteMiSkin(cy);
 				cy.CreationComplete();
 			}
@@ -210,7 +210,7 @@ namespace IxreVik.Game.Chess
 			{
 				nameScope.RegisterName(@"miToolLanguage", cy);
 				OwnerPage.SetMiToolLanguage(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutSubItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiToolLanguage.Text", null, null, null);
 				OwnerPage.CompleteMiToolLanguage(cy);
 				cy.CreationComplete();
@@ -221,7 +221,7 @@ namespace IxreVik.Game.Chess
 				nameScope.RegisterName(@"miWhoFirst", cy);
 				OwnerPage.SetMiWhoFirst(cy);
 				cy.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>("MiWhoFirst.Text", null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutSubItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.CompleteMiWhoFirst(cy);
 				cy.CreationComplete();
 			}
@@ -233,7 +233,7 @@ namespace IxreVik.Game.Chess
 			{
 				nameScope.RegisterName(@"miPly", cy);
 				OwnerPage.SetMiPly(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.SubMenuItemStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuFlyoutSubItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.CompleteMiPly(cy);
 				cy.CreationComplete();
 			}
@@ -244,7 +244,7 @@ namespace IxreVik.Game.Chess
 			/// </summary>
 			internal void InitMenuBarItem(global::Windows.UI.Xaml.Controls.MenuBarItem cy)
 			{
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.os(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "MenuBarItemBaseStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				OwnerPage.CompleteMenuBarItem(cy);
 				cy.CreationComplete();
 			}
@@ -276,8 +276,8 @@ namespace IxreVik.Game.Chess
 				OwnerPage.SetBtnUndo(cy);
 				// The command is not bound. It is looked up as the resource keyed BlUndo in the
 				// page's parse context, so renaming that resource breaks the button.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.LeadingCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.ToolButtonStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, "BlUndo", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "ButtonStyle6", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetAttachedValue(cy, 1d);
 				// The tooltip content comes from the ApplyUndoToolTip factory. IsParsing is set in
 				// the object initializer, so it is already true when Apply receives the tooltip.
@@ -305,13 +305,13 @@ namespace IxreVik.Game.Chess
 			{
 				nameScope.RegisterName(@"BtnRegretMove", cy);
 				OwnerPage.SetBtnRegretMove(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.FirstCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, "BlRegret", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// The CommandParameter is bound one way through a handler created once and cached
 				// in commandParameterHandlerOne, the same way the toolbar images are bound.
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, commandParameterHandlerOne ?? (commandParameterHandlerOne = new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(ResolveParameterBindingA))));
 				// The style is applied after the command and the parameter binding. All three are
 				// independent properties, so none overwrites another.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.ToggleButtonStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "BlTwoKeepedToggleButtonStyle1", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetAttachedValue(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, new global::Hashing.MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ApplyRegretMoveToolTip)));
 				OwnerPage.CompleteBtnRegretMove(cy);
@@ -345,9 +345,9 @@ namespace IxreVik.Game.Chess
 				// The element name and the command resource key are both BlComputerGo. The name
 				// lives in the name scope and the key in the resources, so the two lookups are
 				// separate.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.ThirdCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, "BlComputerGo", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, commandParameterHandlerTwo ?? (commandParameterHandlerTwo = new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(ResolveParameterBindingB))));
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.ToggleButtonStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "BlTwoKeepedToggleButtonStyle1", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetAttachedValue(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, new global::Hashing.MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ApplyComputerGoToolTip)));
 				OwnerPage.CompleteBlComputerGo(cy);
@@ -383,7 +383,7 @@ namespace IxreVik.Game.Chess
 				var cz = new EditBoardClickHandler();
 				nameScope.RegisterName(@"BtnEditBoard", cy);
 				OwnerPage.SetBtnEditBoard(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.ToggleButtonStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "BlTwoKeepedToggleButtonStyle1", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// As with the menu items, the weak reference is set before the Click subscription,
 				// so the toggle does not keep the page alive.
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
@@ -415,7 +415,7 @@ namespace IxreVik.Game.Chess
 				var cz = new FindMateMoveClickHandler();
 				nameScope.RegisterName(@"BtnFindMateMove", cy);
 				OwnerPage.SetBtnFindMateMove(cy);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.ToggleButtonStyleKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "BlTwoKeepedToggleButtonStyle1", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)cy).Click += cz.Invoke;
 				// BtnFindMateMove is the only toolbar button here that is given 0. The others get

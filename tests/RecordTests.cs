@@ -3,10 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using App.Flyouts;
+using ChessMobile.Host;
 using IxreVik.Game.Chess;
 using IxreVik.Game.Chess.Record;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage;
+using Windows.UI.Xaml.Controls;
 using Xunit;
 using Keys = BindingNames.ResourceKeys;
 
@@ -136,6 +138,33 @@ public class RecordTests
         {
             Assert.Equal(WinSide.Black, RecordFiles.ReadRecord(stream, Path.GetFileName(pengfei)).GetDescendants());
         }
+    }
+
+    [Fact]
+    public async Task ASavedGameOpensThroughTheOpenFileItemAndACancelledPickChangesNothing()
+    {
+        string name = Guid.NewGuid().ToString("N");
+        await RecordFiles.SaveResultAsync(Game(), WinSide.Red, name, false);
+        string saved = Directory.GetFiles(Path.Combine(ApplicationData.Current.SharedLocalFolder.Path, RecordFiles.AppFolderName), name + "*").Single();
+        GameSession.Instance.SetBlackEngineEnabled(false);
+        GameTests.Load(Board.StartingFen);
+        Assert.Null(Program.Run("pick " + saved));
+        OpenFile();
+        string after = Board.FromFen(GameSession.FormatMoveTree(Game())).ToFen(0, 1);
+        Assert.Equal(after, GameTests.Board.ToString());
+        var moveList = (ListView)Program.Find(Keys.MoveListName());
+        Assert.Equal(Moves.Length, moveList.Items.Count);
+        Assert.Equal("马２进３", moveList.GetItemText(Moves.Length - 1));
+        // No file picked (the user cancels): the game stays.
+        OpenFile();
+        Assert.Equal(after, GameTests.Board.ToString());
+        Assert.Equal(Moves.Length, moveList.Items.Count);
+    }
+
+    static void OpenFile()
+    {
+        Assert.Null(Program.Run("click mtmiMenuOpenFile"));
+        GameTests.Settle();
     }
 
     [Fact]

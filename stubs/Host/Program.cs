@@ -8,6 +8,8 @@
 //   open NAME           open a menu or sub-menu
 //   select NAME INDEX   select an item of a list or combo box
 //   type NAME TEXT      type text into a text box
+//   pick PATH           name the file the user chooses at the next file picker (without one,
+//                       the picker answers no file)
 using System;
 using System.Linq;
 using System.Text;
@@ -62,6 +64,11 @@ namespace ChessMobile.Host
         public static string Run(string line)
         {
             var parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            if (parts[0] == "pick")
+            {
+                StandIn.PickFile(line.Trim().Substring(4).Trim());
+                return null;
+            }
             string error = null;
             StandIn.Dispatcher.RunAsync(Windows.UI.Core.CoreDispatcherPriority.Normal, () =>
             {

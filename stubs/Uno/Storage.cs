@@ -1,4 +1,5 @@
 // Stand-in for Windows.Storage (ApplicationData, StorageFolder, StorageFile),
+// Windows.Storage.Pickers (FileOpenPicker: the device's picker, answered by StandIn.PickFile),
 // Windows.Storage.Streams, Windows.ApplicationModel.Package, and the System.IO bridges
 // (WindowsRuntimeStorageExtensions, WindowsRuntimeStreamExtensions), all over System.IO.
 // Folders: installed assets ("ms-appx:///", Package.InstalledLocation) = CHESSMOBILE_APPX or the
@@ -216,6 +217,26 @@ namespace Windows.Storage
             }
             throw new ArgumentException("Unsupported application URI: " + uri, nameof(uri));
         }
+    }
+}
+
+namespace Windows.Storage.Pickers
+{
+    /// <summary>The device's file picker. It answers the file of the types in FileTypeFilter ("*":
+    /// any) that the user chose for it (StandIn.PickFile names it), or null: the user cancelled.</summary>
+    public sealed class FileOpenPicker
+    {
+        internal static string Chosen;
+
+        public IList<string> FileTypeFilter { get; } = new List<string>();
+
+        public IAsyncOperation<StorageFile> PickSingleFileAsync() => Op.Run(() =>
+        {
+            var path = System.Threading.Interlocked.Exchange(ref Chosen, null);
+            if (path == null || !FileTypeFilter.Any(t => t == "*" || string.Equals(t, System.IO.Path.GetExtension(path), StringComparison.OrdinalIgnoreCase))) return null;
+            if (!File.Exists(path)) throw new FileNotFoundException("The system cannot find the file specified.", path);
+            return new StorageFile(System.IO.Path.GetFullPath(path));
+        });
     }
 }
 

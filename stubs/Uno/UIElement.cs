@@ -349,7 +349,8 @@ namespace Windows.UI.Xaml
 
     /// <summary>
     /// Stand-in front end for hosts and tests: tree walks, loading, and user actions (click, tap,
-    /// select, type, resize) that raise the same events the platform would, plus the UI-thread wait.
+    /// select, type, resize) that raise the same events the platform would, the file the user
+    /// picks, plus the UI-thread wait.
     /// </summary>
     public static class StandIn
     {
@@ -417,6 +418,9 @@ namespace Windows.UI.Xaml
         public static void Select(Controls.Primitives.Selector selector, int index) => selector.SelectedIndex = index;
 
         public static void TypeText(Controls.TextBox textBox, string text) => textBox.PerformTextInput(text);
+
+        /// <summary>Names the file the user chooses at the next file picker.</summary>
+        public static void PickFile(string path) => global::Windows.Storage.Pickers.FileOpenPicker.Chosen = path;
 
         internal static bool IsInLoadedTree(DependencyObject node) => node is FrameworkElement fe && fe.IsLoaded;
 

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using App.Flyouts;
 using log4net;
 
@@ -60,7 +62,29 @@ namespace IxreVik.Game.Chess
 		private void ToggleContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleContextOne_Click));
 		private void ToggleContextTwo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleContextTwo_Click));
 		private void ButtonContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ButtonContextOne_Click));
-		private void ToggleItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleItem_Click));
+		private async void ToggleItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
+		{
+			log.Debug(nameof(ToggleItem_Click));
+			try
+			{
+				var picker = new Windows.Storage.Pickers.FileOpenPicker();
+				picker.FileTypeFilter.Add("*");
+				Windows.Storage.StorageFile file = await picker.PickSingleFileAsync();
+				// The picker gives null when the user cancels, and then the game stays.
+				if (file == null)
+				{
+					return;
+				}
+				using (Stream stream = await file.OpenStreamForReadAsync())
+				{
+					await session.LoadGameAsync(RecordFiles.BuildMoveKey(RecordFiles.ReadRecord(stream, file.Name)), false);
+				}
+			}
+			catch (Exception ee)
+			{
+				log.Error(ee.Message, ee);
+			}
+		}
 		private void ToggleItemLoaded_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ToggleItemLoaded_Click));
 		private void SubMenu_Loaded(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SubMenu_Loaded));
 		private void RoadmapItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(RoadmapItem_Click));

@@ -19,12 +19,12 @@ using Keys = BindingNames.ResourceKeys;
 [Collection("app")]
 public class EngineTests
 {
-    private static readonly string EnginePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandInEngine.exe");
+    internal static readonly string EnginePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandInEngine.exe");
 
     private static Config Settings => GameSession.Instance.Settings();
 
     /// <summary>An engine item and its setting, bound as the session binds one.</summary>
-    private static EngineSetting Bind(string path, string arguments, EngineType type, bool playing)
+    internal static EngineSetting Bind(string path, string arguments, EngineType type, bool playing)
     {
         var item = new EngineConfigItem { Name = Path.GetFileName(path), FilePath = path, Arguments = arguments, EngineType = type };
         var setting = new EngineSetting { Guid = Guid.NewGuid(), EngineGuid = item.Guid, IsChecked = playing, HashSize = 16, ThreadNumber = 1 };
@@ -37,7 +37,7 @@ public class EngineTests
         return setting;
     }
 
-    private static void Unbind(EngineSetting setting)
+    internal static void Unbind(EngineSetting setting)
     {
         Settings.EngineSettings.Remove(setting);
         Settings.Engines.RemoveAll(e => e.Guid == setting.EngineGuid);
@@ -46,7 +46,7 @@ public class EngineTests
 
     private static Pages.EngineControl Engine(EngineSetting setting) => ((EngineWrapper)setting.EngineWrapper)._GetInnerTarget();
 
-    private static void Until(Func<bool> done)
+    internal static void Until(Func<bool> done)
     {
         for (int i = 0; i < 100 && !done(); i++)
         {

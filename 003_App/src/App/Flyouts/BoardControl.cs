@@ -40,7 +40,8 @@ namespace App.Flyouts
         /// <summary>The piece selected by the first tap, or null.</summary>
         internal ChessPieceView enb;
 
-        /// <summary>Whether a move is being played on the board.</summary>
+        /// <summary>Whether the board has taken an engine move since the session's last request; it
+        /// takes no other until the session clears this with its next request.</summary>
         internal bool gro;
 
         /// <summary>While set, a tapped piece moves to any square, outside the rules and the game.</summary>
@@ -126,15 +127,21 @@ namespace App.Flyouts
             }
         }
 
-        /// <summary>Plays a move after a delay, if the game has not changed by then.</summary>
+        /// <summary>Takes one move per request and plays it after a delay, if the board still shows
+        /// the position it was asked on (a shown position, as after undo or redo, is a new one).</summary>
         public void A(global::Pages.PendingMove move, double delayMs, Action done)
         {
+            if (gro)
+            {
+                return;
+            }
             var game = enu;
+            var shown = enm;
+            var position = ToString();
             gro = true;
             Task.Delay(TimeSpan.FromMilliseconds(Math.Max(0, delayMs))).ContinueWith(_ => Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
             {
-                gro = false;
-                if (game == enu)
+                if (game == enu && shown == enm && position == ToString())
                 {
                     var squares = Board.DecodeMove(move.A);
                     Move(squares.From.X, squares.From.Y, squares.To.X, squares.To.Y);

@@ -46,7 +46,7 @@ public class EngineTests
 
     private static Pages.EngineControl Engine(EngineSetting setting) => ((EngineWrapper)setting.EngineWrapper)._GetInnerTarget();
 
-    private static void Until(Func<bool> done)
+    internal static void Until(Func<bool> done)
     {
         for (int i = 0; i < 100 && !done(); i++)
         {

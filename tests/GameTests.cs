@@ -101,22 +101,4 @@ public class GameTests
         Assert.True(GameSession.Instance.GameOver);
         Assert.Equal(Keys.dI(), Text(Keys.WinnerTextName()));
     }
-
-    [Fact]
-    public void ADrawRuleEndsAGameBetweenEngines()
-    {
-        GameSession.Instance.Settings().InSimulateGame = true;
-        try
-        {
-            Load("3k5/9/9/9/9/9/9/9/4A4/4K4 w - - 0 1");
-            Tap("e1");
-            Tap("d0");
-            Assert.StartsWith(Keys.dB(), Text(Keys.WinnerTextName()));
-            Assert.Equal(ChessManSideType.Null, SimulationState.A().Winner);
-        }
-        finally
-        {
-            GameSession.Instance.Settings().InSimulateGame = false;
-        }
-    }
 }

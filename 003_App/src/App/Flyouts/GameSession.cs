@@ -835,6 +835,11 @@ namespace App.Flyouts
                     try
                     {
                         EnsureDefaultEngines(Settings());
+                        // A simulated game: the first checked engine plays Red, the second Black,
+                        // a single one both sides.
+                        List<global::App.EngineHost.EngineWrapper> engines = GetEnabledEngines();
+                        SimulationState.RedSimulationEngine = engines.FirstOrDefault();
+                        SimulationState.BlackSimulationEngine = engines.Count > 1 ? engines[1] : engines.FirstOrDefault();
                     }
                     catch (Exception ee)
                     {

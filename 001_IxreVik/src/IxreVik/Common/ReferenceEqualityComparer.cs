@@ -18,7 +18,7 @@ namespace IxreVik.Common
             {
                 return 0;
             }
-            return obj.GetHashCode();
+            return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
         }
     }
 }

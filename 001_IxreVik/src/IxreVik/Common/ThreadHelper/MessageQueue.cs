@@ -40,6 +40,7 @@ namespace IxreVik.Common.ThreadHelper
             _name = name;
             _processCallBack = processCallBack;
             _thProcess = new Thread(Process);
+            _thProcess.IsBackground = true;
         }
 
         public void Start()

@@ -302,12 +302,19 @@ namespace IxreVik.Common
                 // 以后是应该是能通过把 AllowAutoRedirect 设为 false 再 follow 302.
                 // 这里目前是用了一个比较赖的方案解决这个问题, 就是重新启动个新的 HttpWebRequest, 把302地址传进去.
                 var url1 = httpWebResponse.Headers["Location"];
-                var uri1 = new Uri(url1);
+                httpWebResponse.Close();
+                string originalHost;
+                s_originalHosts.TryGetValue(_httpWebRequest, out originalHost);
+                var uri1 = new Uri(ReplaceHost(this.RequestUri, originalHost), url1);
                 var newUriBuilder = new UriBuilder(uri1);
                 // An https request stays https even if Location points to http.
                 if (this.RequestUri.Scheme?.ToLower() == "https")
                 {
                     newUriBuilder.Scheme = this.RequestUri.Scheme;
+                    if (uri1.IsDefaultPort)
+                    {
+                        newUriBuilder.Port = -1;
+                    }
                 }
 
                 // Each hop resolves again through the same lookup; there is no limit on the number
@@ -333,6 +340,7 @@ namespace IxreVik.Common
             if (httpWebResponse.StatusCode == HttpStatusCode.Redirect || httpWebResponse.StatusCode == HttpStatusCode.Moved)
             {
                 var redirectTo = httpWebResponse.Headers["Location"];
+                httpWebResponse.Close();
                 throw new NotSupportedException("异步调用暂不支持会重定向的网页 by WebRequestWithCustomDnsResolve, redirect location=" + redirectTo);
             }
 

@@ -32,7 +32,7 @@ namespace IxreVik.Common
             {
                 var serializer = GetXmlSerializer(typeof(T), relatedTypes);
 
-                using (FileStream fileStream = new FileStream(filePath, FileMode.Open))
+                using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 using (XmlReader xmlReader = XmlReader.Create(fileStream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
                 {
                     a = (T)serializer.Deserialize(xmlReader);
@@ -71,7 +71,7 @@ namespace IxreVik.Common
         private static XmlSerializer GetXmlSerializer(Type realConfigType, Type[] relatedTypes)
         {
             XmlSerializer serializer;
-            var tuple = xmlSerializers.Where(x => x.Item1 == realConfigType && relatedTypes.All(y=> x.Item2.Contains(y))).SingleOrDefault();
+            var tuple = xmlSerializers.Where(x => x.Item1 == realConfigType && relatedTypes.All(y=> x.Item2.Contains(y))).FirstOrDefault();
 
             if (tuple == null)
             {              

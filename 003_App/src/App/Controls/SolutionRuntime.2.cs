@@ -358,7 +358,7 @@ namespace App.Controls
 
             if (tm.Length > 0 && tm[0].Similarity > 0.9)
             {
-                return new Point(tm[0].Rectangle.Location.X - diff, tm[0].Rectangle.Location.Y - diff);
+                return new Point(tm[0].Rectangle.Location.X - diff, tm[0].Rectangle.Location.Y + posy - toCompareRect.Y);
             }
             else
             {

@@ -210,7 +210,7 @@ namespace App.Controls
 
                     ScaleForCurrentWindow(BoardScaleTran);
 
-                    Size newSize = Solution.SizeToRate(SolutionTotalImage.Size, BoardScaleTran.ScaleY, BoardScaleTran.ScaleY);
+                    Size newSize = Solution.SizeToRate(SolutionTotalImage.Size, BoardScaleTran.ScaleX, BoardScaleTran.ScaleY);
                     Log.Debug(BindingNames.ResourceKeys.aJd());
                     var totalFilter = CreateResizeFilter(newSize.Width, newSize.Height);
                     Log.Debug(BindingNames.ResourceKeys.aJE());
@@ -228,8 +228,8 @@ namespace App.Controls
                     {
                         foreach (ClickImage clkImg in ClickImages)
                         {
-                            clkImg.ImageLeftTop = Solution.PointToRate(clkImg.ImageLeftTop, BoardScaleTran.ScaleY, BoardScaleTran.ScaleY);
-                            clkImg.ClickPosition = Solution.PointToRate(clkImg.ClickPosition, BoardScaleTran.ScaleY, BoardScaleTran.ScaleY);
+                            clkImg.ImageLeftTop = Solution.PointToRate(clkImg.ImageLeftTop, BoardScaleTran.ScaleX, BoardScaleTran.ScaleY);
+                            clkImg.ClickPosition = Solution.PointToRate(clkImg.ClickPosition, BoardScaleTran.ScaleX, BoardScaleTran.ScaleY);
                             clkImg.MaxDiff = (int)(clkImg.MaxDiff * BoardScaleTran.ScaleX);
 
                             var rszFilter = CreateResizeFilter((int)(clkImg.Image.Width * BoardScaleTran.ScaleX), (int)(clkImg.Image.Height * BoardScaleTran.ScaleY));

@@ -280,14 +280,24 @@ namespace App.EngineHost
                 if (!this.disposed)
                 {
                     this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, v));
-                    bool k = false;
-                    if (this.IsKillPrecess)
+                    bool k = true;
+                    try
                     {
-                        k = this.engineProcess.WaitForExit(3000);
+                        if (this.engineProcess != null)
+                        {
+                            if (this.IsKillPrecess)
+                            {
+                                k = this.engineProcess.WaitForExit(3000);
+                            }
+                            else
+                            {
+                                k = this.engineProcess.WaitForExit(0);
+                            }
+                        }
                     }
-                    else
+                    catch (InvalidOperationException ex)
                     {
-                        k = this.engineProcess.WaitForExit(0);
+                        this.sessionLog.Error(ex.Message, ex);
                     }
 
                     if (k)

@@ -348,6 +348,12 @@ namespace App.Flyouts
                 isPrivate = true;
                 rsa = DotNetUtilities.ToRSA((RsaPrivateCrtKeyParameters)pt.Private);
             }
+            else if (keypair is RsaPrivateCrtKeyParameters)
+            {
+                // An unencrypted PKCS#8 private key is read as the private key alone.
+                isPrivate = true;
+                rsa = DotNetUtilities.ToRSA((RsaPrivateCrtKeyParameters)keypair);
+            }
             else
             {
                 isPrivate = false;

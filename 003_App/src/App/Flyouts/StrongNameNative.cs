@@ -36,7 +36,7 @@ namespace App.Flyouts
         {
             publicKey = null;
             int size;
-            IntPtr buffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * 1024);
+            IntPtr buffer;
             bool ok = StrongNameTokenFromPublicKey(rawData, rawData.Length, out buffer, out size);
             if (size > 0)
             {
@@ -50,7 +50,7 @@ namespace App.Flyouts
         {
             publicKey = null;
             int size;
-            IntPtr buffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(byte)) * 1024);
+            IntPtr buffer;
             bool ok = StrongNameGetPublicKey(assemblyName, null, 0, out buffer, out size);
             if (size > 0)
             {
@@ -64,7 +64,7 @@ namespace App.Flyouts
         {
             publicKey = null;
             int size;
-            IntPtr buffer = Marshal.AllocCoTaskMem(1048576);
+            IntPtr buffer;
             bool ok = StrongNameTokenFromAssembly(assemblyName, out buffer, out size);
             if (size > 0)
             {

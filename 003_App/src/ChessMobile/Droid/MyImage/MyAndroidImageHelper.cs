@@ -350,10 +350,10 @@ namespace ChessMobile.Droid.MyImage
             // Copy the RGB values into the array.
             Marshal.Copy( Scan0, rgbValues, 0, NumBytes );
 
-            int width1 = bmpData.Stride / 3;
+            int width1 = cur.Width;
             int[] colorInt = new int[width1 * cur.Height];
             int jColor = 0;
-            for (int i = 0; i < rgbValues.Length; )
+            for (int i = 0; jColor < colorInt.Length; )
             {
                 byte[] colorBytes = new byte[4];
                 colorBytes[0] = rgbValues[i];
@@ -369,6 +369,10 @@ namespace ChessMobile.Droid.MyImage
                 // B,G,R,255 become 0xFFRRGGBB.
                 colorInt[jColor] = BitConverter.ToInt32( colorBytes, 0 );
                 jColor++;
+                if (jColor % width1 == 0)
+                {
+                    i += bmpData.Stride - width1 * 3;
+                }
             }
 
             // Unlock the bits.

@@ -62,6 +62,7 @@ namespace Engines
             {
                 string m = ResourceKeys.aPq() + this.Title();
                 Log.Error(m);
+                result = false;
             }
             else if(result == false)
             {

@@ -54,6 +54,7 @@ namespace Engines
             //if the uci engine process exit
             if(this.GetProcess().HasExited())
             {
+                result = false;
                 string m = ResourceKeys.aPq() + this.Title();
                 _log.Error(m);
                 AppPaths.ReportFault(m);

@@ -228,7 +228,7 @@ namespace IxreVik.Game.Chess.Connector
             }
             else
                 absolutFileName = "ms-appx:///Data" + "\\Solution\\" + fileName;
-            var localFolder = Windows.Storage.StorageFile.GetFileFromApplicationUriAsync(new System.Uri(absolutFileName)).GetResults();
+            var localFolder = Windows.Storage.StorageFile.GetFileFromApplicationUriAsync(new System.Uri(absolutFileName)).AsTask().Result;
 
             using (var stream = localFolder.OpenStreamForReadAsync().Result)
             {

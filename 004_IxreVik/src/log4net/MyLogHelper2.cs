@@ -79,7 +79,7 @@ namespace log4net
         public static void FlushBuffers2(this ILog log)
         {
             var logger = log.Logger as Logger;
-            if (logger != null)
+            for (; logger != null; logger = logger.Additivity ? logger.Parent : null)
             {
                 foreach (var appender in logger.Appenders)
                 {

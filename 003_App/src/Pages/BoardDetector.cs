@@ -48,7 +48,7 @@ namespace Pages
             _isLoaded = true;
         }
 
-        public List<Detection> DetectElements(Bitmap targetB)
+        public List<Detection> DetectElements(Bitmap targetBitmap)
         {
 
             // Blocks the caller in 100 ms steps until LoadModel sets the flag.
@@ -56,12 +56,12 @@ namespace Pages
             {
                 Thread.Sleep(100);
             }
-            var b = Model.B(targetB);
+            var detections = Model.B(targetBitmap);
 
 
 
 
-            return b;
+            return detections;
         }
 
         public Rectangle GetBoundsFromDetections(Bitmap previewBitmap, List<Detection> pieceProbabilities)
@@ -80,30 +80,30 @@ namespace Pages
         {
             // Takes the detection with value 15 and the highest B(); its box sets the initial
             // scale.
-            var ff = detections.Where(_ => _.A().A() == 15)
+            var boardDetection = detections.Where(_ => _.A().A() == 15)
                 .OrderByDescending(_ => _.B()).FirstOrDefault();
             // For example, a box 800 px wide gives a tile of 100, so a kept piece must exceed 50
             // px in both width and height.
-            var tileSize = ff != null ? ff.a().Width / 8f : 0f;
+            var tileSize = boardDetection != null ? boardDetection.a().Width / 8f : 0f;
 
-            int va = 0;
-            if (ff != null)
+            int keptCount = 0;
+            if (boardDetection != null)
             {
                 // Maps x to file (Left→0, Right→8). With Left 100 and Right 900, slope is 0.01 and
-                // intercept is −1, so x 500 gives file 4. rArr maps Bottom→0 and Top→9.
-                var fArr = LinearRegression.FitLine(new double[] { ff.a().Left, ff.a().Right }, new double[] { 0, 8 });
-                var rArr = LinearRegression.FitLine(new double[] { ff.a().Bottom, ff.a().Top }, new double[] { 0, 9 });
+                // intercept is −1, so x 500 gives file 4. yToRank maps Bottom→0 and Top→9.
+                var xToFile = LinearRegression.FitLine(new double[] { boardDetection.a().Left, boardDetection.a().Right }, new double[] { 0, 8 });
+                var yToRank = LinearRegression.FitLine(new double[] { boardDetection.a().Bottom, boardDetection.a().Top }, new double[] { 0, 9 });
 
-                List<double> f = new List<double>();
-                List<double> fR = new List<double>();
-                List<double> r = new List<double>();
-                List<double> rR = new List<double>();
+                List<double> files = new List<double>();
+                List<double> fileXs = new List<double>();
+                List<double> ranks = new List<double>();
+                List<double> rankYs = new List<double>();
 
                 foreach (var item in detections)
                 {
                     var label = item.A();
-                    var dd = label.A();
-                    if (dd != 15)
+                    var labelValue = label.A();
+                    if (labelValue != 15)
                     {
                         if (item.a().Width > tileSize / 2f)
                         {
@@ -111,16 +111,16 @@ namespace Pages
                             {
                                 var center = L.A(item.a());
                                 // Math.Round rounds halves to even, so 4.5 gives 4.
-                                var ff2 = Math.Round(fArr[0] * center.X + fArr[1]);
-                                var rr2 = Math.Round(rArr[0] * center.Y + rArr[1]);
+                                var file = Math.Round(xToFile[0] * center.X + xToFile[1]);
+                                var rank = Math.Round(yToRank[0] * center.Y + yToRank[1]);
                                 // Keeps only points on the 9×10 grid: files 0–8 and ranks 0–9.
-                                if (ff2 >= 0 && ff2 < 9 && rr2 >= 0 && rr2 < 10)
+                                if (file >= 0 && file < 9 && rank >= 0 && rank < 10)
                                 {
-                                    f.Add(ff2);
-                                    fR.Add(center.X);
-                                    r.Add(rr2);
-                                    rR.Add(center.Y);
-                                    va++;
+                                    files.Add(file);
+                                    fileXs.Add(center.X);
+                                    ranks.Add(rank);
+                                    rankYs.Add(center.Y);
+                                    keptCount++;
                                 }
                             }
                         }
@@ -128,15 +128,15 @@ namespace Pages
                 }
                 // Refits the other way, from grid index to pixel, over all kept pieces, so the
                 // edges come from every piece and not only from the one box.
-                var fRa = LinearRegression.FitLine(f.ToArray(), fR.ToArray());
-                var rRa = LinearRegression.FitLine(r.ToArray(), rR.ToArray());
+                var fileToX = LinearRegression.FitLine(files.ToArray(), fileXs.ToArray());
+                var rankToY = LinearRegression.FitLine(ranks.ToArray(), rankYs.ToArray());
 
-                var left = fRa[0] * 0 + fRa[1];
-                // Top is taken at rank 9 and bottom at rank 0, matching rArr.
-                var top = rRa[0] * 9 + rRa[1];
-                var right = fRa[0] * 8 + fRa[1];
-                var bottom = rRa[0] * 0 + rRa[1];
-                log.Debug(String.Format(BindingNames.ResourceKeys.PA(), detections.Count, va));
+                var left = fileToX[0] * 0 + fileToX[1];
+                // Top is taken at rank 9 and bottom at rank 0, matching yToRank.
+                var top = rankToY[0] * 9 + rankToY[1];
+                var right = fileToX[0] * 8 + fileToX[1];
+                var bottom = rankToY[0] * 0 + rankToY[1];
+                log.Debug(String.Format(BindingNames.ResourceKeys.PA(), detections.Count, keptCount));
                 return new Rectangle((int)Math.Round(left), (int)Math.Round(top),
                     (int)Math.Round(right - left), (int)Math.Round(bottom - top));
             }

@@ -21,7 +21,7 @@ namespace Hashing
             unchecked
             {
                 const uint p = 16777619;
-                uint hash = (uint)2166136261;
+                uint hash = 2166136261;
 
                 for (int i = 0; i < key.Length; i++)
                 {

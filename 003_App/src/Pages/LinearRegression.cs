@@ -40,7 +40,7 @@ namespace Pages
                 {
                     throw new Exception(BindingNames.ResourceKeys.RegressionZeroVarianceMessage());
                 }
-                slope = (double)covariance / variance;
+                slope = covariance / variance;
             }
             return slope;
         }

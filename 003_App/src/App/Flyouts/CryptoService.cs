@@ -29,7 +29,7 @@ namespace App.Flyouts
 
         #region ////// MD5 //////
 
-        private static byte[] mdx(byte[] input, IDigest digest)
+        private static byte[] HashBytes(byte[] input, IDigest digest)
         {
             // Reset drops state left behind by a call that threw midway.
             digest.Reset();
@@ -39,7 +39,7 @@ namespace App.Flyouts
             return result;
         }
 
-        private static byte[] mdx1(Stream stream, IDigest digest)
+        private static byte[] HashStream(Stream stream, IDigest digest)
         {
             // Reading through DigestStream feeds every byte read into digest; hashing starts at
             // the stream's current position, which is not rewound.
@@ -47,9 +47,9 @@ namespace App.Flyouts
             {
                 digest.Reset();
                 Update(digester);
-                var output2 = new byte[digest.GetDigestSize()];
-                digest.DoFinal(output2, 0);
-                return output2;
+                var result = new byte[digest.GetDigestSize()];
+                digest.DoFinal(result, 0);
+                return result;
             }
         }
 
@@ -73,7 +73,7 @@ namespace App.Flyouts
         {
             lock (md5)
             {
-                return mdx1(input, md5);
+                return HashStream(input, md5);
             }
         }
 
@@ -100,7 +100,7 @@ namespace App.Flyouts
         {
             lock (md5)
             {
-                return mdx(input, md5);
+                return HashBytes(input, md5);
             }
         }
         #endregion
@@ -115,7 +115,7 @@ namespace App.Flyouts
         {
             lock (sha1)
             {
-                return mdx1(input, sha1);
+                return HashStream(input, sha1);
             }
         }
 
@@ -128,7 +128,7 @@ namespace App.Flyouts
         {
             lock (sha1)
             {
-                return mdx(input, sha1);
+                return HashBytes(input, sha1);
             }
         }
 
@@ -156,7 +156,7 @@ namespace App.Flyouts
         {
             lock (sha512)
             {
-                return mdx1(input, sha512);
+                return HashStream(input, sha512);
             }
         }
 
@@ -169,7 +169,7 @@ namespace App.Flyouts
         {
             lock (sha512)
             {
-                return mdx(input, sha512);
+                return HashBytes(input, sha512);
             }
         }
 
@@ -192,8 +192,7 @@ namespace App.Flyouts
         /// <param name="iv">encoded as base64</param>
         public static IBufferedCipher CreateCipherFromBase64(bool encipher, string key, string iv)
         {
-            var bufferedCipher = CreateAesCipher(encipher, Convert.FromBase64String(key), Convert.FromBase64String(iv));
-            return bufferedCipher;
+            return CreateAesCipher(encipher, Convert.FromBase64String(key), Convert.FromBase64String(iv));
         }
 
         public static IBufferedCipher CreateAesCipher(bool encipher, byte[] key, byte[] iv)
@@ -214,8 +213,7 @@ namespace App.Flyouts
             // reused with its key and IV. A wrong key or damaged data usually fails the padding
             // check with InvalidCipherTextException.
             var output = bufferedCipher.DoFinal(bytes, 0, bytes.Length);
-            var repStr2 = Encoding.UTF8.GetString(output);
-            return repStr2;
+            return Encoding.UTF8.GetString(output);
         }
 
         public static string EncryptToBase64(IBufferedCipher bufferedCipher, string data)
@@ -223,8 +221,7 @@ namespace App.Flyouts
             var bytes = Encoding.UTF8.GetBytes(data);
             var output = bufferedCipher.DoFinal(bytes, 0, bytes.Length);
             // 32 bytes of ciphertext become 44 base64 characters.
-            var repStr2 = Convert.ToBase64String(output);
-            return repStr2;
+            return Convert.ToBase64String(output);
         }
 
         /// <param name="key_b64">encoded as base64</param>
@@ -280,8 +277,7 @@ namespace App.Flyouts
                 }
                 signer.BlockUpdate(buf, 0, cnt);
             }
-            var isValid = signer.VerifySignature(sourceBytes);
-            return isValid;
+            return signer.VerifySignature(sourceBytes);
         }
 
         public static void SignFile(string input, string signature, ISigner signer)
@@ -297,8 +293,7 @@ namespace App.Flyouts
         {
             using (var memoryStream = new MemoryStream(inputBytes))
             {
-                var output = SignStream(memoryStream, signer);
-                return output;
+                return SignStream(memoryStream, signer);
             }
         }
 
@@ -307,8 +302,7 @@ namespace App.Flyouts
             using (var inputStream = new FileStream(input, FileMode.Open, FileAccess.Read))
             {
                 var signatureBytes = HybridCipher.ReadFileBytes(signature);
-                var isValid = VerifyStream(inputStream, signatureBytes, signer);
-                return isValid;
+                return VerifyStream(inputStream, signatureBytes, signer);
             }
         }
 
@@ -316,8 +310,7 @@ namespace App.Flyouts
         {
             using (var memoryStream = new MemoryStream(inputBytes))
             {
-                var isValid = VerifyStream(memoryStream, signatureBytes, signer);
-                return isValid;
+                return VerifyStream(memoryStream, signatureBytes, signer);
             }
         }
         #endregion

@@ -47,12 +47,12 @@ namespace Pages
 			/// its own cached getter, and the numbers are offset: ProvideBindingOne uses
 			/// ResourceFunc04, and so on up to ProvideBindingSeventeen with ResourceFunc20.
 			/// </summary>
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingOne (global::Windows.UI.Xaml.Data.Binding hs)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingOne (global::Windows.UI.Xaml.Data.Binding binding)
 			{
 				// ResourceFunc04 is a static field reached through the CachedBindings type. The
 				// delegate is built on the first call and then shared by every page instance. The
 				// ?? allocates only while the field is still null.
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hs, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc04 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc04 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand04)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc04 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc04 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand04)), null);
 			}
 
 			/// <summary>
@@ -68,9 +68,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingTwo (global::Windows.UI.Xaml.Data.Binding hd)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingTwo (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hd, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc05 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc05 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand05)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc05 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc05 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand05)), null);
 			}
 
 			internal void SetUpToggleItemTwo (global::IxreVik.WpfControls.MyToggleMenuFlyoutItem ca)
@@ -87,9 +87,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingThree (global::Windows.UI.Xaml.Data.Binding hu)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingThree (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hu, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc06 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc06 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand06)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc06 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc06 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand06)), null);
 			}
 
 			internal void BindImageTwo (global::Windows.UI.Xaml.Controls.Image ca)
@@ -100,9 +100,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingFour (global::Windows.UI.Xaml.Data.Binding hw)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingFour (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hw, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc07 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc07 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand07)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc07 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc07 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand07)), null);
 			}
 
 			internal void SetUpToggleItemThree (global::IxreVik.WpfControls.MyToggleMenuFlyoutItem ca)
@@ -128,9 +128,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingFive (global::Windows.UI.Xaml.Data.Binding hj)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingFive (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hj, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc08 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc08 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand08)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc08 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc08 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand08)), null);
 			}
 
 			internal void SetUpToggleItemFour (global::IxreVik.WpfControls.MyToggleMenuFlyoutItem ca)
@@ -153,9 +153,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingSix (global::Windows.UI.Xaml.Data.Binding hk)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingSix (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hk, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc09 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc09 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand09)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc09 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc09 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand09)), null);
 			}
 
 			/// <summary>
@@ -181,9 +181,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingSeven (global::Windows.UI.Xaml.Data.Binding hl)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingSeven (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hl, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc10 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc10 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand10)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc10 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc10 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand10)), null);
 			}
 
 			internal void InitializeMenuItemTwo (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)
@@ -205,9 +205,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingEight (global::Windows.UI.Xaml.Data.Binding hn)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingEight (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hn, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc11 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc11 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand11)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc11 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc11 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand11)), null);
 			}
 
 			internal void InitializeMenuItemThree (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)
@@ -233,9 +233,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingNine (global::Windows.UI.Xaml.Data.Binding ho)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingNine (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (ho, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc12 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc12 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand12)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc12 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc12 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveOwnerCommand12)), null);
 			}
 
 			internal void InitializeMenuItemFour (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)
@@ -262,13 +262,13 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingTen (global::Windows.UI.Xaml.Data.Binding hp)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingTen (global::Windows.UI.Xaml.Data.Binding binding)
 			{
 				// From here on the getter names change from ResolveOwnerCommand to
 				// ResolveResource, but the field numbering carries on. ResourceFunc13 holds
 				// ResolveResource1, so ResolveResourceK always pairs with ResourceFunc(K+12); for
 				// example, ResolveResource4 pairs with ResourceFunc16.
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hp, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc13 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc13 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource1)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc13 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc13 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource1)), null);
 			}
 
 			internal void SetUpToggleItemFive (global::IxreVik.WpfControls.MyToggleMenuFlyoutItem ca)
@@ -287,9 +287,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingEleven (global::Windows.UI.Xaml.Data.Binding hq)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingEleven (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hq, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc14 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc14 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource2)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc14 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc14 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource2)), null);
 			}
 
 			/// <summary>
@@ -320,9 +320,9 @@ namespace Pages
 			/// ProvideBindingTwelve is fed by BindingHandler15 and reads through ResourceFunc15,
 			/// which holds ResolveResource3. That fits both offsets: handler 12+3 and getter 3+12.
 			/// </summary>
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingTwelve (global::Windows.UI.Xaml.Data.Binding hm)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingTwelve (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hm, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc15 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc15 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource3)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc15 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc15 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource3)), null);
 			}
 
 			internal void InitializeMenuItemFive (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)
@@ -347,9 +347,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingThirteen (global::Windows.UI.Xaml.Data.Binding hn)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingThirteen (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hn, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc16 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc16 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource4)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc16 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc16 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource4)), null);
 			}
 
 			internal void InitializeMenuItemSix (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)
@@ -374,9 +374,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingFourteen (global::Windows.UI.Xaml.Data.Binding hw)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingFourteen (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hw, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc17 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc17 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource5)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc17 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc17 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource5)), null);
 			}
 
 			internal void InitializeMenuItemSeven (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)
@@ -399,9 +399,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingFifteen (global::Windows.UI.Xaml.Data.Binding hx)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingFifteen (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hx, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc18 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc18 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource6)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc18 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc18 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource6)), null);
 			}
 
 			internal void InitializeMenuItemEight (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)
@@ -424,9 +424,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingSixteen (global::Windows.UI.Xaml.Data.Binding hy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingSixteen (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hy, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc19 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc19 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource7)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc19 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc19 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource7)), null);
 			}
 
 			internal void InitializeMenuItemNine (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)
@@ -449,9 +449,9 @@ namespace Pages
 				ca.CreationComplete ();
 			}
 
-			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingSeventeen (global::Windows.UI.Xaml.Data.Binding hz)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideBindingSeventeen (global::Windows.UI.Xaml.Data.Binding binding)
 			{
-				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (hz, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc20 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc20 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource8)), null);
+				return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider (binding, Owner, global::Pages.BindingPage.CachedBindings.ResourceFunc20 ?? (global::Pages.BindingPage.CachedBindings.ResourceFunc20 = new global::System.Func<object, object> (global::Pages.BindingPage.CachedBindings.Instance.ResolveResource8)), null);
 			}
 
 			internal void InitializeMenuItemTen (global::Windows.UI.Xaml.Controls.MenuFlyoutItem ca)

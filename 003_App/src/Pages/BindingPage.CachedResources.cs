@@ -488,7 +488,7 @@ namespace Pages
 			[global::App.Security.ResourceMember((byte)2)]
 			internal global::Android.Views.View CreateNativeView1(object ca)
 			{
-				return new ControlBindings4().A(ca);
+				return new StartPanelViewFactory().CreateView(ca);
 			}
 
 			internal void CompleteScrollViewer1(global::Windows.UI.Xaml.Controls.ScrollViewer ca)

@@ -11,7 +11,7 @@ namespace Pages
 {
 	internal sealed partial class BindingPage : global::Windows.UI.Xaml.Controls.Page
 	{
-		private partial class ControlBindings4
+		private partial class StartPanelViewFactory
 		{
 			/// <summary>
 			/// This builds the whole start panel and returns its root as an Android view. The
@@ -369,7 +369,7 @@ namespace Pages
 						global::Windows.UI.Xaml.NameScope.SetNameScope(rootObject, binder.NameScope);
 						binder.NameScope.Owner = rootObject;
 					}
-					// This links the ControlBindings4 instance to the root object, so its state
+					// This links the StartPanelViewFactory instance to the root object, so its state
 					// stays reachable from the view it built.
 					global::Uno.UI.FrameworkElementHelper.AddObjectReference(rootObject, this);
 				}
@@ -505,7 +505,7 @@ namespace Pages
 			private sealed partial class ControlBinder
 			{
 				public global::Windows.UI.Xaml.NameScope NameScope;
-				public BindingPage.ControlBindings4 Parent;
+				public BindingPage.StartPanelViewFactory Parent;
 			}
 		}
 	}

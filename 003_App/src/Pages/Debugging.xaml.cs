@@ -28,7 +28,7 @@ namespace Pages
 {
 	internal sealed partial class BindingPage : global::Windows.UI.Xaml.Controls.Page
 	{
-		private partial class ControlBindings4
+		private partial class StartPanelViewFactory
 		{
             private sealed partial class ControlBinder
             {

@@ -12,7 +12,7 @@ namespace System
     using System.Linq;
     using System.Threading;
 
-    public static class SomeExt
+    public static class SystemExtensions
     {
         /// <summary>
         /// Null counts as blank, as does any string that Trim reduces to empty. Because this is an

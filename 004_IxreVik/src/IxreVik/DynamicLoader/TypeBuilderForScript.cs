@@ -82,7 +82,7 @@ namespace IxreVik.DynamicLoader
             Assembly result = null;
             // FileShare.ReadWrite lets the file be opened while another process still writes to
             // it.
-            using (var fo = new FileStream(scriptFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var stream = new FileStream(scriptFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 // Retries up to six times, then returns null. The StreamReader disposes the shared
                 // stream, so retries after the first read use a closed stream.
@@ -92,9 +92,9 @@ namespace IxreVik.DynamicLoader
                     try
                     {
                         j++;
-                        using (StreamReader myOb = new StreamReader(fo, true))
+                        using (StreamReader reader = new StreamReader(stream, true))
                         {
-                            string code = myOb.ReadToEnd();
+                            string code = reader.ReadToEnd();
                             result = CompileAssemblyFromScriptCode(scriptFile, code); ;
                             break;
                         }

@@ -14,22 +14,22 @@ namespace ControlBindings2
         /// ContentControl properties are added before AppBar's own. CommandBar passes its
         /// descriptor here and so inherits both sets.
         /// </summary>
-        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
-            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(380, typeof(Windows.UI.Xaml.Controls.AppBar));
-            ContentControlBinding.BuildBindableType(___type);
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType parent) {
+            var bindableType = parent ?? new Uno.UI.DataBinding.BindableType(380, typeof(Windows.UI.Xaml.Controls.AppBar));
+            ContentControlBinding.BuildBindableType(bindableType);
             // This is skipped when filling a derived descriptor, whose builder registers its own
             // activator.
-            if(__value == null)
+            if(parent == null)
             {
-                ___type.AddActivator(ActivateInstance);
+                bindableType.AddActivator(ActivateInstance);
             }
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.IsStickyProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.IsOpenProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.ClosedDisplayModeProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.LightDismissOverlayModeProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.TemplateSettingsProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.IsStickyProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.IsOpenProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.ClosedDisplayModeProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.LightDismissOverlayModeProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.AppBar.TemplateSettingsProperty);
 
-            return ___type;
+            return bindableType;
         }
 
         

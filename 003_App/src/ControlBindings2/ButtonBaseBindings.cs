@@ -14,22 +14,22 @@ namespace ControlBindings2
         /// ButtonBase registers its own activator only when built alone. Button passes its
         /// descriptor here, so this activator is then skipped.
         /// </summary>
-        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
-            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(380, typeof(Windows.UI.Xaml.Controls.Primitives.ButtonBase));
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType parent) {
+            var bindableType = parent ?? new Uno.UI.DataBinding.BindableType(380, typeof(Windows.UI.Xaml.Controls.Primitives.ButtonBase));
             // ContentControl properties must be added first, so that Button inherits them through
             // this call.
-            ContentControlBinding.BuildBindableType(___type);
-            if(__value == null)
+            ContentControlBinding.BuildBindableType(bindableType);
+            if(parent == null)
             {
-                ___type.AddActivator(ActivateInstance);
+                bindableType.AddActivator(ActivateInstance);
             }
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.ClickModeProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.IsPointerOverProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.IsPressedProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.ClickModeProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.IsPointerOverProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.IsPressedProperty);
 
-            return ___type;
+            return bindableType;
         }
 
         

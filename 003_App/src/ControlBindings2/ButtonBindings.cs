@@ -10,19 +10,19 @@ namespace ControlBindings2
     {
 
         public static Uno.UI.DataBinding.IBindableType GetBindableType() { return GetBindableType(null); }
-        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
-            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(381, typeof(Windows.UI.Xaml.Controls.Button));
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType parent) {
+            var bindableType = parent ?? new Uno.UI.DataBinding.BindableType(381, typeof(Windows.UI.Xaml.Controls.Button));
             // This brings in ContentControl and ButtonBase properties, such as Command, before
             // Flyout is added.
-            ButtonBaseBindings.GetBindableType(___type);
+            ButtonBaseBindings.GetBindableType(bindableType);
             // This is true only for a top-level call, so Button's activator replaces ButtonBase's.
-            if(__value == null)
+            if(parent == null)
             {
-                ___type.AddActivator(ActivateInstance);
+                bindableType.AddActivator(ActivateInstance);
             }
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.Button.FlyoutProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.Button.FlyoutProperty);
 
-            return ___type;
+            return bindableType;
         }
 
         

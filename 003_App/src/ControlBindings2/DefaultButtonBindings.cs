@@ -15,22 +15,22 @@ namespace ControlBindings2
         /// Unlike the other builders, this one calls no base builder. Only the members listed here
         /// are bindable, including DataContext and TemplatedParent, which are registered directly.
         /// </summary>
-        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
-            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(6, typeof(Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton));
-            if(__value == null)
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType parent) {
+            var bindableType = parent ?? new Uno.UI.DataBinding.BindableType(6, typeof(Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton));
+            if(parent == null)
             {
-                ___type.AddActivator(ActivateInstance);
+                bindableType.AddActivator(ActivateInstance);
             }
             // Type is a plain property with both accessors. Dispatcher and IsStoreInitialized
             // below get getters only, so bindings cannot set them.
-            ___type.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.Type), typeof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.ButtonType), OnTypeGet, OnTypeSet);
-            ___type.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.Dispatcher), typeof(global::Windows.UI.Core.CoreDispatcher), OnDispatcherGet, null);
-            ___type.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.IsStoreInitialized), typeof(bool), OnIsStoreInitializedGet, null);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.IsVisibleProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.DataContextProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.TemplatedParentProperty);
+            bindableType.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.Type), typeof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.ButtonType), OnTypeGet, OnTypeSet);
+            bindableType.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.Dispatcher), typeof(global::Windows.UI.Core.CoreDispatcher), OnDispatcherGet, null);
+            bindableType.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.IsStoreInitialized), typeof(bool), OnIsStoreInitializedGet, null);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.IsVisibleProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.DataContextProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButton.TemplatedParentProperty);
 
-            return ___type;
+            return bindableType;
         }
 
         

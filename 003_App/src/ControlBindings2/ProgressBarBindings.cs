@@ -19,21 +19,21 @@ namespace ControlBindings2
         /// A non-null descriptor means a derived type is being built. Base properties are added to
         /// it, and activation is left to the derived builder.
         /// </summary>
-        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
-            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(380, typeof(Windows.UI.Xaml.Controls.ProgressBar));
-            RangeBaseBinding.BuildBindableType(___type);
-            if(__value == null)
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType parent) {
+            var bindableType = parent ?? new Uno.UI.DataBinding.BindableType(380, typeof(Windows.UI.Xaml.Controls.ProgressBar));
+            RangeBaseBinding.BuildBindableType(bindableType);
+            if(parent == null)
             {
-                ___type.AddActivator(ActivateInstance);
+                bindableType.AddActivator(ActivateInstance);
             }
             // TemplateSettings is a plain property, so it gets an explicit getter. The null setter
             // leaves it read-only to bindings.
-            ___type.AddProperty(nameof(global::Windows.UI.Xaml.Controls.ProgressBar.TemplateSettings), typeof(global::Windows.UI.Xaml.Controls.Primitives.ProgressBarTemplateSettings), OnTemplateSettingsGet, null);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.ProgressBar.IsIndeterminateProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.ProgressBar.ShowErrorProperty);
-            ___type.AddProperty(global::Windows.UI.Xaml.Controls.ProgressBar.ShowPausedProperty);
+            bindableType.AddProperty(nameof(global::Windows.UI.Xaml.Controls.ProgressBar.TemplateSettings), typeof(global::Windows.UI.Xaml.Controls.Primitives.ProgressBarTemplateSettings), OnTemplateSettingsGet, null);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.ProgressBar.IsIndeterminateProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.ProgressBar.ShowErrorProperty);
+            bindableType.AddProperty(global::Windows.UI.Xaml.Controls.ProgressBar.ShowPausedProperty);
 
-            return ___type;
+            return bindableType;
         }
 
         

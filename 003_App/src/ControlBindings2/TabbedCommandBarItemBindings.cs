@@ -10,23 +10,23 @@ namespace ControlBindings2
     {
 
         public static Uno.UI.DataBinding.IBindableType GetBindableType() { return GetBindableType(null); }
-        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
-            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(391, typeof(Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem));
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType parent) {
+            var bindableType = parent ?? new Uno.UI.DataBinding.BindableType(391, typeof(Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem));
             // This pulls in ContentControl, AppBar and CommandBar properties, in that order.
             // Bindings to inherited members such as PrimaryCommands then resolve on this type.
-            CommandBarBindings.GetBindableType(___type);
+            CommandBarBindings.GetBindableType(bindableType);
             // Only a top-level call registers an activator. With a supplied descriptor, the caller
             // owns activation.
-            if(__value == null)
+            if(parent == null)
             {
-                ___type.AddActivator(ActivateInstance);
+                bindableType.AddActivator(ActivateInstance);
             }
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem.HeaderProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem.IsContextualProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem.OverflowButtonAlignmentProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem.CommandAlignmentProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem.HeaderProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem.IsContextualProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem.OverflowButtonAlignmentProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TabbedCommandBarItem.CommandAlignmentProperty);
 
-            return ___type;
+            return bindableType;
         }
 
         

@@ -11,30 +11,30 @@ namespace ControlBindings2
     {
 
         public static Uno.UI.DataBinding.IBindableType GetBindableType() { return GetBindableType(null); }
-        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
-            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(380, typeof(Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar));
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType parent) {
+            var bindableType = parent ?? new Uno.UI.DataBinding.BindableType(380, typeof(Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar));
             // Base Control properties come first, then the toolbar's own.
-            ControlBinding.BuildBindableType(___type);
-            if(__value == null)
+            ControlBinding.BuildBindableType(bindableType);
+            if(parent == null)
             {
-                ___type.AddActivator(ActivateInstance);
+                bindableType.AddActivator(ActivateInstance);
             }
             // The three key flags and LastKeyPress are plain properties with getters only.
             // Bindings can read them, but nothing is registered to write them.
-            ___type.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.ControlKeyDown), typeof(bool), OnControlKeyDownGet, null);
-            ___type.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.MenuKeyDown), typeof(bool), OnMenuKeyDownGet, null);
-            ___type.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.ShiftKeyDown), typeof(bool), OnShiftKeyDownGet, null);
+            bindableType.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.ControlKeyDown), typeof(bool), OnControlKeyDownGet, null);
+            bindableType.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.MenuKeyDown), typeof(bool), OnMenuKeyDownGet, null);
+            bindableType.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.ShiftKeyDown), typeof(bool), OnShiftKeyDownGet, null);
             // ButtonModifications is the only plain property here with a setter, so it is the only
             // one of these that bindings can write.
-            ___type.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.ButtonModifications), typeof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButtonModificationList), OnButtonModificationsGet, OnButtonModificationsSet);
-            ___type.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.LastKeyPress), typeof(global::Windows.System.VirtualKey), OnLastKeyPressGet, null);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.EditorProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.FormatterProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.DefaultButtonsProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.CustomButtonsProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.UseURICheckerProperty);
+            bindableType.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.ButtonModifications), typeof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbarButtons.DefaultButtonModificationList), OnButtonModificationsGet, OnButtonModificationsSet);
+            bindableType.AddProperty(nameof(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.LastKeyPress), typeof(global::Windows.System.VirtualKey), OnLastKeyPressGet, null);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.EditorProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.FormatterProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.DefaultButtonsProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.CustomButtonsProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TextToolbar.UseURICheckerProperty);
 
-            return ___type;
+            return bindableType;
         }
 
         

@@ -14,30 +14,30 @@ namespace ControlBindings2
         /// ContentControl properties are added first, then the TileControl ones. All of them are
         /// dependency properties, so no custom accessors are needed.
         /// </summary>
-        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType __value) {
-            var ___type = __value ?? new Uno.UI.DataBinding.BindableType(386, typeof(Microsoft.Toolkit.Uwp.UI.Controls.TileControl));
-            ContentControlBinding.BuildBindableType(___type);
+        public static Uno.UI.DataBinding.IBindableType GetBindableType(Uno.UI.DataBinding.BindableType parent) {
+            var bindableType = parent ?? new Uno.UI.DataBinding.BindableType(386, typeof(Microsoft.Toolkit.Uwp.UI.Controls.TileControl));
+            ContentControlBinding.BuildBindableType(bindableType);
             // The activator is added only when TileControl is the type being built, not when a
             // caller supplies its descriptor.
-            if(__value == null)
+            if(parent == null)
             {
-                ___type.AddActivator(ActivateInstance);
+                bindableType.AddActivator(ActivateInstance);
             }
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ScrollViewerContainerProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ImageAlignmentProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ImageSourceProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ScrollOrientationProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ScrollViewerContainerProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ImageAlignmentProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ImageSourceProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ScrollOrientationProperty);
             // Offsets and animation steps are registered separately for each axis, so X and Y can
             // be bound independently.
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.OffsetXProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.OffsetYProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ParallaxSpeedRatioProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.IsAnimatedProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.AnimationStepXProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.AnimationStepYProperty);
-            ___type.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.AnimationDurationProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.OffsetXProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.OffsetYProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.ParallaxSpeedRatioProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.IsAnimatedProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.AnimationStepXProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.AnimationStepYProperty);
+            bindableType.AddProperty(global::Microsoft.Toolkit.Uwp.UI.Controls.TileControl.AnimationDurationProperty);
 
-            return ___type;
+            return bindableType;
         }
 
         

@@ -59,7 +59,7 @@ namespace App.Controls
 
 
             //--创建一个反色过滤器
-            var ainvert = new AForge.Imaging.Filters.Invert();
+            var invertFilter = new AForge.Imaging.Filters.Invert();
             BoardRecognizer helper = new BoardRecognizer();
             ChessHelper.LoadBasicInfo(helper);
 
@@ -109,9 +109,9 @@ namespace App.Controls
                     if (BaseSoluton.BaseSoluton != null && IsAdditionalSolution)
                     {
                         var baseRate = BoardHeight / BaseSoluton.BaseSoluton.BoardHeight;
-                        var _AlignedBoardPosition = new BoardPosition(BaseSoluton.BaseSoluton.Location.X,
+                        var baseOfBaseBoardPosition = new BoardPosition(BaseSoluton.BaseSoluton.Location.X,
                             BaseSoluton.BaseSoluton.Location.Y, BaseSoluton.BaseSoluton.CellWidth, BaseSoluton.BaseSoluton.CellHeight, StampWidth, this.TrapezoidRate);
-                        helper.ExtractPieceStamps(BaseSoluton.BaseSoluton.ChessGameType, BaseSoluton.BaseSoluton.SolutionTotalImage, _AlignedBoardPosition, initialimage, BaseSoluton.BaseSoluton.LeftRight, BaseSoluton.BaseSoluton.CustomFen, baseRate);
+                        helper.ExtractPieceStamps(BaseSoluton.BaseSoluton.ChessGameType, BaseSoluton.BaseSoluton.SolutionTotalImage, baseOfBaseBoardPosition, initialimage, BaseSoluton.BaseSoluton.LeftRight, BaseSoluton.BaseSoluton.CustomFen, baseRate);
                         BaseSoluton.BaseSoluton.ChessImages = initialimage;
                     }
                 }
@@ -227,7 +227,7 @@ namespace App.Controls
 
                     if (this.InvertColor)
                     {
-                        stampImageWithOuterBorder = ainvert.Apply(stampImageWithOuterBorder);
+                        stampImageWithOuterBorder = invertFilter.Apply(stampImageWithOuterBorder);
                     }
 
                     ChessPartImages[item.Key].Add(stampImageWithOuterBorder);
@@ -238,7 +238,7 @@ namespace App.Controls
                     Bitmap img = CropToStamp(item.Value);
                     if (this.InvertColor)
                     {
-                        img = ainvert.Apply(img);
+                        img = invertFilter.Apply(img);
                     }
 
 

@@ -28,20 +28,20 @@ namespace ChessMobile.Droid.MyImage
         private static log4net.ILog log = log4net.MyLogManager.GetLogger( "MyAndroidImageHelper" );
 
 
-        public static async Task Test1( byte[] bytes, int rowStride, int bytesPerPixel, int width, int height )
+        public static async Task TimeConversionsAndSavePng( byte[] bytes, int rowStride, int bytesPerPixel, int width, int height )
         {
-            int r = 0;
+            int border = 0;
 
             DateTime d1 = DateTime.Now;
             Bitmap bmp = MyAndroidImageHelper.GetBitmapFromAndoirdImageBytes( bytes, rowStride, bytesPerPixel, width, height
-                , new Rectangle( r, r, width - r * 2, height - r * 2 ), PixelFormat.Format32bppArgb );
+                , new Rectangle( border, border, width - border * 2, height - border * 2 ), PixelFormat.Format32bppArgb );
             DateTime d2 = DateTime.Now;
             log.Info( $"GetBitmapFromAndoirdImageBytes 耗时 {d2-d1}" );
 
-            int r2 = 100;
+            int cropBorder = 100;
             // Trims a 100-pixel border from each side, so the source must be wider and taller than
             // 200 pixels, or the clone rectangle has no area.
-            var bmpNew = bmp.Clone( new Rectangle( r2, r2, bmp.Width - r2 * 2, bmp.Height - r2 * 2), bmp.PixelFormat );
+            var bmpNew = bmp.Clone( new Rectangle( cropBorder, cropBorder, bmp.Width - cropBorder * 2, bmp.Height - cropBorder * 2), bmp.PixelFormat );
             DateTime d3 = DateTime.Now;
             log.Info( $"Clone bmp 耗时 {d3 - d2}" );
 

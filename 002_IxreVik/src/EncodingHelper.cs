@@ -31,17 +31,17 @@ namespace IxreVik
             if (encoding == null)
             {
                 hasBOM = false;
-                int res = _encodingGuess.detectEncoding(stream);
+                int codePage = _encodingGuess.detectEncoding(stream);
 
                 try
                 {
                     // A negative result is treated as no guess, matching the -1 code page kept for
                     // OTHER.
-                    if (res >= 0)
+                    if (codePage >= 0)
                     {
                         // GetEncoding throws for a code page the runtime does not provide; the
                         // error is logged and the result stays null.
-                        encoding = Encoding.GetEncoding(res);
+                        encoding = Encoding.GetEncoding(codePage);
                     }
                 }
                 catch(Exception ex)

@@ -45,11 +45,11 @@ namespace IxreVik.Common
                 this[kv.Key] = kv.Value;
             }
 
-            var rsp = base.ToString();
+            var headerText = base.ToString();
             // Set after the first serialization; it only records that the override has been
             // applied.
             HostHeaderValueReplaced = true;
-            return rsp;
+            return headerText;
         }
     }
 }

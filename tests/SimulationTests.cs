@@ -32,7 +32,7 @@ public class SimulationTests
             EngineTests.Until(() => Text(Keys.WinnerTextName()).StartsWith(Keys.dB()) && Directory.GetFiles(folder, Keys.dB() + "*").Any());
             Assert.Equal("4k4/4a4/9/9/9/9/9/9/9/3K5 w - - 0 1", GameTests.Board.ToString());
             Assert.Equal(Keys.dB() + "StandInEngine" + Keys.di() + "StandInEngine" + Keys.dJ(), Text(Keys.WinnerTextName()));
-            Assert.Equal(ChessManSideType.Null, SimulationState.A().Winner);
+            Assert.Equal(ChessManSideType.Null, SimulationState.Current().Winner);
             string record = Directory.GetFiles(folder, Keys.dB() + "*").Single();
             using (Stream stream = File.OpenRead(record))
             {

@@ -321,7 +321,7 @@ namespace App.EngineHost
                 FrMain.Instance.lastThinkInfo = info;
                 Config c = session.Settings();
                 double delay = (c.MinEngineDelaySeconds + random.NextDouble() * Math.Max(0, c.MaxEngineDelaySeconds - c.MinEngineDelaySeconds)) * 1000 - (DateTime.Now - session.TurnStartTime()).TotalMilliseconds;
-                session.Board().A(new Pages.PendingMove { A = info.Move }, Math.Max(1, delay), null);
+                session.Board().A(new Pages.PendingMove { Move = info.Move }, Math.Max(1, delay), null);
                 session.IdleSeconds = 0;
             }
             catch (Exception ex)

@@ -143,7 +143,7 @@ namespace App.Flyouts
             {
                 if (game == enu && shown == enm && position == ToString())
                 {
-                    var squares = Board.DecodeMove(move.A);
+                    var squares = Board.DecodeMove(move.Move);
                     Move(squares.From.X, squares.From.Y, squares.To.X, squares.To.Y);
                     done?.Invoke();
                 }

@@ -45,7 +45,7 @@ namespace App.Flyouts
         private bool redEngineEnabled;
         private bool isInitializing;
         private Thread engineWatchThread;
-        public o ExtraHandler;
+        public ExtraSessionHandler ExtraHandler;
         /// <summary>
         /// Counts consecutive half-moves whose score was below SimulateGameLowAbsScore.
         /// </summary>
@@ -1087,7 +1087,7 @@ namespace App.Flyouts
                 {
                     flag = false;
                 }
-                Board().a(MoveSource.hie);
+                Board().a(MoveSource.IsFlipped);
                 FrMain.Instance.isThinking = ((BoardControl)Board()).a() ^ flag;
             }
             FrMain.Instance.Bh().e();
@@ -1244,7 +1244,7 @@ namespace App.Flyouts
             {
                 if (!Settings().IsAnalysisMode || (Settings().IsAnalysisMode && Settings().IsAutoSendInAnalysisMode))
                 {
-                    MoveSource.A(move, false);
+                    MoveSource.SendMove(move, false);
                 }
             }
             FrMain.Instance.J();
@@ -1401,20 +1401,20 @@ namespace App.Flyouts
                 {
                     result = false;
                     string mesg1 = BindingNames.ResourceKeys.BQ();
-                    ClockControl.c(true);
+                    ClockControl.SetOtherClockStopped(true);
                     if (CurrentSide() == ChessManSideType.Red)
                     {
                         mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.db() + tSecondName + BindingNames.ResourceKeys.dC();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
-                        SimulationState.A().A(ChessManSideType.Red);
+                        FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
+                        SimulationState.Current().SetWinner(ChessManSideType.Red);
                     }
                     else
                     {
                         mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.dD() + tSecondName + BindingNames.ResourceKeys.dd();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
-                        SimulationState.A().A(ChessManSideType.Black);
+                        FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
+                        SimulationState.Current().SetWinner(ChessManSideType.Black);
                     }
                     return result;
                 }
@@ -1472,22 +1472,22 @@ namespace App.Flyouts
                 {
                     result = false;
                     string mesg1 = BindingNames.ResourceKeys.BQ();
-                    ClockControl.c(true);
+                    ClockControl.SetOtherClockStopped(true);
                     // bMate means the side to move has no escape, so Black to move records a Red
                     // win and the reverse.
                     if (CurrentSide() == ChessManSideType.Black)
                     {
                         mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.db() + tSecondName + BindingNames.ResourceKeys.dC();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
-                        SimulationState.A().A(ChessManSideType.Red);
+                        FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
+                        SimulationState.Current().SetWinner(ChessManSideType.Red);
                     }
                     else
                     {
                         mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.dD() + tSecondName + BindingNames.ResourceKeys.dd();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
-                        SimulationState.A().A(ChessManSideType.Black);
+                        FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
+                        SimulationState.Current().SetWinner(ChessManSideType.Black);
                     }
                     GameOver = true;
                 }
@@ -1502,23 +1502,23 @@ namespace App.Flyouts
                 {
                     if (CurrentSide() == Board().b())
                     {
-                        ClockControl.C(true);
+                        ClockControl.SetUserClockStopped(true);
                     }
                     else
                     {
-                        ClockControl.c(true);
+                        ClockControl.SetOtherClockStopped(true);
                     }
                     if (CurrentSide() == ChessManSideType.Black)
                     {
                         mesg1 = BindingNames.ResourceKeys.de();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
+                        FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                     }
                     else
                     {
                         mesg1 = BindingNames.ResourceKeys.dF();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
+                        FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                     }
                 }
                 else if (CurrentSide() == Board().b())
@@ -1533,8 +1533,8 @@ namespace App.Flyouts
                         mesg1 = BindingNames.ResourceKeys.dG();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
                     }
-                    ClockControl.C(true);
-                    FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dg()), Colors.Brown, true);
+                    ClockControl.SetUserClockStopped(true);
+                    FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dg()), Colors.Brown, true);
                 }
                 else
                 {
@@ -1548,8 +1548,8 @@ namespace App.Flyouts
                         mesg1 = BindingNames.ResourceKeys.dh();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
                     }
-                    ClockControl.c(true);
-                    FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dI()), Colors.Brown, true);
+                    ClockControl.SetOtherClockStopped(true);
+                    FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dI()), Colors.Brown, true);
                 }
 
                 GameOver = true;
@@ -1564,7 +1564,7 @@ namespace App.Flyouts
             string mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.di() + tSecondName + BindingNames.ResourceKeys.dJ();
             RecordFiles.SaveResultAsync(MoveTree, WinSide.Draw, mesg1, false);
             FrMain.Instance.A(mesg1, Colors.Brown, true);
-            SimulationState.A().A(ChessManSideType.Null);
+            SimulationState.Current().SetWinner(ChessManSideType.Null);
         }
         /// <summary>
         /// Flips the sign for Black so that positive always favours the given side. Red and Null
@@ -1636,11 +1636,11 @@ namespace App.Flyouts
                     {
                         flag = true;
                     }
-                    else if (MoveTree.GetChildren() == 0 || MoveSource.hia.Count == 0)
+                    else if (MoveTree.GetChildren() == 0 || MoveSource.PendingPositions.Count == 0)
                     {
                         flag = true;
                     }
-                    else if (global::App.Flyouts.Board.SameBoard(new global::App.Flyouts.Board(Board().enm, Board().eno, CurrentSide()), MoveSource.hia[0], false))
+                    else if (global::App.Flyouts.Board.SameBoard(new global::App.Flyouts.Board(Board().enm, Board().eno, CurrentSide()), MoveSource.PendingPositions[0], false))
                     {
                         flag = false;
                     }
@@ -1655,10 +1655,10 @@ namespace App.Flyouts
         public void RequestEngineMove()
         {
             log.Info(BindingNames.ResourceKeys.dj());
-            // A move source with no pending positions has D() called before anything else.
-            if (MoveSource != null && MoveSource.hia.Count == 0)
+            // A move source with no pending positions has ClearPositions() called before anything else.
+            if (MoveSource != null && MoveSource.PendingPositions.Count == 0)
             {
-                MoveSource?.D();
+                MoveSource?.ClearPositions();
             }
             Board().gro = false;
             if (IsEngineHalted())
@@ -1849,7 +1849,7 @@ namespace App.Flyouts
             }
             catch (Exception ee)
             {
-                log.Error(global::Pages.Localizer.B(BindingNames.ResourceKeys.dP()) + BindingNames.ResourceKeys.cS() + ee.Message, ee);
+                log.Error(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dP()) + BindingNames.ResourceKeys.cS() + ee.Message, ee);
                 return false;
             }
             finally
@@ -1884,7 +1884,7 @@ namespace App.Flyouts
                         {
                             delayms = 1;
                         }
-                        Board().A(new global::Pages.PendingMove { A = str }, delayms, (Action)null);
+                        Board().A(new global::Pages.PendingMove { Move = str }, delayms, (Action)null);
                         IdleSeconds = 0;
                         FrMain.Instance.B(BindingNames.ResourceKeys.dR());
                         break;
@@ -1894,7 +1894,7 @@ namespace App.Flyouts
             }
             catch (Exception ee)
             {
-                log.Error(global::Pages.Localizer.B(BindingNames.ResourceKeys.dP()) + BindingNames.ResourceKeys.cS() + ee.Message, ee);
+                log.Error(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dP()) + BindingNames.ResourceKeys.cS() + ee.Message, ee);
                 return false;
             }
             finally
@@ -1937,10 +1937,10 @@ namespace App.Flyouts
                 switch (CurrentSide())
                 {
                     case ChessManSideType.Red:
-                        str = global::Pages.Localizer.B(BindingNames.ResourceKeys.dr()) + BindingNames.ResourceKeys.cv();
+                        str = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dr()) + BindingNames.ResourceKeys.cv();
                         break;
                     case ChessManSideType.Black:
-                        str = global::Pages.Localizer.B(BindingNames.ResourceKeys.dS()) + BindingNames.ResourceKeys.cv();
+                        str = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dS()) + BindingNames.ResourceKeys.cv();
                         break;
                     default:
                         break;
@@ -1948,11 +1948,11 @@ namespace App.Flyouts
             }
             else if (RedEngineEnabled())
             {
-                str = global::Pages.Localizer.B(BindingNames.ResourceKeys.dr()) + BindingNames.ResourceKeys.cv();
+                str = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dr()) + BindingNames.ResourceKeys.cv();
             }
             else if (BlackEngineEnabled())
             {
-                str = global::Pages.Localizer.B(BindingNames.ResourceKeys.dS()) + BindingNames.ResourceKeys.cv();
+                str = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dS()) + BindingNames.ResourceKeys.cv();
             }
             return str;
         }
@@ -2046,10 +2046,10 @@ namespace App.Flyouts
         {
             if (elapsedThinkTime == 0)
             {
-                FrMain.Instance.E(global::Pages.Localizer.B(BindingNames.ResourceKeys.dt()));
+                FrMain.Instance.E(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dt()));
                 return;
             }
-            FrMain.Instance.E(global::Pages.Localizer.B(BindingNames.ResourceKeys.dt()) + BindingNames.ResourceKeys.cT() + elapsedThinkTime.ToString());
+            FrMain.Instance.E(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dt()) + BindingNames.ResourceKeys.cT() + elapsedThinkTime.ToString());
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Pages
     /// <summary>Texts of the page's resources by key.</summary>
     internal static class Localizer
     {
-        public static string B(string key)
+        public static string GetText(string key)
         {
             return Uno.UI.ResourceResolver.RetrieveCustomResource<string>(key, null, null, null);
         }
@@ -16,7 +16,7 @@ namespace Pages
     /// <summary>A move the board plays after a delay.</summary>
     internal class PendingMove
     {
-        public string A;
+        public string Move;
     }
 
     /// <summary>
@@ -26,21 +26,21 @@ namespace Pages
     internal class MoveSource
     {
         /// <summary>Whether the source's board is shown flipped.</summary>
-        public bool hie;
+        public bool IsFlipped;
 
         /// <summary>Positions seen and not yet followed.</summary>
-        public List<global::App.Flyouts.Board> hia = new List<global::App.Flyouts.Board>();
+        public List<global::App.Flyouts.Board> PendingPositions = new List<global::App.Flyouts.Board>();
 
         public readonly List<string> SentMoves = new List<string>();
 
-        public void A(string move, bool force)
+        public void SendMove(string move, bool force)
         {
             SentMoves.Add(move);
         }
 
-        public void D()
+        public void ClearPositions()
         {
-            hia.Clear();
+            PendingPositions.Clear();
         }
     }
 }
@@ -58,31 +58,31 @@ namespace App.Flyouts
 
         public ChessManSideType Winner { get; private set; }
 
-        public static SimulationState A()
+        public static SimulationState Current()
         {
             return current;
         }
 
         /// <summary>Records the winner (Null for a draw).</summary>
-        public void A(ChessManSideType winner)
+        public void SetWinner(ChessManSideType winner)
         {
             Winner = winner;
             log.Info(winner);
         }
     }
 
-    /// <summary>The two game clocks: C stops or starts the user's, c the other side's.</summary>
+    /// <summary>The two game clocks, the user's and the other side's, each stopped or started.</summary>
     internal static class ClockControl
     {
         public static bool UserClockStopped;
         public static bool OtherClockStopped;
 
-        public static void C(bool stop)
+        public static void SetUserClockStopped(bool stop)
         {
             UserClockStopped = stop;
         }
 
-        public static void c(bool stop)
+        public static void SetOtherClockStopped(bool stop)
         {
             OtherClockStopped = stop;
         }
@@ -112,7 +112,7 @@ namespace App.Flyouts
     }
 
     /// <summary>An extra handler of the session's events.</summary>
-    internal class o
+    internal class ExtraSessionHandler
     {
     }
 

@@ -45,7 +45,7 @@ namespace Pages
 
 		public static string GetConfigUri()
 		{
-			return global::App.Flyouts.AppPaths.egs + BindingNames.ResourceKeys.ou();
+			return global::App.Flyouts.AppPaths.AppRootUri + BindingNames.ResourceKeys.ou();
 		}
 
 		private static async Task<IxreVik.Game.Chess.Config> LoadOrCreateConfigAsync()

@@ -111,7 +111,7 @@ namespace App.BoardThemes {
 		public static async Task<BoardConfig> LoadConfigAsync(string configPath) {
 			BoardConfig config = null;
 			try {
-				var rootPath = AppPaths.egs;
+				var rootPath = AppPaths.AppRootUri;
 				// A null or empty path, or either of the two keys (the second compared in lower
 				// case), selects the default theme folder; anything else is a subfolder under the
 				// root.

@@ -49,7 +49,7 @@ namespace App.EngineHost
                 string message = ResourceKeys.ann() + processExeFile + ResourceKeys.anO() + processExeFile;
                 Task.Factory.StartNew(() =>
                 {
-                    AppPaths.a(message);
+                    AppPaths.ReportFault(message);
                 }
                 );
                 throw new Exception(message);

@@ -17,10 +17,10 @@ namespace App.Flyouts
         private static readonly ILog log = MyLogManager.GetLogger(typeof(AppPaths).FullName);
 
         /// <summary>The root of the installed app files, as an application URI.</summary>
-        public static string egs = "ms-appx:///";
+        public static string AppRootUri = "ms-appx:///";
 
         /// <summary>Saves a value under a key in the app's local folder.</summary>
-        public static void A(string key, string value)
+        public static void SetValue(string key, string value)
         {
             File.WriteAllText(ValuePath(key), value ?? "");
         }
@@ -50,16 +50,14 @@ namespace App.Flyouts
             log.Error(text);
         }
 
-        public static void a(string text) => ReportFault(text);
-
         /// <summary>The default brush of axis lines.</summary>
-        public static Brush C()
+        public static Brush DefaultAxisBrush()
         {
             return new SolidColorBrush(Colors.Black);
         }
 
         /// <summary>The default brush of a piece.</summary>
-        public static SolidColorBrush D()
+        public static SolidColorBrush DefaultPieceBrush()
         {
             return new SolidColorBrush(Colors.Transparent);
         }

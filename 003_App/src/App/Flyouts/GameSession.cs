@@ -1266,7 +1266,7 @@ namespace App.Flyouts
             {
                 Task.Run(() =>
                 {
-                    AppPaths.A(BindingNames.ResourceKeys.hC(), GetPositionHash());
+                    AppPaths.SetValue(BindingNames.ResourceKeys.hC(), GetPositionHash());
                 });
             }
             log.Info(BindingNames.ResourceKeys.Dx());

@@ -12,7 +12,7 @@ namespace App.Flyouts
         private double offset;
         private double margin;
         private bool isVisible = true;
-        private Brush foreground = AppPaths.C();
+        private Brush foreground = AppPaths.DefaultAxisBrush();
         /// <summary>
         /// Positions are (value - Minimum) * scale + Offset, and PositionToValue reverses that.
         /// </summary>

@@ -66,7 +66,7 @@ namespace Chess.PieceViews
         static ChessPieceView()
         {
             log = MyLogManager.GetLogger(BindingNames.ResourceKeys.Db());
-            defaultBrush = AppPaths.D();
+            defaultBrush = AppPaths.DefaultPieceBrush();
         }
 
         private void CreateBody()

@@ -18,7 +18,7 @@ namespace IxreVik.Game.Chess
 		{
 			if (!icons.TryGetValue(iconKey, out var icon))
 			{
-				icon = new BitmapImage(new Uri(AppPaths.egs + IconFileName(iconKey)));
+				icon = new BitmapImage(new Uri(AppPaths.AppRootUri + IconFileName(iconKey)));
 				icons[iconKey] = icon;
 			}
 			return icon;

@@ -278,7 +278,7 @@ namespace App.Flyouts
         }
         public void CurrentSide(ChessManSideType side)
         {
-            ((BoardControl)Board()).A(side);
+            Board().A(side);
         }
         public Config Settings()
         {
@@ -400,7 +400,7 @@ namespace App.Flyouts
             var target = new global::App.Flyouts.Board(position, false);
             if (!global::App.Flyouts.Board.SameBoard(current, target, true))
             {
-                ((BoardControl)Board()).A(position);
+                Board().A(position);
             }
         }
         /// <summary>
@@ -409,20 +409,20 @@ namespace App.Flyouts
         /// </summary>
         public void ApplyBackgroundThinking()
         {
-            bool bb = Settings().BackgroudThink;
+            bool backgroundThink = Settings().BackgroudThink;
             if (BlackEngineEnabled() && RedEngineEnabled())
             {
-                bb = false;
+                backgroundThink = false;
             }
             if (Settings().InSimulateGame)
             {
-                bb = false;
+                backgroundThink = false;
             }
             foreach (global::App.EngineHost.EngineWrapper item in ActiveEngines())
             {
                 if (global::Pages.EngineExtensions.HasInnerTarget(item))
                 {
-                    ((global::Pages.EngineControl)item).B(bb);
+                    ((global::Pages.EngineControl)item).B(backgroundThink);
                 }
             }
         }
@@ -433,7 +433,7 @@ namespace App.Flyouts
         /// </summary>
         public string BuildFullMoveText()
         {
-            string str = MoveTree.GetParent().Data.MoveStr;
+            string rootText = MoveTree.GetParent().Data.MoveStr;
             if (MoveTree.GetChildren() > 0)
             {
                 if (MoveTree.GetChildren() > 1)
@@ -442,9 +442,9 @@ namespace App.Flyouts
                                          select g.Data.MoveStr).ToList();
                     list.RemoveAt(0);
                     list.RemoveAt(list.Count - 1);
-                    return str + BindingNames.ResourceKeys.cz() + string.Join(BindingNames.ResourceKeys.cv(), list.ToArray());
+                    return rootText + BindingNames.ResourceKeys.cz() + string.Join(BindingNames.ResourceKeys.cv(), list.ToArray());
                 }
-                return str;
+                return rootText;
             }
             return BindingNames.ResourceKeys.BQ();
         }
@@ -456,15 +456,15 @@ namespace App.Flyouts
         /// move away, it is stored as the start position plus that move, so the tree keeps the full
         /// line.
         /// </summary>
-        public static TreeCursor<MoveNode> ParseMoveTree(string str)
+        public static TreeCursor<MoveNode> ParseMoveTree(string text)
         {
-            k chessText = global::App.Flyouts.Board.ParseFen(str);
+            k chessText = global::App.Flyouts.Board.ParseFen(text);
             List<MoveNode> target = (from c in chessText.B.Split()
                                      where !string.IsNullOrEmpty(c)
                                      select c).ToList().Select(a => new MoveNode(a)).ToList();
             if (target.Count == 0)
             {
-                var startBoard = global::App.Flyouts.Board.FromFen(str);
+                var startBoard = global::App.Flyouts.Board.FromFen(text);
                 var endBoard = global::App.Flyouts.Board.FromFen(global::App.Flyouts.Board.StartingFen);
                 string move = global::App.Flyouts.Board.DescribeChange(startBoard.Grid, endBoard.Grid);
                 if (!string.IsNullOrEmpty(move) && MoveValidator.A(endBoard.Grid, endBoard.SideToMove, move, true))
@@ -485,32 +485,32 @@ namespace App.Flyouts
         /// The first element of the line is the root's own text, so it is removed before the moves
         /// are joined.
         /// </summary>
-        public static string FormatMoveTree(TreeCursor<MoveNode> vm)
+        public static string FormatMoveTree(TreeCursor<MoveNode> moveTree)
         {
-            string chessInfo = vm.GetParent().Data.MoveStr;
-            List<string> steps = (from m in vm.GetLineThrough(vm.GetChildData()) select m.Data.MoveStr).ToList();
+            string chessInfo = moveTree.GetParent().Data.MoveStr;
+            List<string> steps = (from m in moveTree.GetLineThrough(moveTree.GetChildData()) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             return JoinMoves(chessInfo, steps);
         }
-        public static string FormatRootBranch(TreeCursor<MoveNode> vm)
+        public static string FormatRootBranch(TreeCursor<MoveNode> moveTree)
         {
-            return FormatMoveBranch(vm, vm.GetChildData());
+            return FormatMoveBranch(moveTree, moveTree.GetChildData());
         }
-        public static string FormatTreeBranch(TreeCursor<MoveNode> vm)
+        public static string FormatTreeBranch(TreeCursor<MoveNode> moveTree)
         {
-            return FormatMoveBranchWithResult(vm, vm.GetChildData());
+            return FormatMoveBranchWithResult(moveTree, moveTree.GetChildData());
         }
-        public static string FormatMoveBranch(TreeCursor<MoveNode> vm, TreeNode<MoveNode> vCurNode)
+        public static string FormatMoveBranch(TreeCursor<MoveNode> moveTree, TreeNode<MoveNode> node)
         {
-            string chessInfo = vm.GetParent().Data.MoveStr;
-            List<string> steps = (from m in vm.GetPathTo(vCurNode) select m.Data.MoveStr).ToList();
+            string chessInfo = moveTree.GetParent().Data.MoveStr;
+            List<string> steps = (from m in moveTree.GetPathTo(node) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             return JoinMoves(chessInfo, steps);
         }
-        public static string FormatMoveBranchWithResult(TreeCursor<MoveNode> vm, TreeNode<MoveNode> vCurNode)
+        public static string FormatMoveBranchWithResult(TreeCursor<MoveNode> moveTree, TreeNode<MoveNode> node)
         {
-            string chessInfo = vm.GetParent().Data.MoveStr;
-            List<string> steps = (from m in vm.GetPathTo(vCurNode) select m.Data.MoveStr).ToList();
+            string chessInfo = moveTree.GetParent().Data.MoveStr;
+            List<string> steps = (from m in moveTree.GetPathTo(node) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             if (steps.Count > 0)
             {
@@ -717,14 +717,14 @@ namespace App.Flyouts
         /// </summary>
         private static void AddDefaultEngineSetting(Config cfg)
         {
-            EngineSetting esNew = new EngineSetting();
-            EngineConfigItem eci = cfg.Engines.First();
-            esNew.IsChecked = true;
-            esNew.HashSize = 256;
-            esNew.ThreadNumber = Config.GuessThreadCount();
-            esNew.EngineGuid = eci.Guid;
-            esNew.Guid = Guid.NewGuid();
-            cfg.EngineSettings.Add(esNew);
+            EngineSetting setting = new EngineSetting();
+            EngineConfigItem engine = cfg.Engines.First();
+            setting.IsChecked = true;
+            setting.HashSize = 256;
+            setting.ThreadNumber = Config.GuessThreadCount();
+            setting.EngineGuid = engine.Guid;
+            setting.Guid = Guid.NewGuid();
+            cfg.EngineSettings.Add(setting);
 
             _ = FrMain.Instance.Dispatcher.RunAsync(CoreDispatcherPriority.Low, () =>
             {
@@ -858,10 +858,10 @@ namespace App.Flyouts
                         }
                     });
                     log.Info(BindingNames.ResourceKeys.ais());
-                    EngineStateAfterNewGame p = AppRuntime.Config2.EngineStateAfterNewGame;
+                    EngineStateAfterNewGame stateAfterNewGame = AppRuntime.Config2.EngineStateAfterNewGame;
                     // Any setting other than UncheckedAll starts with the engine playing Black
                     // only.
-                    if (p == EngineStateAfterNewGame.UncheckedAll)
+                    if (stateAfterNewGame == EngineStateAfterNewGame.UncheckedAll)
                     {
                         SetRedEngineEnabled(false);
                         SetBlackEngineEnabled(false);
@@ -1088,12 +1088,12 @@ namespace App.Flyouts
                     flag = false;
                 }
                 Board().a(MoveSource.IsFlipped);
-                FrMain.Instance.isThinking = ((BoardControl)Board()).a() ^ flag;
+                FrMain.Instance.isThinking = Board().a() ^ flag;
             }
             FrMain.Instance.Bh().e();
             FrMain.Instance.Bh().f();
-            FrMain.Instance.aJ().IsChecked = ((BoardControl)Board()).a();
-            FrMain.Instance.BG().IsChecked = ((BoardControl)Board()).a();
+            FrMain.Instance.aJ().IsChecked = Board().a();
+            FrMain.Instance.BG().IsChecked = Board().a();
         }
         /// <summary>
         /// A human move carries no engine analysis, so any think info on the node is cleared.
@@ -1352,8 +1352,8 @@ namespace App.Flyouts
         private bool CheckGameEnd()
         {
             bool result = true;
-            ChessManSideType curside = CurrentSide();
-            bool bMate = MoveValidator.B(curside, Board().enm);
+            ChessManSideType sideToMove = CurrentSide();
+            bool bMate = MoveValidator.B(sideToMove, Board().enm);
             if (Settings().InSimulateGame)
             {
                 var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
@@ -1424,10 +1424,10 @@ namespace App.Flyouts
                 // above that window keeps the walk from passing the root.
                 if (Settings().SimulateGameHighAbsScoreEnabled && MoveTree.GetChildData().GetDepth() > Settings().SimulateGameHighAbsScoreMaxRound * 2)
                 {
-                    ChessManSideType sd = Board().G();
+                    ChessManSideType movingSide = Board().G();
                     TreeNode<MoveNode> vCur = MoveTree.GetChildData();
-                    int n = 0;
-                    int yy = 0;
+                    int scoredCount = 0;
+                    int interruptCount = 0;
                     for (int i = 0; i < Settings().SimulateGameHighAbsScoreMaxRound * 2; i++)
                     {
                         try
@@ -1438,18 +1438,18 @@ namespace App.Flyouts
                             {
                                 continue;
                             }
-                            double fvFinal = vCur.Data?.ThinkInfoData?.Score ?? 0;
-                            double finaleval_moved = ScoreForSide(sd, fvFinal);
+                            double score = vCur.Data?.ThinkInfoData?.Score ?? 0;
+                            double scoreForSide = ScoreForSide(movingSide, score);
                             // Any scored node that is either small in absolute value or favourable
                             // to the side to move stops the walk and blocks the loss. Example:
-                            // threshold 500 with scores -600, -700, -550 for Red to move gives n =
-                            // 3 and yy = 0, so bMate becomes true.
-                            if (Math.Abs(fvFinal) < Settings().SimulateGameHighAbsScore || finaleval_moved > 0)
+                            // threshold 500 with scores -600, -700, -550 for Red to move gives scoredCount =
+                            // 3 and interruptCount = 0, so bMate becomes true.
+                            if (Math.Abs(score) < Settings().SimulateGameHighAbsScore || scoreForSide > 0)
                             {
-                                yy++;
+                                interruptCount++;
                                 break;
                             }
-                            n++;
+                            scoredCount++;
                         }
                         finally
                         {
@@ -1458,7 +1458,7 @@ namespace App.Flyouts
                     }
                     // At least two qualifying scores and no interrupting score are needed before
                     // the side to move is treated as lost.
-                    if (n >= 2 && yy == 0)
+                    if (scoredCount >= 2 && interruptCount == 0)
                     {
                         bMate = true;
                     }
@@ -1570,20 +1570,20 @@ namespace App.Flyouts
         /// Flips the sign for Black so that positive always favours the given side. Red and Null
         /// pass through unchanged. Example: Black with 120 gives -120.
         /// </summary>
-        public double ScoreForSide(ChessManSideType ct, double finaleval_opposite)
+        public double ScoreForSide(ChessManSideType side, double score)
         {
-            double finaleval_moved = finaleval_opposite;
-            switch (ct)
+            double result = score;
+            switch (side)
             {
                 case ChessManSideType.Black:
-                    finaleval_moved = 0 - finaleval_opposite;
+                    result = 0 - score;
                     break;
                 case ChessManSideType.Null:
                     break;
                 case ChessManSideType.Red:
                     break;
             }
-            return finaleval_moved;
+            return result;
         }
         /// <summary>
         /// When ShouldAdvance agrees and it is Board().b()'s turn outside analysis mode, the side
@@ -1592,8 +1592,8 @@ namespace App.Flyouts
         /// </summary>
         public void CommitTurn(bool bDontChangeDisplay = false)
         {
-            bool b = ShouldAdvance(bDontChangeDisplay);
-            if (b)
+            bool advance = ShouldAdvance(bDontChangeDisplay);
+            if (advance)
             {
                 if (CurrentSide() == Board().b() && !Settings().IsAnalysisMode)
                 {
@@ -1604,9 +1604,9 @@ namespace App.Flyouts
                 MoveTree.GetSelectedChild();
                 if (MoveTree.GetChildren() > 0)
                 {
-                    ((BoardControl)Board()).A(BuildFullMoveText());
+                    Board().A(BuildFullMoveText());
                 }
-                ((BoardControl)Board()).A(CurrentMoveText());
+                Board().A(CurrentMoveText());
                 FrMain.Instance.p();
                 FrMain.Instance.C(false);
             }
@@ -1671,8 +1671,8 @@ namespace App.Flyouts
                 // Otherwise all engines are stopped.
                 if (global::App.Flyouts.Board.HasBothSides(Board().enm))
                 {
-                    bool bsendInBook = CheckGameEnd();
-                    if (bsendInBook)
+                    bool playGoesOn = CheckGameEnd();
+                    if (playGoesOn)
                     {
                         SendToEngines(ActiveGameId);
                     }
@@ -1703,7 +1703,7 @@ namespace App.Flyouts
                 log.Info(BindingNames.ResourceKeys.dM());
                 return;
             }
-            bool bEval;
+            bool bookMovePlayed;
             // ThinkingEngines are those of the side not to move. They are given the position only
             // when no engine plays the side to move and background thinking is on.
             foreach (global::App.EngineHost.EngineWrapper item in ThinkingEngines())
@@ -1720,26 +1720,26 @@ namespace App.Flyouts
                             // only after the book came up empty.
                             if (!BookAllowed())
                             {
-                                string b = CurrentMoveText();
-                                ((global::Pages.EngineControl)item).A(false, b, null);
+                                string position = CurrentMoveText();
+                                ((global::Pages.EngineControl)item).A(false, position, null);
                             }
                         }
                         else
                         {
-                            string b = CurrentMoveText();
-                            ((global::Pages.EngineControl)item).A(false, b, null);
+                            string position = CurrentMoveText();
+                            ((global::Pages.EngineControl)item).A(false, position, null);
                         }
                     }
                 }
             }
-            bEval = false;
+            bookMovePlayed = false;
             // The book is consulted only outside analysis mode, and only when the side to move is
             // engine-played or a simulated match is running.
             if (!Settings().IsAnalysisMode)
             {
                 if (CurrentSide() == ChessManSideType.Red && redEngineEnabled || (CurrentSide() == ChessManSideType.Black && blackEngineEnabled || AppRuntime.Config2.InSimulateGame))
                 {
-                    bEval = TryBookMove();
+                    bookMovePlayed = TryBookMove();
                 }
             }
             foreach (global::App.EngineHost.EngineWrapper item in CurrentEngines())
@@ -1753,10 +1753,10 @@ namespace App.Flyouts
                     }
                     // BookAllowed is updated only inside this loop. With no current engine it
                     // keeps its previous value.
-                    SetBookAllowed(bEval);
+                    SetBookAllowed(bookMovePlayed);
                     // When a book move was scheduled, the engine is not asked to think, so the two
                     // cannot both move.
-                    if (!bEval)
+                    if (!bookMovePlayed)
                     {
                         ((global::Pages.EngineControl)item).A(false, CurrentMoveText(), null);
                     }
@@ -1862,14 +1862,14 @@ namespace App.Flyouts
         {
             try
             {
-                var bd1 = new global::App.Flyouts.Board(Board().enm, Board().eno, CurrentSide());
-                List<string> list = global::Pages.OpenbookLoader.GetMoveStrings(bd1, book, bUseCloudEndMove);
+                var situation = new global::App.Flyouts.Board(Board().enm, Board().eno, CurrentSide());
+                List<string> list = global::Pages.OpenbookLoader.GetMoveStrings(situation, book, bUseCloudEndMove);
                 log.Info(BindingNames.ResourceKeys.dQ() + list.Count.ToString());
                 bool found = false;
-                foreach (string str in list)
+                foreach (string move in list)
                 {
-                    bool legal = MoveValidator.A(Board().enm, CurrentSide(), str, true);
-                    int repeats = CountRepetitions(str);
+                    bool legal = MoveValidator.A(Board().enm, CurrentSide(), move, true);
+                    int repeats = CountRepetitions(move);
                     // A book move is rejected once its pair has been seen three times since the
                     // last capture. The list is then searched for the next legal candidate.
                     if (legal && repeats < 3)
@@ -1884,7 +1884,7 @@ namespace App.Flyouts
                         {
                             delayms = 1;
                         }
-                        Board().A(new global::Pages.PendingMove { Move = str }, delayms, (Action)null);
+                        Board().A(new global::Pages.PendingMove { Move = move }, delayms, null);
                         IdleSeconds = 0;
                         FrMain.Instance.B(BindingNames.ResourceKeys.dR());
                         break;
@@ -1911,16 +1911,16 @@ namespace App.Flyouts
         private int CountRepetitions(string move)
         {
             int count = 0;
-            TreeNode<MoveNode> v = MoveTree.GetChildData();
+            TreeNode<MoveNode> node = MoveTree.GetChildData();
 
-            string lastMove = v.Data.MoveStr;
-            while (v.GetDepth() > 1 && v.Data.EatedChessMan == null)
+            string lastMove = node.Data.MoveStr;
+            while (node.GetDepth() > 1 && node.Data.EatedChessMan == null)
             {
-                if (v.Data.MoveStr == move && v.GetParent().Data.MoveStr == lastMove)
+                if (node.Data.MoveStr == move && node.GetParent().Data.MoveStr == lastMove)
                 {
                     count++;
                 }
-                v = v.GetParent();
+                node = node.GetParent();
             }
             return count;
         }
@@ -1931,16 +1931,16 @@ namespace App.Flyouts
         /// </summary>
         public string GetTurnLabel()
         {
-            string str = BindingNames.ResourceKeys.BQ();
+            string label = BindingNames.ResourceKeys.BQ();
             if (Settings().IsAnalysisMode || (RedEngineEnabled() && BlackEngineEnabled()))
             {
                 switch (CurrentSide())
                 {
                     case ChessManSideType.Red:
-                        str = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dr()) + BindingNames.ResourceKeys.cv();
+                        label = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dr()) + BindingNames.ResourceKeys.cv();
                         break;
                     case ChessManSideType.Black:
-                        str = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dS()) + BindingNames.ResourceKeys.cv();
+                        label = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dS()) + BindingNames.ResourceKeys.cv();
                         break;
                     default:
                         break;
@@ -1948,13 +1948,13 @@ namespace App.Flyouts
             }
             else if (RedEngineEnabled())
             {
-                str = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dr()) + BindingNames.ResourceKeys.cv();
+                label = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dr()) + BindingNames.ResourceKeys.cv();
             }
             else if (BlackEngineEnabled())
             {
-                str = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dS()) + BindingNames.ResourceKeys.cv();
+                label = global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dS()) + BindingNames.ResourceKeys.cv();
             }
-            return str;
+            return label;
         }
         private void SwitchSideAfter(BoardPiece piece)
         {
@@ -1966,8 +1966,7 @@ namespace App.Flyouts
         /// </summary>
         public string GetPositionHash()
         {
-            BoardPiece[,] b = Board().enm;
-            return global::App.Flyouts.Board.BuildFenText(b, Board().eno, CurrentSide(), fenCounter, MoveNumber());
+            return global::App.Flyouts.Board.BuildFenText(Board().enm, Board().eno, CurrentSide(), fenCounter, MoveNumber());
         }
 
         public string StatusText()

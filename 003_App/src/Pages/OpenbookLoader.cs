@@ -25,7 +25,7 @@ namespace Pages
         /// <summary>
         /// Each zip reader is created once per path and reused on later calls.
         /// </summary>
-        private static Dictionary<string,OpenbookReader>bibimboObkDict=new Dictionary<string, OpenbookReader>();
+        private static Dictionary<string,OpenbookReader>zipBookReaders=new Dictionary<string, OpenbookReader>();
         /// <summary>
         /// Serializes BookLoader.LoadObk calls across threads.
         /// </summary>
@@ -100,11 +100,11 @@ namespace Pages
 
             if (path.ToLower().StartsWith(ResourceKeys.Ej()))
             {
-                if (!bibimboObkDict.ContainsKey(path))
+                if (!zipBookReaders.ContainsKey(path))
                 {
-                    bibimboObkDict.Add(path, new OpenbookReader(path));
+                    zipBookReaders.Add(path, new OpenbookReader(path));
                 }
-                list = bibimboObkDict[path].LoadZipObk(situation, getCnMove, limitBalance);
+                list = zipBookReaders[path].LoadZipObk(situation, getCnMove, limitBalance);
                 foreach (var v in list)
                 {
                     v.obkPath = ObkNameUtils.GetDisplayName(ResourceKeys.OU());
@@ -114,15 +114,15 @@ namespace Pages
             {
                 if (path==ResourceKeys.dO())
                 {
-                    var vmove = ZobristKey.Compute(situation);
-                    var vmove2 = ZobristKey.ComputeMirror(situation);
+                    var key = ZobristKey.Compute(situation);
+                    var mirrorKey = ZobristKey.ComputeMirror(situation);
                     // Queries the position key, and also its mirror key when they differ. A
                     // left-right symmetric position gives equal keys, so it is asked for only
                     // once.
-                    var vmoveList = new List<string>() { vmove.ToString() };
-                    if (vmove != vmove2)
-                        vmoveList.Add(vmove2.ToString());
-                    var res = ((BookQueryEngine)GameSession.Instance.ActiveEngines().FirstOrDefault()).QueryBookItems(vmoveList);
+                    var keys = new List<string>() { key.ToString() };
+                    if (key != mirrorKey)
+                        keys.Add(mirrorKey.ToString());
+                    var res = ((BookQueryEngine)GameSession.Instance.ActiveEngines().FirstOrDefault()).QueryBookItems(keys);
                     if (string.IsNullOrEmpty(res)) return new List<BookItem>();
                     CsvConfiguration csvConfig = new CsvConfiguration(CultureInfo.InvariantCulture)
                                     {
@@ -190,10 +190,10 @@ namespace Pages
         /// Uses bytes 2 and 5 of the key in BitConverter order plus the move code. The result is
         /// always 0..999, for example bytes 1 and 2 with move 1000 give (256+2+1000)%1000=258.
         /// </summary>
-        public static int ComputeBucket(long esquiss, ushort vmove)
+        public static int ComputeBucket(long key, ushort vmove)
         {
-            var esquissBytes = BitConverter.GetBytes(esquiss);
-            return (esquissBytes[2] * 256 + esquissBytes[5] + vmove) % 1000;
+            var keyBytes = BitConverter.GetBytes(key);
+            return (keyBytes[2] * 256 + keyBytes[5] + vmove) % 1000;
         }
         /// <summary>
         /// The move code holds the source square in the high byte and the target in the low byte.
@@ -216,9 +216,7 @@ namespace Pages
             from = (byte)(fromXpiecePos + 3 + (12 - fromYpiecePos) * 16);
             to = (byte)(toXpiecePos + 3 + (12 - toYpiecePos) * 16);
 
-            var vmove2 = (ushort)(from * 256 + to);
-
-            return vmove2;
+            return (ushort)(from * 256 + to);
         }
         public static string ConvertToMoveString(ushort vmove,bool isMirror)
         {
@@ -243,16 +241,15 @@ namespace Pages
         /// </summary>
         public static ushort ConvertMoveToPosition(string moveStr,bool isMirror)
         {
-            var situation = Board.DecodeMove(moveStr);
+            var squares = Board.DecodeMove(moveStr);
             if (isMirror)
             {
-                situation.From.X = 8 - situation.From.X;
-                situation.To.X = 8 - situation.To.X;
+                squares.From.X = 8 - squares.From.X;
+                squares.To.X = 8 - squares.To.X;
             }
-            byte from = (byte)(situation.From.X + 3 + (12 - situation.From.Y) * 16);
-            byte to = (byte)(situation.To.X + 3 + (12 - situation.To.Y) * 16);
-            var vmove = (ushort)(from * 256 + to);
-            return vmove;
+            byte from = (byte)(squares.From.X + 3 + (12 - squares.From.Y) * 16);
+            byte to = (byte)(squares.To.X + 3 + (12 - squares.To.Y) * 16);
+            return (ushort)(from * 256 + to);
         }
         public static void EnsureFileExists(string path)
         {

@@ -56,8 +56,8 @@ namespace Pages
         protected abstract long CountRows(DbSession conItem);
         protected abstract void AddIdParameter(long key, SqliteCommand cmd);
         public abstract List<BookItem> LoadBookItems(string openbookFile, string cmdText, bool getCNMoveStr, params SqliteParameter[] parameters);
-        public abstract DbBookItem FindBookItem(string file, long status, long vmove, bool getCNMoveStr);
-        public abstract int UpdateBookItem(long status, long vmove, long vscore, string openbookFile);
+        public abstract DbBookItem FindBookItem(string file, long key, long vmove, bool getCNMoveStr);
+        public abstract int UpdateBookItem(long key, long vmove, long vscore, string openbookFile);
         public abstract int DeleteBookItem(long id, string openbookFile);
 
         public DbBookItem FindItem(string path, long key, long vmove, bool getCNMoveStr)

@@ -57,10 +57,8 @@ namespace App.EngineHost
 		/// </summary>
 		protected override long CountRows(DbSession conItem)
 		{
-            string cmdText = ResourceKeys.aOb();
-            var myCmd = new SqliteCommand(cmdText, conItem.Get());
-            long nextZobristKey = (long)myCmd.ExecuteScalar();
-            return nextZobristKey;
+            var myCmd = new SqliteCommand(ResourceKeys.aOb(), conItem.Get());
+            return (long)myCmd.ExecuteScalar();
 		}
 		/// <summary>
 		/// Binds the position key as a 64-bit parameter. Find and Update both use this to filter on
@@ -124,14 +122,14 @@ namespace App.EngineHost
 		/// Looks up a single entry by position key and move code. Only the first matching row is
 		/// copied, and null is returned when nothing matches.
 		/// </summary>
-		public override DbBookItem FindBookItem(string file,long status, long vmove,bool getCNMoveStr)
+		public override DbBookItem FindBookItem(string file,long key, long vmove,bool getCNMoveStr)
 		{
 			using( var conn= new SqliteConnection(ResourceKeys.ob()+file))
 			{
 				string cmdText = ResourceKeys.aOD() + GetTableName() + ResourceKeys.aOd();
 				conn.Open();
                 SqliteCommand myCmd = new SqliteCommand(cmdText, conn);
-                AddIdParameter(status, myCmd);
+                AddIdParameter(key, myCmd);
                 SqliteParameterCollection parameters2 = myCmd.Parameters;
                 SqliteParameter param2 = new SqliteParameter();
                 param2.ParameterName = ResourceKeys.Oq();
@@ -152,14 +150,14 @@ namespace App.EngineHost
         /// Sets the score of the entry for this key and move. The result is the number of rows
         /// changed, so 0 means no such entry.
         /// </summary>
-        public override int UpdateBookItem(long status, long vmove, long vscore, string openbookFile)
+        public override int UpdateBookItem(long key, long vmove, long vscore, string openbookFile)
         {
             using (var conn = new SqliteConnection(ResourceKeys.ob() + openbookFile))
             {
                 string cmdText = ResourceKeys.aOE() + GetTableName() + ResourceKeys.aOe();
                 conn.Open();
                 SqliteCommand myCmd = new SqliteCommand(cmdText, conn);
-                AddIdParameter(status, myCmd);
+                AddIdParameter(key, myCmd);
                 SqliteParameterCollection parameters2 = myCmd.Parameters;
                 SqliteParameter param2 = new SqliteParameter();
                 param2.ParameterName = ResourceKeys.Oq();
@@ -172,8 +170,7 @@ namespace App.EngineHost
                 param3.DbType = System.Data.DbType.Int64;
                 param3.Value = vscore;
                 parameters3.Add(param3);
-                int result = myCmd.ExecuteNonQuery();
-                return result;
+                return myCmd.ExecuteNonQuery();
             }
         }
         /// <summary>
@@ -192,8 +189,7 @@ namespace App.EngineHost
                 param2.DbType = System.Data.DbType.Int64;
                 param2.Value = id;
                 parameters2.Add(param2);
-                int result = myCmd.ExecuteNonQuery();
-				return result;
+                return myCmd.ExecuteNonQuery();
 			}
 		}
 	}

@@ -76,26 +76,23 @@ namespace Pages
 						await ConfigStore.WriteConfigFileAsync(result, IxreVik.Game.Chess.Config.ConfigFileBakPath);
 					}
 				}
-				catch (Exception ex3)
+				catch (Exception ex)
 				{
-					Exception ex4 = ex3;
-					log.Error(ex4.Message, ex4);
+					log.Error(ex.Message, ex);
 				}
 			}
 			catch (Exception ex)
 			{
-				Exception ex2 = ex;
-				log.Error(ex2.Message, ex2);
+				log.Error(ex.Message, ex);
 				log.Error(BindingNames.ResourceKeys.aOp());
 				try
 				{
 					StorageFile file2 = await ApplicationData.Current.LocalFolder.GetFileAsync(IxreVik.Game.Chess.Config.ConfigFileBakPath);
 					result = await ConfigStore.ReadConfigFileAsync(file2);
 				}
-				catch (Exception ex5)
+				catch (Exception backupError)
 				{
-					Exception ex6 = ex5;
-					log.Error(ex6.Message, ex6);
+					log.Error(backupError.Message, backupError);
 					log.Error(BindingNames.ResourceKeys.aOQ());
 				}
 			}

@@ -380,15 +380,15 @@ namespace App.Flyouts
                     if (!string.IsNullOrEmpty(chessLine) && !chessLine.StartsWith(ResourceKeys.Ca()) && !chessLine.StartsWith(ResourceKeys.kZ()))
                     {
                         hasContent = true;
-                        string s = ResourceKeys.kz();
+                        string pattern = ResourceKeys.kz();
                         string replacement = ResourceKeys.LA();
-                        var match = Regex.Match(chessLine, s);
+                        var match = Regex.Match(chessLine, pattern);
                         // A line the pattern does not match adds no moves but still counts as
                         // content, so a following blank line ends the list.
                         if (match.Success)
                         {
-                            string ss = match.Result(replacement);
-                            var moves = ss.Split(' ');
+                            string raw = match.Result(replacement);
+                            var moves = raw.Split(' ');
 
                             foreach (var move in moves)
                             {
@@ -419,10 +419,10 @@ namespace App.Flyouts
             // Start FEN, the cz() separator, then the moves, lower-cased and trimmed at the end;
             // the same shape BuildMoveKey builds.
             string fenListString = $"{fenText}{ResourceKeys.cz()}{string.Join(ResourceKeys.cv(), moveArray).ToLower().TrimEnd()}";
-            TreeCursor<MoveNode> mt = GameSession.ParseMoveTree(fenListString);
+            TreeCursor<MoveNode> moveTree = GameSession.ParseMoveTree(fenListString);
             // Adds the parsed result to the tree, as SaveResultAsync does before it saves.
-            mt.FindOrAddChild(winSide);
-            return mt;
+            moveTree.FindOrAddChild(winSide);
+            return moveTree;
         }
 
         /// <summary>
@@ -432,7 +432,7 @@ namespace App.Flyouts
         /// </summary>
         private static string ReadGameType(string text)
         {
-            string fen = null;
+            string gameType = null;
             using (StringReader sr = new StringReader(text))
             {
                 string lineText;
@@ -444,12 +444,12 @@ namespace App.Flyouts
                     {
                         int start = lineText.IndexOf('"');
                         int end = lineText.LastIndexOf('"');
-                        fen = lineText.Substring(start + 1, end - start - 1);
+                        gameType = lineText.Substring(start + 1, end - start - 1);
                         break;
                     }
                 } while (string.IsNullOrEmpty(lineText) || lineText.StartsWith(ResourceKeys.Ca()));
             }
-            return fen;
+            return gameType;
         }
 
         #endregion
@@ -580,9 +580,9 @@ namespace App.Flyouts
             // The same FEN-plus-moves shape that ParseIccsPgn passes on, lower-cased and trimmed
             // at the end.
             string fenListString = $"{gameFen}{ResourceKeys.cz()}{iccsMoveNotation.ToString().ToLower().TrimEnd()}";
-            TreeCursor<MoveNode> mt = GameSession.ParseMoveTree(fenListString);
-            mt.FindOrAddChild(winSide);
-            return mt;
+            TreeCursor<MoveNode> moveTree = GameSession.ParseMoveTree(fenListString);
+            moveTree.FindOrAddChild(winSide);
+            return moveTree;
         }
 
         /// <summary>
@@ -649,13 +649,13 @@ namespace App.Flyouts
                 // replacement then applies to the whole text.
                 fileSaveString += iccsSb.ToString().ToUpper();
                 fileSaveString = fileSaveString.Replace(ResourceKeys.eD(), ResourceKeys.bK());
-                Stream _stream = await file.OpenStreamForWriteAsync();
-                _stream.SetLength(0);
+                Stream stream = await file.OpenStreamForWriteAsync();
+                stream.SetLength(0);
                 // Disposing the writer also closes the stream from OpenStreamForWriteAsync.
-                using (StreamWriter fs = new StreamWriter(_stream, Encoding.UTF8))
+                using (StreamWriter writer = new StreamWriter(stream, Encoding.UTF8))
                 {
-                    fs.Write(fileSaveString);
-                    fs.Flush();
+                    writer.Write(fileSaveString);
+                    writer.Flush();
                 }
                 return true;
             }
@@ -791,8 +791,7 @@ namespace App.Flyouts
             string moves = moveTree.GetParent().Data.MoveStr;
             List<string> moveString = moveTree.GetLineThrough(moveTree.GetChildData()).Select(x => x.Data.MoveStr).ToList();
             moveString.RemoveAt(0);
-            var s = moves + ResourceKeys.cz() + string.Join(ResourceKeys.cv(), moveString.ToArray());
-            return s;
+            return moves + ResourceKeys.cz() + string.Join(ResourceKeys.cv(), moveString.ToArray());
         }
         #endregion
 

@@ -55,8 +55,8 @@ namespace App.Flyouts
 
         public TreeCursor<MoveNode> MoveTree = new TreeCursor<MoveNode>(new MoveNode(global::App.Flyouts.Board.StartingFen));
         public IInjection EngineInjector = new global::App.Controls.SolutionInjection();
-        public MySecondOne SecondaryObserver = new MySecondOneClass();
-        public TheAnotherOb AlternateObserver = new TheAnotherObImp();
+        public ISecondaryObserver SecondaryObserver = new SecondaryObserver();
+        public IAlternateObserver AlternateObserver = new AlternateObserver();
         private bool bookAllowed = true;
         private double elapsedThinkTime;
         private DateTime createdAt = DateTime.Now;

@@ -95,19 +95,19 @@ namespace App.Flyouts
     }
 
     /// <summary>Observers of the session.</summary>
-    internal interface MySecondOne
+    internal interface ISecondaryObserver
     {
     }
 
-    internal interface TheAnotherOb
+    internal interface IAlternateObserver
     {
     }
 
-    internal class MySecondOneClass : MySecondOne
+    internal class SecondaryObserver : ISecondaryObserver
     {
     }
 
-    internal class TheAnotherObImp : TheAnotherOb
+    internal class AlternateObserver : IAlternateObserver
     {
     }
 

@@ -1356,19 +1356,19 @@ namespace App.Flyouts
             bool bMate = MoveValidator.B(sideToMove, Board().enm);
             if (Settings().InSimulateGame)
             {
-                var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
-                var tSecondName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.BlackSimulationEngine)?.a()?.EngineGuid)?.Name;
+                var redEngineName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
+                var blackEngineName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.BlackSimulationEngine)?.a()?.EngineGuid)?.Name;
                 // A draw is called once the no-capture counter exceeds 120.
                 if (MoveTree.GetChildData().Data.NoEatCount > 120)
                 {
                     result = false;
-                    DeclareDraw(tFirstName, tSecondName);
+                    DeclareDraw(redEngineName, blackEngineName);
                     return result;
                 }
                 if (global::App.Flyouts.Board.CountGenerals(Board().enm) == 0)
                 {
                     result = false;
-                    DeclareDraw(tFirstName, tSecondName);
+                    DeclareDraw(redEngineName, blackEngineName);
                     return result;
                 }
 
@@ -1392,7 +1392,7 @@ namespace App.Flyouts
                 if (Settings().SimulateGameLowAbsScoreEnabled && lowScoreCount >= Settings().SimulateGameLowAbsScoreMaxRound * 2)
                 {
                     result = false;
-                    DeclareDraw(tFirstName, tSecondName);
+                    DeclareDraw(redEngineName, blackEngineName);
                     return result;
                 }
                 // When the continuous-check counter exceeds 20, the side to move is recorded as
@@ -1404,14 +1404,14 @@ namespace App.Flyouts
                     ClockControl.SetOtherClockStopped(true);
                     if (CurrentSide() == ChessManSideType.Red)
                     {
-                        mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.db() + tSecondName + BindingNames.ResourceKeys.dC();
+                        mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.db() + blackEngineName + BindingNames.ResourceKeys.dC();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                         SimulationState.Current().SetWinner(ChessManSideType.Red);
                     }
                     else
                     {
-                        mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.dD() + tSecondName + BindingNames.ResourceKeys.dd();
+                        mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.dD() + blackEngineName + BindingNames.ResourceKeys.dd();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                         SimulationState.Current().SetWinner(ChessManSideType.Black);
@@ -1466,8 +1466,8 @@ namespace App.Flyouts
             }
             if (Settings().InSimulateGame)
             {
-                var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
-                var tSecondName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.BlackSimulationEngine)?.a()?.EngineGuid)?.Name;
+                var redEngineName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
+                var blackEngineName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.BlackSimulationEngine)?.a()?.EngineGuid)?.Name;
                 if (bMate)
                 {
                     result = false;
@@ -1477,14 +1477,14 @@ namespace App.Flyouts
                     // win and the reverse.
                     if (CurrentSide() == ChessManSideType.Black)
                     {
-                        mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.db() + tSecondName + BindingNames.ResourceKeys.dC();
+                        mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.db() + blackEngineName + BindingNames.ResourceKeys.dC();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                         SimulationState.Current().SetWinner(ChessManSideType.Red);
                     }
                     else
                     {
-                        mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.dD() + tSecondName + BindingNames.ResourceKeys.dd();
+                        mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.dD() + blackEngineName + BindingNames.ResourceKeys.dd();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                         SimulationState.Current().SetWinner(ChessManSideType.Black);
@@ -1559,9 +1559,9 @@ namespace App.Flyouts
         /// <summary>
         /// Records a draw with both engine names and tells the simulation that there is no winner.
         /// </summary>
-        private void DeclareDraw(string tFirstName, string tSecondName)
+        private void DeclareDraw(string redEngineName, string blackEngineName)
         {
-            string mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.di() + tSecondName + BindingNames.ResourceKeys.dJ();
+            string mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.di() + blackEngineName + BindingNames.ResourceKeys.dJ();
             RecordFiles.SaveResultAsync(MoveTree, WinSide.Draw, mesg1, false);
             FrMain.Instance.A(mesg1, Colors.Brown, true);
             SimulationState.Current().SetWinner(ChessManSideType.Null);

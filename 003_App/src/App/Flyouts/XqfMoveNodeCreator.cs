@@ -30,12 +30,12 @@ namespace App.Flyouts
         {
             var buffer = new MemoryStream();
             stream.CopyTo(buffer);
-            byte[] h = buffer.ToArray();
-            if (h.Length < 0x400 || h[0] != 'X' || h[1] != 'Q')
+            byte[] data = buffer.ToArray();
+            if (data.Length < 0x400 || data[0] != 'X' || data[1] != 'Q')
             {
                 throw new InvalidDataException("Not an XQF record.");
             }
-            int version = h[2];
+            int version = data[2];
             if (version > 18)
             {
                 throw new NotSupportedException("XQF version " + version + " is not supported.");
@@ -43,19 +43,19 @@ namespace App.Flyouts
             int keyXY = 0, keyXYf = 0, keyXYt = 0, keyRmkSize = 0;
             if (version > 10)
             {
-                keyXY = Key(h[13], h[13]);
-                keyXYf = Key(h[14], keyXY);
-                keyXYt = Key(h[15], keyXYf);
-                keyRmkSize = (h[12] * 256 + h[13]) % 32000 + 767;
-                for (int i = 0x400; i < h.Length; i++)
+                keyXY = Key(data[13], data[13]);
+                keyXYf = Key(data[14], keyXY);
+                keyXYt = Key(data[15], keyXYf);
+                keyRmkSize = (data[12] * 256 + data[13]) % 32000 + 767;
+                for (int i = 0x400; i < data.Length; i++)
                 {
-                    h[i] -= (byte)(Copyright[i % 32] & ((h[12 + i % 4] & h[3]) | h[8 + i % 4]));
+                    data[i] -= (byte)(Copyright[i % 32] & ((data[12 + i % 4] & data[3]) | data[8 + i % 4]));
                 }
             }
             var pieces = new byte[32];
             for (int i = 0; i < 32; i++)
             {
-                pieces[version >= 12 ? (i + keyXY + 1) % 32 : i] = h[16 + i];
+                pieces[version >= 12 ? (i + keyXY + 1) % 32 : i] = data[16 + i];
             }
             var grid = new BoardPiece[9, 10];
             for (int i = 0; i < 32; i++)
@@ -71,16 +71,16 @@ namespace App.Flyouts
             var records = new List<Tuple<string, bool, bool>>();
             for (int pos = 0x400, open = 1; open > 0; open--)
             {
-                if (pos + 4 > h.Length)
+                if (pos + 4 > data.Length)
                 {
                     throw new InvalidDataException("The XQF record ends early.");
                 }
-                int from = (byte)(h[pos] - 0x18 - keyXYf), to = (byte)(h[pos + 1] - 0x20 - keyXYt), tag = h[pos + 2];
+                int from = (byte)(data[pos] - 0x18 - keyXYf), to = (byte)(data[pos + 1] - 0x20 - keyXYt), tag = data[pos + 2];
                 bool child = (tag & (version > 10 ? 0x80 : 0xF0)) != 0, sibling = (tag & (version > 10 ? 0x40 : 0x0F)) != 0;
                 pos += 4;
                 if (version <= 10 || (tag & 0x20) != 0)
                 {
-                    pos += 4 + BitConverter.ToInt32(h, pos) - keyRmkSize;
+                    pos += 4 + BitConverter.ToInt32(data, pos) - keyRmkSize;
                 }
                 if (records.Count > 0 && (from >= 90 || to >= 90))
                 {
@@ -91,7 +91,7 @@ namespace App.Flyouts
             }
 
             // Red moves first unless the header says Black, or the first move is a Black piece's.
-            var side = h[50] == 1 ? ChessManSideType.Black : ChessManSideType.Red;
+            var side = data[50] == 1 ? ChessManSideType.Black : ChessManSideType.Red;
             if (records.Count > 1)
             {
                 var first = Board.DecodeMove(records[1].Item1).From;
@@ -103,7 +103,7 @@ namespace App.Flyouts
             {
                 AddMoves(tree, records, ref next);
             }
-            tree.FindOrAddChild(h[51] <= 3 ? (WinSide)h[51] : WinSide.Unknown);
+            tree.FindOrAddChild(data[51] <= 3 ? (WinSide)data[51] : WinSide.Unknown);
             tree.GetLineEnd();
             return tree;
         }

@@ -1400,19 +1400,19 @@ namespace App.Flyouts
                 if (MoveTree.GetChildData().Data.ConitinueCheckMoveCount > 20)
                 {
                     result = false;
-                    string mesg1 = BindingNames.ResourceKeys.BQ();
+                    string resultText = BindingNames.ResourceKeys.BQ();
                     ClockControl.SetOtherClockStopped(true);
                     if (CurrentSide() == ChessManSideType.Red)
                     {
-                        mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.db() + blackEngineName + BindingNames.ResourceKeys.dC();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.db() + blackEngineName + BindingNames.ResourceKeys.dC();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, resultText, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                         SimulationState.Current().SetWinner(ChessManSideType.Red);
                     }
                     else
                     {
-                        mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.dD() + blackEngineName + BindingNames.ResourceKeys.dd();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.dD() + blackEngineName + BindingNames.ResourceKeys.dd();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, resultText, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                         SimulationState.Current().SetWinner(ChessManSideType.Black);
                     }
@@ -1471,21 +1471,21 @@ namespace App.Flyouts
                 if (bMate)
                 {
                     result = false;
-                    string mesg1 = BindingNames.ResourceKeys.BQ();
+                    string resultText = BindingNames.ResourceKeys.BQ();
                     ClockControl.SetOtherClockStopped(true);
                     // bMate means the side to move has no escape, so Black to move records a Red
                     // win and the reverse.
                     if (CurrentSide() == ChessManSideType.Black)
                     {
-                        mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.db() + blackEngineName + BindingNames.ResourceKeys.dC();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.db() + blackEngineName + BindingNames.ResourceKeys.dC();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, resultText, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                         SimulationState.Current().SetWinner(ChessManSideType.Red);
                     }
                     else
                     {
-                        mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.dD() + blackEngineName + BindingNames.ResourceKeys.dd();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.dD() + blackEngineName + BindingNames.ResourceKeys.dd();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, resultText, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                         SimulationState.Current().SetWinner(ChessManSideType.Black);
                     }
@@ -1495,7 +1495,7 @@ namespace App.Flyouts
             else if (bMate)
             {
                 result = false;
-                string mesg1 = BindingNames.ResourceKeys.BQ();
+                string resultText = BindingNames.ResourceKeys.BQ();
                 // With engines on both sides, the result is reported by colour only, and
                 // Board().b() only picks which clock to stop.
                 if (BlackEngineEnabled() && RedEngineEnabled())
@@ -1510,14 +1510,14 @@ namespace App.Flyouts
                     }
                     if (CurrentSide() == ChessManSideType.Black)
                     {
-                        mesg1 = BindingNames.ResourceKeys.de();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.de();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, resultText, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                     }
                     else
                     {
-                        mesg1 = BindingNames.ResourceKeys.dF();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.dF();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, resultText, false);
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                     }
                 }
@@ -1525,13 +1525,13 @@ namespace App.Flyouts
                 {
                     if (Board().b() == ChessManSideType.Red)
                     {
-                        mesg1 = BindingNames.ResourceKeys.df();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.df();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, resultText, false);
                     }
                     else
                     {
-                        mesg1 = BindingNames.ResourceKeys.dG();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.dG();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, resultText, false);
                     }
                     ClockControl.SetUserClockStopped(true);
                     FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dg()), Colors.Brown, true);
@@ -1540,13 +1540,13 @@ namespace App.Flyouts
                 {
                     if (Board().b() == ChessManSideType.Red)
                     {
-                        mesg1 = BindingNames.ResourceKeys.dH();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.dH();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, resultText, false);
                     }
                     else
                     {
-                        mesg1 = BindingNames.ResourceKeys.dh();
-                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
+                        resultText = BindingNames.ResourceKeys.dh();
+                        RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, resultText, false);
                     }
                     ClockControl.SetOtherClockStopped(true);
                     FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dI()), Colors.Brown, true);
@@ -1561,9 +1561,9 @@ namespace App.Flyouts
         /// </summary>
         private void DeclareDraw(string redEngineName, string blackEngineName)
         {
-            string mesg1 = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.di() + blackEngineName + BindingNames.ResourceKeys.dJ();
-            RecordFiles.SaveResultAsync(MoveTree, WinSide.Draw, mesg1, false);
-            FrMain.Instance.A(mesg1, Colors.Brown, true);
+            string resultText = BindingNames.ResourceKeys.dB() + redEngineName + BindingNames.ResourceKeys.di() + blackEngineName + BindingNames.ResourceKeys.dJ();
+            RecordFiles.SaveResultAsync(MoveTree, WinSide.Draw, resultText, false);
+            FrMain.Instance.A(resultText, Colors.Brown, true);
             SimulationState.Current().SetWinner(ChessManSideType.Null);
         }
         /// <summary>

@@ -151,9 +151,9 @@ public class RulesTests
         Assert.Equal("", info.Moves);
         Assert.Equal(Board.StartingFen, Board.BuildFenText(new Board(Board.StartingFen, false).Grid, null, ChessManSideType.Red, 0, 1));
         string text = Board.StartingFen + BindingNames.ResourceKeys.cz() + "h2e2" + BindingNames.ResourceKeys.cv() + "h9g7";
-        FenParts parts = Board.ParseFen(text);
+        FenInfo parts = Board.ParseFen(text);
         Assert.Equal("h2e2 h9g7", parts.Moves);
-        Assert.Equal(ChessManSideType.Red, Board.ParseSide(parts.Side, parts.Moves));
+        Assert.Equal(ChessManSideType.Red, Board.ParseSide(parts.SideToMove, parts.Moves));
         Board played = new Board(text, false);
         Assert.Equal(ChessManSideType.Red, played.SideToMove);
         Assert.Equal("rnbakab1r/9/1c4nc1/p1p1p1p1p/9/9/P1P1P1P1P/1C2C4/9/RNBAKABNR w - - 0 1", played.ToFen(0, 1));

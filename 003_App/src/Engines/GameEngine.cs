@@ -137,8 +137,8 @@ namespace Engines
         /// </summary>
         private bool IsRedToMove()
         {
-            FenParts parts = Board.ParseFen(Position);
-            ChessManSideType side = Board.ParseSide(parts.Side, parts.Moves); //get one side by  full fenstring
+            FenInfo parts = Board.ParseFen(Position);
+            ChessManSideType side = Board.ParseSide(parts.SideToMove, parts.Moves); //get one side by  full fenstring
             return side == ChessManSideType.Red;
         }
 

@@ -94,10 +94,10 @@ namespace Engines
         protected override void SendPosition(string position)
         {
             // The FEN is rebuilt without its move list, then each move is replayed in order.
-            FenParts parts = Board.ParseFen(position);
+            FenInfo parts = Board.ParseFen(position);
             string[] moves = parts.Moves.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
-            string s = Board.BuildFen(parts.Placement, parts.Side, parts.Flags, parts.HalfMoveClock, parts.FullMoveNumber);
+            string s = Board.BuildFen(parts.Placement, parts.SideToMove, parts.Castling, parts.HalfMoveClock, parts.FullMoveNumber);
             this.SendCommand(ResourceKeys.app() + s);
 
             foreach(string move in moves)

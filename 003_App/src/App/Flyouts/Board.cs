@@ -47,7 +47,7 @@ namespace App.Flyouts
             FenInfo fen = ParseFen(fenWithMoves);
             Grid = new BoardPiece[9, 10];
             Pool = new int[3, 7];
-            string[] ranks = fen.A.Split('/');
+            string[] ranks = fen.Placement.Split('/');
             for (int r = 0; r < ranks.Length && r < 10; r++)
             {
                 int x = 0;
@@ -71,8 +71,8 @@ namespace App.Flyouts
                     Pool[(int)piece.Side, (int)piece.Piece]++;
                 }
             }
-            SideToMove = ParseSide(fen.b, null);
-            foreach (string move in SplitMoves(fen.B))
+            SideToMove = ParseSide(fen.SideToMove, null);
+            foreach (string move in SplitMoves(fen.Moves))
             {
                 if (validate && IsMoveCommand(move) && !MoveValidator.A(Grid, SideToMove, move, true))
                 {
@@ -101,26 +101,26 @@ namespace App.Flyouts
             string separator = BindingNames.ResourceKeys.cz();
             int at = text.IndexOf(separator, StringComparison.Ordinal);
             string[] t = (at < 0 ? text : text.Substring(0, at)).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-            FenInfo info = new FenInfo { A = t.Length > 0 ? t[0] : string.Empty, b = t.Length > 1 ? t[1] : "w", dvs = 1 };
+            FenInfo info = new FenInfo { Placement = t.Length > 0 ? t[0] : string.Empty, SideToMove = t.Length > 1 ? t[1] : "w", FullMoveNumber = 1 };
             int i = 2;
             List<string> flags = new List<string>();
             while (i < t.Length && flags.Count < 2 && !int.TryParse(t[i], out _))
             {
                 flags.Add(t[i++]);
             }
-            info.a = flags.Count > 0 ? string.Join(" ", flags) : "- -";
+            info.Castling = flags.Count > 0 ? string.Join(" ", flags) : "- -";
             if (i < t.Length && int.TryParse(t[i], out int half))
             {
-                info.dvr = half;
+                info.HalfMoveClock = half;
                 i++;
             }
             if (i < t.Length && int.TryParse(t[i], out int full))
             {
-                info.dvs = full;
+                info.FullMoveNumber = full;
                 i++;
             }
             info.Pool = i < t.Length ? t[i] : null;
-            info.B = at < 0 ? string.Empty : string.Join(" ", SplitMoves(text.Substring(at + separator.Length)));
+            info.Moves = at < 0 ? string.Empty : string.Join(" ", SplitMoves(text.Substring(at + separator.Length)));
             return info;
         }
 

@@ -458,8 +458,8 @@ namespace App.Flyouts
         /// </summary>
         public static TreeCursor<MoveNode> ParseMoveTree(string str)
         {
-            k chessText = global::App.Flyouts.Board.ParseFen(str);
-            List<MoveNode> target = (from c in chessText.B.Split()
+            FenInfo chessText = global::App.Flyouts.Board.ParseFen(str);
+            List<MoveNode> target = (from c in chessText.Moves.Split()
                                      where !string.IsNullOrEmpty(c)
                                      select c).ToList().Select(a => new MoveNode(a)).ToList();
             if (target.Count == 0)
@@ -476,7 +476,7 @@ namespace App.Flyouts
             }
             // The root holds the position part only. FindOrAddChild then hangs the parsed moves
             // below it as one path.
-            TreeCursor<MoveNode> result = new TreeCursor<MoveNode>(new MoveNode(global::App.Flyouts.Board.BuildFen(chessText.A, chessText.b, chessText.a, chessText.dvr, chessText.dvs)));
+            TreeCursor<MoveNode> result = new TreeCursor<MoveNode>(new MoveNode(global::App.Flyouts.Board.BuildFen(chessText.Placement, chessText.SideToMove, chessText.Castling, chessText.HalfMoveClock, chessText.FullMoveNumber)));
             result.FindOrAddChild(target);
             return result;
         }

@@ -7,7 +7,7 @@ using IxreVik.Game.Chess.Record;
 
 namespace App.Flyouts {
 	[System.Serializable]
-	class TreeCursor<T> : TreeNode<T>, ICloneable where T : U<T> {
+	class TreeCursor<T> : TreeNode<T>, ICloneable where T : ITreeNodeData<T> {
 		TreeNode<T> current;
 		#region 扩展
 		internal Guid Id;
@@ -169,7 +169,7 @@ namespace App.Flyouts {
 		#endregion
 	}
 	[System.Serializable]
-	class TreeNode<T> : ICloneable where T : U<T> {
+	class TreeNode<T> : ICloneable where T : ITreeNodeData<T> {
 		int depth = -1;
 		T data;
 		List<TreeNode<T>> children = new List<TreeNode<T>>();
@@ -221,7 +221,7 @@ namespace App.Flyouts {
 
 		public TreeNode(T aa) {
 			Data = aa;
-			Data.A(this);
+			Data.SetOwner(this);
 		}
 
 		public void MergeNode(TreeNode<T> aa) {

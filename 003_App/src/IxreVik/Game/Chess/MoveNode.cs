@@ -6,7 +6,7 @@ namespace IxreVik.Game.Chess
     /// One node of a game's move tree: the root holds the starting FEN, every other node the move
     /// (or setup command) that leads to it.
     /// </summary>
-    internal class MoveNode : U<MoveNode>
+    internal class MoveNode : ITreeNodeData<MoveNode>
     {
         /// <summary>
         /// The engine's evaluation of a position; Score is from Red's point of view.
@@ -30,7 +30,7 @@ namespace IxreVik.Game.Chess
 
         private global::App.Flyouts.Board board;
 
-        void U<MoveNode>.A(TreeNode<MoveNode> owner)
+        void ITreeNodeData<MoveNode>.SetOwner(TreeNode<MoveNode> owner)
         {
             Owner = owner;
             board = null;

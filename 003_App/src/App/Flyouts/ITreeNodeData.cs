@@ -4,9 +4,9 @@ namespace App.Flyouts
     /// What a tree node's data does for the tree: learn its owner node, merge an equal node's data
     /// into itself, and drop what it has cached.
     /// </summary>
-    interface U<T> where T : U<T>
+    interface ITreeNodeData<T> where T : ITreeNodeData<T>
     {
-        void A(TreeNode<T> owner);
+        void SetOwner(TreeNode<T> owner);
 
         void Merge(T other);
 

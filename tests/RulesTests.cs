@@ -13,7 +13,7 @@ public class RulesTests
 
     static bool Legal(Board board, string move)
     {
-        return MoveValidator.A(board.Grid, board.SideToMove, move, true);
+        return MoveValidator.IsLegalMove(board.Grid, board.SideToMove, move, true);
     }
 
     [Fact]
@@ -114,11 +114,11 @@ public class RulesTests
     {
         Board mate = Make("R3k4/R8/9/9/9/9/9/9/9/3K5", "b");
         Assert.True(MoveRules.InCheck(mate.Grid, ChessManSideType.Black));
-        Assert.True(MoveValidator.B(ChessManSideType.Black, mate.Grid));
+        Assert.True(MoveValidator.HasNoLegalMove(ChessManSideType.Black, mate.Grid));
         Board stalemate = Make("4k4/R4P3/9/9/9/9/9/9/9/3K5", "b");
         Assert.False(MoveRules.InCheck(stalemate.Grid, ChessManSideType.Black));
-        Assert.True(MoveValidator.B(ChessManSideType.Black, stalemate.Grid));
-        Assert.False(MoveValidator.B(ChessManSideType.Red, new Board(Board.StartingFen, false).Grid));
+        Assert.True(MoveValidator.HasNoLegalMove(ChessManSideType.Black, stalemate.Grid));
+        Assert.False(MoveValidator.HasNoLegalMove(ChessManSideType.Red, new Board(Board.StartingFen, false).Grid));
     }
 
     static long Perft(Board board, int depth)

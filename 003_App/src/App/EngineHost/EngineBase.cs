@@ -314,7 +314,7 @@ namespace App.EngineHost
                     FrMain.Instance.bestThinkInfo = info;
                     return;
                 }
-                if (info.Move == null || !MoveValidator.A(session.Board().enm, session.CurrentSide(), info.Move, true))
+                if (info.Move == null || !MoveValidator.IsLegalMove(session.Board().enm, session.CurrentSide(), info.Move, true))
                 {
                     return;
                 }

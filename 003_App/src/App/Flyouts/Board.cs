@@ -74,7 +74,7 @@ namespace App.Flyouts
             SideToMove = ParseSide(fen.SideToMove, null);
             foreach (string move in SplitMoves(fen.Moves))
             {
-                if (validate && IsMoveCommand(move) && !MoveValidator.A(Grid, SideToMove, move, true))
+                if (validate && IsMoveCommand(move) && !MoveValidator.IsLegalMove(Grid, SideToMove, move, true))
                 {
                     break;
                 }
@@ -239,7 +239,7 @@ namespace App.Flyouts
             foreach (string move in SplitMoves(moves))
             {
                 string m = move.ToLowerInvariant();
-                if (!MoveValidator.A(board.Grid, board.SideToMove, m, true))
+                if (!MoveValidator.IsLegalMove(board.Grid, board.SideToMove, m, true))
                 {
                     break;
                 }

@@ -216,7 +216,7 @@ namespace App.Flyouts
                 }
             }
             var move = Board.EncodeMove(fx, fy, x, y);
-            if (!MoveValidator.A(enm, sideToMove, move, true))
+            if (!MoveValidator.IsLegalMove(enm, sideToMove, move, true))
             {
                 log.Info(move);
                 return;

@@ -467,7 +467,7 @@ namespace App.Flyouts
                 var startBoard = global::App.Flyouts.Board.FromFen(str);
                 var endBoard = global::App.Flyouts.Board.FromFen(global::App.Flyouts.Board.StartingFen);
                 string move = global::App.Flyouts.Board.DescribeChange(startBoard.Grid, endBoard.Grid);
-                if (!string.IsNullOrEmpty(move) && MoveValidator.A(endBoard.Grid, endBoard.SideToMove, move, true))
+                if (!string.IsNullOrEmpty(move) && MoveValidator.IsLegalMove(endBoard.Grid, endBoard.SideToMove, move, true))
                 {
                     chessText = global::App.Flyouts.Board.ParseFen(global::App.Flyouts.Board.StartingFen);
                     target = new List<MoveNode>();
@@ -1353,7 +1353,7 @@ namespace App.Flyouts
         {
             bool result = true;
             ChessManSideType curside = CurrentSide();
-            bool bMate = MoveValidator.B(curside, Board().enm);
+            bool bMate = MoveValidator.HasNoLegalMove(curside, Board().enm);
             if (Settings().InSimulateGame)
             {
                 var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
@@ -1868,7 +1868,7 @@ namespace App.Flyouts
                 bool found = false;
                 foreach (string str in list)
                 {
-                    bool legal = MoveValidator.A(Board().enm, CurrentSide(), str, true);
+                    bool legal = MoveValidator.IsLegalMove(Board().enm, CurrentSide(), str, true);
                     int repeats = CountRepetitions(str);
                     // A book move is rejected once its pair has been seen three times since the
                     // last capture. The list is then searched for the next legal candidate.

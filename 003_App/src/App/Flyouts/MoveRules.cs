@@ -183,7 +183,7 @@ namespace App.Flyouts
         /// The ICCS move is one side may play on grid; with checkGeneral set (both callers) its
         /// general must not be left attacked.
         /// </summary>
-        public static bool A(BoardPiece[,] grid, ChessManSideType side, string move, bool checkGeneral)
+        public static bool IsLegalMove(BoardPiece[,] grid, ChessManSideType side, string move, bool checkGeneral)
         {
             if (!Board.IsMoveCommand(move))
             {
@@ -196,7 +196,7 @@ namespace App.Flyouts
         /// <summary>
         /// side has no legal move: mated or stalemated, a loss either way.
         /// </summary>
-        public static bool B(ChessManSideType side, BoardPiece[,] grid)
+        public static bool HasNoLegalMove(ChessManSideType side, BoardPiece[,] grid)
         {
             return MoveGenerator.GenerateMoves(grid, side).Count == 0;
         }

@@ -132,7 +132,7 @@ namespace IxreVik.Game.Chess
             {
                 var after = new global::App.Flyouts.Board(_board.enm, _board.eno, side);
                 after.ApplyMove(move);
-                if (MoveValidator.B(after.SideToMove, after.Grid))
+                if (MoveValidator.HasNoLegalMove(after.SideToMove, after.Grid))
                 {
                     return move;
                 }

@@ -43,7 +43,7 @@ public class EngineMoveTests
             Load(global::App.Flyouts.Board.StartingFen);
             Tap("h2");
             Tap("e2");
-            Until(() => GameTests.Board.gro);
+            Until(() => GameTests.Board.MoveTaken);
             Assert.Null(Program.Run("click " + Keys.UndoButtonName()));
             Thread.Sleep(1000);
             Settle();

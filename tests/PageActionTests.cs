@@ -88,15 +88,15 @@ public class PageActionTests
     public void FlipBoardShowsBlackAtTheBottom()
     {
         Click("mtmiFlipBoard");
-        Assert.True(Board.a());
-        Assert.Equal(App.Flyouts.ChessManSideType.Black, Board.b());
+        Assert.True(Board.IsFlipped());
+        Assert.Equal(App.Flyouts.ChessManSideType.Black, Board.UserSide());
         Click("mtmiFlipBoard");
-        Assert.False(Board.a());
+        Assert.False(Board.IsFlipped());
         // The menu's flip-board item and the toolbar's flip toggle do the same.
         Click("mfsFlipBoard");
-        Assert.True(Board.a());
+        Assert.True(Board.IsFlipped());
         Click(Keys.JA());
-        Assert.False(Board.a());
+        Assert.False(Board.IsFlipped());
     }
 
     [Fact]
@@ -124,7 +124,7 @@ public class PageActionTests
             }
             Assert.True(session.RedEngineEnabled());
             Assert.Equal(1, session.MoveTree.GetChildren());
-            Assert.Equal(App.Flyouts.ChessManSideType.Black, Board.G());
+            Assert.Equal(App.Flyouts.ChessManSideType.Black, Board.SideToMove());
         }
         finally
         {

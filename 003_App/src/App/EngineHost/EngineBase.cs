@@ -314,14 +314,14 @@ namespace App.EngineHost
                     FrMain.Instance.bestThinkInfo = info;
                     return;
                 }
-                if (info.Move == null || !MoveValidator.IsLegalMove(session.Board().enm, session.CurrentSide(), info.Move, true))
+                if (info.Move == null || !MoveValidator.IsLegalMove(session.Board().Pieces, session.CurrentSide(), info.Move, true))
                 {
                     return;
                 }
                 FrMain.Instance.lastThinkInfo = info;
                 Config c = session.Settings();
                 double delay = (c.MinEngineDelaySeconds + random.NextDouble() * Math.Max(0, c.MaxEngineDelaySeconds - c.MinEngineDelaySeconds)) * 1000 - (DateTime.Now - session.TurnStartTime()).TotalMilliseconds;
-                session.Board().A(new Pages.PendingMove { A = info.Move }, Math.Max(1, delay), null);
+                session.Board().PlayMoveAfterDelay(new Pages.PendingMove { A = info.Move }, Math.Max(1, delay), null);
                 session.IdleSeconds = 0;
             }
             catch (Exception ex)

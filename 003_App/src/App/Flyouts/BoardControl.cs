@@ -23,70 +23,70 @@ namespace App.Flyouts
 
         private static readonly ILog log = MyLogManager.GetLogger(typeof(BoardControl).FullName);
 
-        public delegate void aup(string position);
+        public delegate void PositionCallback(string position);
 
         /// <summary>The game session that the board reports to.</summary>
-        internal GameSession grm;
+        internal GameSession Session;
 
         /// <summary>The pieces shown, [file, rank].</summary>
-        internal BoardPiece[,] enm = new BoardPiece[9, 10];
+        internal BoardPiece[,] Pieces = new BoardPiece[9, 10];
 
         /// <summary>The hidden-piece pool: counts by [side, kind].</summary>
-        internal int[,] eno = new int[3, 7];
+        internal int[,] Pool = new int[3, 7];
 
         /// <summary>The game the board plays; moves of another game are dropped.</summary>
-        internal Guid enu;
+        internal Guid GameId;
 
         /// <summary>The piece selected by the first tap, or null.</summary>
-        internal ChessPieceView enb;
+        internal ChessPieceView Selected;
 
         /// <summary>Whether the board has taken an engine move since the session's last request; it
         /// takes no other until the session clears this with its next request.</summary>
-        internal bool gro;
+        internal bool MoveTaken;
 
         /// <summary>While set, a tapped piece moves to any square, outside the rules and the game.</summary>
         internal bool Editing;
 
         private ChessManSideType sideToMove = ChessManSideType.Red;
         private bool flipped;
-        private aup positionCallback;
+        private PositionCallback positionCallback;
 
         public BoardControl()
         {
             Tapped += OnTapped;
-            SizeChanged += (sender, e) => positionCallback?.Invoke(grm?.CurrentMoveText());
+            SizeChanged += (sender, e) => positionCallback?.Invoke(Session?.CurrentMoveText());
         }
 
-        public ChessManSideType G() => sideToMove;
+        public ChessManSideType SideToMove() => sideToMove;
 
-        public void A(ChessManSideType side) => sideToMove = side;
+        public void SetSideToMove(ChessManSideType side) => sideToMove = side;
 
         /// <summary>Whether the board is shown flipped (Black at the bottom).</summary>
-        public bool a() => flipped;
+        public bool IsFlipped() => flipped;
 
-        public void a(bool value)
+        public void SetFlipped(bool value)
         {
             if (flipped != value)
             {
                 flipped = value;
-                I();
+                DrawPieces();
             }
         }
 
         /// <summary>The user's side: the one at the bottom.</summary>
-        public ChessManSideType b() => flipped ? ChessManSideType.Black : ChessManSideType.Red;
+        public ChessManSideType UserSide() => flipped ? ChessManSideType.Black : ChessManSideType.Red;
 
         /// <summary>The side whose moves go to an outside move source: the user's opponent.</summary>
-        public ChessManSideType B() => ChessPiece.Opposite(b());
+        public ChessManSideType OpponentSide() => ChessPiece.Opposite(UserSide());
 
         /// <summary>Registers what the board calls when it needs its position again.</summary>
-        public void A(aup callback) => positionCallback = callback;
+        public void SetPositionCallback(PositionCallback callback) => positionCallback = callback;
 
         /// <summary>Shows a position given as FEN, optionally followed by its moves.</summary>
-        public void A(string position)
+        public void ShowPosition(string position)
         {
             var board = new Board(position, false);
-            enm = new BoardPiece[9, 10];
+            Pieces = new BoardPiece[9, 10];
             for (int x = 0; x < 9; x++)
             {
                 for (int y = 0; y < 10; y++)
@@ -96,18 +96,18 @@ namespace App.Flyouts
                         var view = new ChessPieceView(piece);
                         view.SetWidth(Cell);
                         view.SetHeight(Cell);
-                        enm[x, y] = view;
+                        Pieces[x, y] = view;
                     }
                 }
             }
-            eno = (int[,])board.Pool.Clone();
+            Pool = (int[,])board.Pool.Clone();
             sideToMove = board.SideToMove;
-            enb = null;
-            I();
+            Selected = null;
+            DrawPieces();
         }
 
         /// <summary>Draws the pieces at their squares.</summary>
-        public void I()
+        public void DrawPieces()
         {
             Children.Clear();
             Background = ThemedBoardConfig.Instance?.BoardBackgroundBrush;
@@ -115,7 +115,7 @@ namespace App.Flyouts
             {
                 for (int y = 0; y < 10; y++)
                 {
-                    if (enm[x, y] is ChessPieceView view)
+                    if (Pieces[x, y] is ChessPieceView view)
                     {
                         var point = SquareOrigin(x, y);
                         SetLeft(view.Body(), point.X);
@@ -129,19 +129,19 @@ namespace App.Flyouts
 
         /// <summary>Takes one move per request and plays it after a delay, if the board still shows
         /// the position it was asked on (a shown position, as after undo or redo, is a new one).</summary>
-        public void A(global::Pages.PendingMove move, double delayMs, Action done)
+        public void PlayMoveAfterDelay(global::Pages.PendingMove move, double delayMs, Action done)
         {
-            if (gro)
+            if (MoveTaken)
             {
                 return;
             }
-            var game = enu;
-            var shown = enm;
+            var game = GameId;
+            var shown = Pieces;
             var position = ToString();
-            gro = true;
+            MoveTaken = true;
             Task.Delay(TimeSpan.FromMilliseconds(Math.Max(0, delayMs))).ContinueWith(_ => Dispatcher.RunAsync(CoreDispatcherPriority.Normal, () =>
             {
-                if (game == enu && shown == enm && position == ToString())
+                if (game == GameId && shown == Pieces && position == ToString())
                 {
                     var squares = Board.DecodeMove(move.A);
                     Move(squares.From.X, squares.From.Y, squares.To.X, squares.To.Y);
@@ -151,27 +151,27 @@ namespace App.Flyouts
         }
 
         /// <summary>Applies a pool command: ak adds one piece of the letter's kind, aL takes one.</summary>
-        public void a(string command)
+        public void ApplyPoolCommand(string command)
         {
             foreach (var prefix in new[] { BindingNames.ResourceKeys.ak(), BindingNames.ResourceKeys.aL() })
             {
                 if (command.StartsWith(prefix))
                 {
                     var piece = ChessPiece.Parse(command.Substring(prefix.Length));
-                    eno[(int)piece.Side, (int)piece.Piece] += prefix == BindingNames.ResourceKeys.ak() ? 1 : -1;
+                    Pool[(int)piece.Side, (int)piece.Piece] += prefix == BindingNames.ResourceKeys.ak() ? 1 : -1;
                     return;
                 }
             }
         }
 
-        /// <summary>Shows Red's and Black's pools again (e, f): the pieces on the board show them.</summary>
-        public void e() => I();
+        /// <summary>Shows Red's and Black's pools again: the pieces on the board show them.</summary>
+        public void ShowRedPool() => DrawPieces();
 
-        public void f() => I();
+        public void ShowBlackPool() => DrawPieces();
 
         public override string ToString()
         {
-            return new Board(enm, eno, sideToMove).ToFen(0, 1);
+            return new Board(Pieces, Pool, sideToMove).ToFen(0, 1);
         }
 
         private Point SquareOrigin(int x, int y)
@@ -188,7 +188,7 @@ namespace App.Flyouts
                 return;
             }
             int x = flipped ? 8 - column : column, y = flipped ? row : 9 - row;
-            var target = enm[x, y] as ChessPieceView;
+            var target = Pieces[x, y] as ChessPieceView;
             if (Editing)
             {
                 Edit(x, y, target);
@@ -199,7 +199,7 @@ namespace App.Flyouts
                 Select(target);
                 return;
             }
-            if (enb == null)
+            if (Selected == null)
             {
                 return;
             }
@@ -208,7 +208,7 @@ namespace App.Flyouts
             {
                 for (int j = 0; j < 10; j++)
                 {
-                    if (enm[i, j] == enb)
+                    if (Pieces[i, j] == Selected)
                     {
                         fx = i;
                         fy = j;
@@ -216,7 +216,7 @@ namespace App.Flyouts
                 }
             }
             var move = Board.EncodeMove(fx, fy, x, y);
-            if (!MoveValidator.IsLegalMove(enm, sideToMove, move, true))
+            if (!MoveValidator.IsLegalMove(Pieces, sideToMove, move, true))
             {
                 log.Info(move);
                 return;
@@ -228,40 +228,40 @@ namespace App.Flyouts
         /// <summary>Editing: a tap selects a piece, the next tap puts it on that square.</summary>
         private void Edit(int x, int y, ChessPieceView target)
         {
-            if (enb == null || enb == target)
+            if (Selected == null || Selected == target)
             {
-                Select(enb == target ? null : target);
+                Select(Selected == target ? null : target);
                 return;
             }
             for (int i = 0; i < 9; i++)
             {
                 for (int j = 0; j < 10; j++)
                 {
-                    if (enm[i, j] == enb)
+                    if (Pieces[i, j] == Selected)
                     {
-                        enm[i, j] = null;
+                        Pieces[i, j] = null;
                     }
                 }
             }
-            enm[x, y] = enb;
+            Pieces[x, y] = Selected;
             Select(null);
-            I();
+            DrawPieces();
         }
 
         private void Select(ChessPieceView view)
         {
-            enb?.SetSelected(false);
-            enb = view;
-            enb?.SetSelected(true);
+            Selected?.SetSelected(false);
+            Selected = view;
+            Selected?.SetSelected(true);
         }
 
         private void Move(int fx, int fy, int tx, int ty)
         {
-            var view = (ChessPieceView)enm[fx, fy];
-            enm[tx, ty] = view;
-            enm[fx, fy] = null;
-            I();
-            grm?.BoardMoved(enu, view, fx, fy, tx, ty);
+            var view = (ChessPieceView)Pieces[fx, fy];
+            Pieces[tx, ty] = view;
+            Pieces[fx, fy] = null;
+            DrawPieces();
+            Session?.BoardMoved(GameId, view, fx, fy, tx, ty);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace App.Flyouts
                     MoveTree = ParseMoveTree(position);
                 }
                 ActiveGameId = Guid.NewGuid();
-                ((BoardControl)Board()).A(CurrentMoveText());
+                Board().ShowPosition(CurrentMoveText());
                 return true;
             }
             catch (Exception ee)

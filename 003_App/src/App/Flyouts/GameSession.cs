@@ -67,13 +67,13 @@ namespace App.Flyouts
 
         /// <summary>
         /// Registers this session globally and on the board before any other call, because board
-        /// callbacks reach back through grm.
+        /// callbacks reach back through Session.
         /// </summary>
         public GameSession(MainBoard mainBoard)
         {
             Instance = this;
             SetBoard(mainBoard);
-            Board().grm = this;
+            Board().Session = this;
         }
 
         public MainBoard Board()
@@ -274,11 +274,11 @@ namespace App.Flyouts
 
         public ChessManSideType CurrentSide()
         {
-            return Board().G();
+            return Board().SideToMove();
         }
         public void CurrentSide(ChessManSideType side)
         {
-            ((BoardControl)Board()).A(side);
+            Board().SetSideToMove(side);
         }
         public Config Settings()
         {
@@ -395,12 +395,12 @@ namespace App.Flyouts
         internal void LoadPosition(string position)
         {
             RefreshUiState();
-            BoardPiece[,] grid = Board().enm;
-            var current = new global::App.Flyouts.Board(grid, Board().eno, Board().G());
+            BoardPiece[,] grid = Board().Pieces;
+            var current = new global::App.Flyouts.Board(grid, Board().Pool, Board().SideToMove());
             var target = new global::App.Flyouts.Board(position, false);
             if (!global::App.Flyouts.Board.SameBoard(current, target, true))
             {
-                ((BoardControl)Board()).A(position);
+                Board().ShowPosition(position);
             }
         }
         /// <summary>
@@ -540,7 +540,7 @@ namespace App.Flyouts
 
         public void Start2()
         {
-            ((BoardControl)Board()).A(new BoardControl.aup(LoadPosition));
+            Board().SetPositionCallback(new BoardControl.PositionCallback(LoadPosition));
             FrMain.Instance.b(typeof(K).Assembly);
             engineWatchThread = new Thread(new ParameterizedThreadStart(EngineWatchLoop));
             engineWatchThread.Start();
@@ -935,8 +935,8 @@ namespace App.Flyouts
             // The clocks are reset only when the load succeeds, but halfMoveCount is zeroed in
             // every case.
             bool loaded = LoadGame(gameName, restore);
-            Board().enu = ActiveGameId;
-            Board().enb = null;
+            Board().GameId = ActiveGameId;
+            Board().Selected = null;
             IdleSeconds = 0;
             log.Info(BindingNames.ResourceKeys.aiW() + gameName);
             halfMoveCount = 0;
@@ -944,7 +944,7 @@ namespace App.Flyouts
             {
                 InitializeClocks();
             }
-            Board().I();
+            Board().DrawPieces();
             StopAllEngines();
             foreach (global::App.EngineHost.EngineWrapper item in ActiveEngines())
             {
@@ -1075,7 +1075,7 @@ namespace App.Flyouts
             bool flag = false;
             if (MoveSource == null)
             {
-                Board().a(flag ^ FrMain.Instance.isThinking);
+                Board().SetFlipped(flag ^ FrMain.Instance.isThinking);
             }
             else
             {
@@ -1087,13 +1087,13 @@ namespace App.Flyouts
                 {
                     flag = false;
                 }
-                Board().a(MoveSource.hie);
-                FrMain.Instance.isThinking = ((BoardControl)Board()).a() ^ flag;
+                Board().SetFlipped(MoveSource.hie);
+                FrMain.Instance.isThinking = Board().IsFlipped() ^ flag;
             }
-            FrMain.Instance.Bh().e();
-            FrMain.Instance.Bh().f();
-            FrMain.Instance.aJ().IsChecked = ((BoardControl)Board()).a();
-            FrMain.Instance.BG().IsChecked = ((BoardControl)Board()).a();
+            FrMain.Instance.Bh().ShowRedPool();
+            FrMain.Instance.Bh().ShowBlackPool();
+            FrMain.Instance.aJ().IsChecked = Board().IsFlipped();
+            FrMain.Instance.BG().IsChecked = Board().IsFlipped();
         }
         /// <summary>
         /// A human move carries no engine analysis, so any think info on the node is cleared.
@@ -1105,7 +1105,7 @@ namespace App.Flyouts
             MoveTree.FindOrAddChild(new MoveNode(moveText));
             MoveTree.GetChildData().Data.ThinkInfoData = null;
             FrMain.Instance.J();
-            Board().I();
+            Board().DrawPieces();
             FrMain.Instance.L();
             RequestEngineMove();
             FrMain.Instance.p();
@@ -1119,22 +1119,22 @@ namespace App.Flyouts
                 global::App.Flyouts.Board.RankChar(dest.Y).ToString() + piece.GetNotationName();
             // When eno reports zero of this piece for its side, a node with the ak() prefix is
             // recorded before the move itself.
-            if (FrMain.Instance.Bh().eno[(int)piece.Side(), (int)piece.Piece()] == 0)
+            if (FrMain.Instance.Bh().Pool[(int)piece.Side(), (int)piece.Piece()] == 0)
             {
-                FrMain.Instance.Bh().a(BindingNames.ResourceKeys.ak() + piece.GetNotationName());
+                FrMain.Instance.Bh().ApplyPoolCommand(BindingNames.ResourceKeys.ak() + piece.GetNotationName());
                 MoveTree.FindOrAddChild(new MoveNode(BindingNames.ResourceKeys.ak() + piece.GetNotationName()));
             }
 
             MoveTree.FindOrAddChild(new MoveNode(makestepbyuser));
             MoveTree.GetChildData().Data.ThinkInfoData = null;
             FrMain.Instance.J();
-            Board().I();
+            Board().DrawPieces();
             FrMain.Instance.L();
             if (!other.IsRear())
             {
-                FrMain.Instance.Bh().a(BindingNames.ResourceKeys.ak() + other.GetNotationName());
+                FrMain.Instance.Bh().ApplyPoolCommand(BindingNames.ResourceKeys.ak() + other.GetNotationName());
             }
-            FrMain.Instance.Bh().a(BindingNames.ResourceKeys.aL() + piece.GetNotationName());
+            FrMain.Instance.Bh().ApplyPoolCommand(BindingNames.ResourceKeys.aL() + piece.GetNotationName());
             RequestEngineMove();
             FrMain.Instance.p();
             FrMain.Instance.C(false);
@@ -1240,7 +1240,7 @@ namespace App.Flyouts
             }
             // The move goes to the move source only when the side to move equals Board().B(). In
             // analysis mode it goes only when auto-send is on.
-            if (MoveSource != null && CurrentSide() == Board().B())
+            if (MoveSource != null && CurrentSide() == Board().OpponentSide())
             {
                 if (!Settings().IsAnalysisMode || (Settings().IsAnalysisMode && Settings().IsAutoSendInAnalysisMode))
                 {
@@ -1248,7 +1248,7 @@ namespace App.Flyouts
                 }
             }
             FrMain.Instance.J();
-            Board().I();
+            Board().DrawPieces();
             int moveCount = MoveTree.GetChildData().GetDepth();
             // Captured now because OnMoveApplied runs later on the dispatcher. By then another
             // move or a new game may have changed the live values.
@@ -1337,7 +1337,7 @@ namespace App.Flyouts
             List<global::App.Controls.ChessPiece> pieces = new List<global::App.Controls.ChessPiece>();
             for (ChessManType type = ChessManType.士; type <= ChessManType.卒; type++)
             {
-                int num = FrMain.Instance.Bh().eno[(int)side, (int)type];
+                int num = FrMain.Instance.Bh().Pool[(int)side, (int)type];
                 for (int j = 0; j < num; j++)
                 {
                     pieces.Add(new global::App.Controls.ChessPiece(side, type));
@@ -1353,7 +1353,7 @@ namespace App.Flyouts
         {
             bool result = true;
             ChessManSideType curside = CurrentSide();
-            bool bMate = MoveValidator.HasNoLegalMove(curside, Board().enm);
+            bool bMate = MoveValidator.HasNoLegalMove(curside, Board().Pieces);
             if (Settings().InSimulateGame)
             {
                 var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
@@ -1365,7 +1365,7 @@ namespace App.Flyouts
                     DeclareDraw(tFirstName, tSecondName);
                     return result;
                 }
-                if (global::App.Flyouts.Board.CountGenerals(Board().enm) == 0)
+                if (global::App.Flyouts.Board.CountGenerals(Board().Pieces) == 0)
                 {
                     result = false;
                     DeclareDraw(tFirstName, tSecondName);
@@ -1424,7 +1424,7 @@ namespace App.Flyouts
                 // above that window keeps the walk from passing the root.
                 if (Settings().SimulateGameHighAbsScoreEnabled && MoveTree.GetChildData().GetDepth() > Settings().SimulateGameHighAbsScoreMaxRound * 2)
                 {
-                    ChessManSideType sd = Board().G();
+                    ChessManSideType sd = Board().SideToMove();
                     TreeNode<MoveNode> vCur = MoveTree.GetChildData();
                     int n = 0;
                     int yy = 0;
@@ -1500,7 +1500,7 @@ namespace App.Flyouts
                 // Board().b() only picks which clock to stop.
                 if (BlackEngineEnabled() && RedEngineEnabled())
                 {
-                    if (CurrentSide() == Board().b())
+                    if (CurrentSide() == Board().UserSide())
                     {
                         ClockControl.C(true);
                     }
@@ -1521,9 +1521,9 @@ namespace App.Flyouts
                         FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                     }
                 }
-                else if (CurrentSide() == Board().b())
+                else if (CurrentSide() == Board().UserSide())
                 {
-                    if (Board().b() == ChessManSideType.Red)
+                    if (Board().UserSide() == ChessManSideType.Red)
                     {
                         mesg1 = BindingNames.ResourceKeys.df();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
@@ -1538,7 +1538,7 @@ namespace App.Flyouts
                 }
                 else
                 {
-                    if (Board().b() == ChessManSideType.Red)
+                    if (Board().UserSide() == ChessManSideType.Red)
                     {
                         mesg1 = BindingNames.ResourceKeys.dH();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
@@ -1595,7 +1595,7 @@ namespace App.Flyouts
             bool b = ShouldAdvance(bDontChangeDisplay);
             if (b)
             {
-                if (CurrentSide() == Board().b() && !Settings().IsAnalysisMode)
+                if (CurrentSide() == Board().UserSide() && !Settings().IsAnalysisMode)
                 {
                     CurrentSide(global::App.Controls.ChessPiece.Opposite(CurrentSide()));
                     MoveTree.GetSelectedChild();
@@ -1604,9 +1604,9 @@ namespace App.Flyouts
                 MoveTree.GetSelectedChild();
                 if (MoveTree.GetChildren() > 0)
                 {
-                    ((BoardControl)Board()).A(BuildFullMoveText());
+                    Board().ShowPosition(BuildFullMoveText());
                 }
-                ((BoardControl)Board()).A(CurrentMoveText());
+                Board().ShowPosition(CurrentMoveText());
                 FrMain.Instance.p();
                 FrMain.Instance.C(false);
             }
@@ -1622,7 +1622,7 @@ namespace App.Flyouts
         public bool ShouldAdvance(bool bDontChangeDisplay = false)
         {
             bool flag = false;
-            if (Board().b() != CurrentSide() || Settings().IsAnalysisMode)
+            if (Board().UserSide() != CurrentSide() || Settings().IsAnalysisMode)
             {
                 if (MoveTree.GetChildren() > 0)
                 {
@@ -1640,7 +1640,7 @@ namespace App.Flyouts
                     {
                         flag = true;
                     }
-                    else if (global::App.Flyouts.Board.SameBoard(new global::App.Flyouts.Board(Board().enm, Board().eno, CurrentSide()), MoveSource.hia[0], false))
+                    else if (global::App.Flyouts.Board.SameBoard(new global::App.Flyouts.Board(Board().Pieces, Board().Pool, CurrentSide()), MoveSource.hia[0], false))
                     {
                         flag = false;
                     }
@@ -1660,7 +1660,7 @@ namespace App.Flyouts
             {
                 MoveSource?.D();
             }
-            Board().gro = false;
+            Board().MoveTaken = false;
             if (IsEngineHalted())
             {
                 _ = FrMain.Instance.Dispatcher.RunAsync(CoreDispatcherPriority.Low, ShowEngineHaltedNotice);
@@ -1669,7 +1669,7 @@ namespace App.Flyouts
             {
                 // Game-end checks run only while both sides still have pieces on the board.
                 // Otherwise all engines are stopped.
-                if (global::App.Flyouts.Board.HasBothSides(Board().enm))
+                if (global::App.Flyouts.Board.HasBothSides(Board().Pieces))
                 {
                     bool bsendInBook = CheckGameEnd();
                     if (bsendInBook)
@@ -1862,13 +1862,13 @@ namespace App.Flyouts
         {
             try
             {
-                var bd1 = new global::App.Flyouts.Board(Board().enm, Board().eno, CurrentSide());
+                var bd1 = new global::App.Flyouts.Board(Board().Pieces, Board().Pool, CurrentSide());
                 List<string> list = global::Pages.OpenbookLoader.GetMoveStrings(bd1, book, bUseCloudEndMove);
                 log.Info(BindingNames.ResourceKeys.dQ() + list.Count.ToString());
                 bool found = false;
                 foreach (string str in list)
                 {
-                    bool legal = MoveValidator.IsLegalMove(Board().enm, CurrentSide(), str, true);
+                    bool legal = MoveValidator.IsLegalMove(Board().Pieces, CurrentSide(), str, true);
                     int repeats = CountRepetitions(str);
                     // A book move is rejected once its pair has been seen three times since the
                     // last capture. The list is then searched for the next legal candidate.
@@ -1884,7 +1884,7 @@ namespace App.Flyouts
                         {
                             delayms = 1;
                         }
-                        Board().A(new global::Pages.PendingMove { A = str }, delayms, (Action)null);
+                        Board().PlayMoveAfterDelay(new global::Pages.PendingMove { A = str }, delayms, null);
                         IdleSeconds = 0;
                         FrMain.Instance.B(BindingNames.ResourceKeys.dR());
                         break;
@@ -1966,8 +1966,8 @@ namespace App.Flyouts
         /// </summary>
         public string GetPositionHash()
         {
-            BoardPiece[,] b = Board().enm;
-            return global::App.Flyouts.Board.BuildFenText(b, Board().eno, CurrentSide(), fenCounter, MoveNumber());
+            BoardPiece[,] b = Board().Pieces;
+            return global::App.Flyouts.Board.BuildFenText(b, Board().Pool, CurrentSide(), fenCounter, MoveNumber());
         }
 
         public string StatusText()

@@ -104,7 +104,7 @@ namespace IxreVik.Game.Chess
         /// <summary>Shows the position at the move tree's cursor.</summary>
         private void ShowCurrentMove()
         {
-            _board.A(session.CurrentMoveText());
+            _board.ShowPosition(session.CurrentMoveText());
             i();
         }
 
@@ -128,9 +128,9 @@ namespace IxreVik.Game.Chess
         private string FindMateMove()
         {
             var side = session.CurrentSide();
-            foreach (var move in MoveGenerator.GenerateMoves(_board.enm, side))
+            foreach (var move in MoveGenerator.GenerateMoves(_board.Pieces, side))
             {
-                var after = new global::App.Flyouts.Board(_board.enm, _board.eno, side);
+                var after = new global::App.Flyouts.Board(_board.Pieces, _board.Pool, side);
                 after.ApplyMove(move);
                 if (MoveValidator.HasNoLegalMove(after.SideToMove, after.Grid))
                 {

@@ -82,17 +82,12 @@ namespace App.Flyouts
     }
 
     /// <summary>
-    /// The method forms the callers use: x.Side(), x.Piece(), x.IsRear(), x.Label(), and A() for
-    /// the side. They bind here even where x's type declares a property of the same name.
+    /// The method forms the callers use: x.Side(), x.Piece(), x.IsRear() and x.Label(). They bind
+    /// here even where x's type declares a property of the same name.
     /// </summary>
     static class BoardPieceExtensions
     {
         public static ChessManSideType Side(this BoardPiece piece)
-        {
-            return piece.Side;
-        }
-
-        public static ChessManSideType A(this BoardPiece piece)
         {
             return piece.Side;
         }

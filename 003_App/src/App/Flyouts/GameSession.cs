@@ -1958,7 +1958,7 @@ namespace App.Flyouts
         }
         private void SwitchSideAfter(BoardPiece piece)
         {
-            CurrentSide(global::App.Controls.ChessPiece.Opposite(piece.A()));
+            CurrentSide(global::App.Controls.ChessPiece.Opposite(piece.Side()));
         }
         /// <summary>
         /// The move number written into the FEN comes from halfMoveCount, so it restarts after

@@ -1283,10 +1283,10 @@ namespace App.Flyouts
                     log.Warn(string.Format(BindingNames.ResourceKeys.air(), moveCount, MoveTree.GetChildData().GetDepth(), gameId, ActiveGameId));
                     return;
                 }
-                // Hidden-piece variant: once a piece crosses the river under IsJudge, it is
+                // Hidden-piece variant: once a hidden piece has moved under IsJudge, it is
                 // re-skinned as a random piece still available to its side. This branch does not
                 // call RequestEngineMove.
-                if (pieceView.IsCrossedRiver() && Settings().IsJudge)
+                if (pieceView.IsRearPiece() && Settings().IsJudge)
                 {
                     RefreshAfterMove();
                     global::App.Controls.ChessPiece piece = RandomHiddenPiece(pieceView.Side());

@@ -48,7 +48,7 @@ namespace Chess.PieceViews
             return piece.Piece;
         }
 
-        public bool IsCrossedRiver()
+        public bool IsRearPiece()
         {
             return piece.IsRear;
         }
@@ -280,11 +280,11 @@ namespace Chess.PieceViews
         }
 
         /// <summary>
-        /// This returns a new ChessPiece built from the side, type and river flag.
+        /// This returns a new ChessPiece built from the side, type and rear flag.
         /// </summary>
         internal ChessPiece ToModel()
         {
-            return new ChessPiece(Side(), PieceType(), IsCrossedRiver());
+            return new ChessPiece(Side(), PieceType(), IsRearPiece());
         }
 
         public void LoadImage(bool forceReload)

@@ -34,7 +34,7 @@ public class EngineMoveTests
             // Both checked engines answer h2e2 (the cannon b7 takes the horse b0): one answer is played.
             Tap("h2");
             Tap("e2");
-            Until(() => GameSession.Instance.MoveTree.GetChildData().GetDepth() == 2);
+            Until(() => GameSession.Instance.MoveTree.CurrentNode().GetDepth() == 2);
             Thread.Sleep(500);
             Settle();
             Assert.Equal("rnbakabnr/9/7c1/p1p1p1p1p/9/9/P1P1P1P1P/1C2C4/9/RcBAKABNR w - - 0 1", GameTests.Board.ToString());

@@ -79,10 +79,10 @@ public class EngineTests
             Tap("h2");
             Tap("e2");
             // Black's best capture: the cannon on b7 takes the horse on b0.
-            Until(() => GameSession.Instance.MoveTree.GetChildData().GetDepth() == 2);
-            Assert.Equal("b7b0", GameSession.Instance.MoveTree.GetChildData().Data.MoveStr);
+            Until(() => GameSession.Instance.MoveTree.CurrentNode().GetDepth() == 2);
+            Assert.Equal("b7b0", GameSession.Instance.MoveTree.CurrentNode().Data.MoveStr);
             Assert.Equal(ChessManSideType.Red, GameSession.Instance.CurrentSide());
-            Assert.Equal("b7b0", GameSession.Instance.MoveTree.GetChildData().Data.ThinkInfoData.Move);
+            Assert.Equal("b7b0", GameSession.Instance.MoveTree.CurrentNode().Data.ThinkInfoData.Move);
         }
         finally
         {

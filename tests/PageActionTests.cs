@@ -118,12 +118,12 @@ public class PageActionTests
         try
         {
             Click("BlComputerGo");
-            for (int i = 0; i < 100 && session.MoveTree.GetChildren() == 0; i++)
+            for (int i = 0; i < 100 && session.MoveTree.GetCurrentDepth() == 0; i++)
             {
                 Settle();
             }
             Assert.True(session.RedEngineEnabled());
-            Assert.Equal(1, session.MoveTree.GetChildren());
+            Assert.Equal(1, session.MoveTree.GetCurrentDepth());
             Assert.Equal(App.Flyouts.ChessManSideType.Black, Board.SideToMove());
         }
         finally

@@ -24,7 +24,7 @@ public class RecordTests
     static TreeCursor<MoveNode> Game()
     {
         TreeCursor<MoveNode> game = GameSession.ParseMoveTree(Board.StartingFen + Keys.cz() + string.Join(Keys.cv(), Moves));
-        game.FindOrAddChild(WinSide.Red);
+        game.SetWinSide(WinSide.Red);
         return game;
     }
 
@@ -45,7 +45,7 @@ public class RecordTests
         {
             TreeCursor<MoveNode> back = RecordFiles.ReadRecord(stream, file.Name);
             Assert.Equal(GameSession.FormatMoveTree(game), GameSession.FormatMoveTree(back));
-            Assert.Equal(WinSide.Red, back.GetDescendants());
+            Assert.Equal(WinSide.Red, back.GetWinSide());
         }
     }
 
@@ -74,7 +74,7 @@ public class RecordTests
             back = RecordFiles.ReadRecord(stream, file.Name);
         }
         Assert.Equal(GameSession.FormatMoveTree(game), GameSession.FormatMoveTree(back));
-        Assert.Equal(WinSide.Red, back.GetDescendants());
+        Assert.Equal(WinSide.Red, back.GetWinSide());
         // The game read back loads into the session and onto the board.
         GameTests.Load(GameSession.FormatMoveTree(back));
         Assert.Equal(Board.FromFen(GameSession.FormatMoveTree(game)).ToFen(0, 1), GameTests.Board.ToString());
@@ -107,7 +107,7 @@ public class RecordTests
         Assert.Equal(new[] { "h2e2", "c0e2" }, root.GetChildren().Select(n => n.Data.MoveStr));
         Assert.Equal("c9e7", root.GetChildren()[1].GetChildren().Single().Data.MoveStr);
         Assert.Equal(Board.StartingFen + Keys.cz() + "h2e2" + Keys.cv() + "h9g7", GameSession.FormatMoveTree(tree));
-        Assert.Equal(WinSide.Draw, tree.GetDescendants());
+        Assert.Equal(WinSide.Draw, tree.GetWinSide());
     }
 
     [Fact]
@@ -131,12 +131,12 @@ public class RecordTests
         string[] saved = Directory.GetFiles(Path.Combine(ApplicationData.Current.SharedLocalFolder.Path, RecordFiles.AppFolderName), name + "*");
         using (Stream stream = File.OpenRead(saved.Single(f => f.EndsWith(Keys.Kr()))))
         {
-            Assert.Equal(WinSide.Black, XqfMoveNodeCreator.Create(stream).GetDescendants());
+            Assert.Equal(WinSide.Black, XqfMoveNodeCreator.Create(stream).GetWinSide());
         }
         string pengfei = saved.Single(f => f.EndsWith(Keys.ic()));
         using (Stream stream = File.OpenRead(pengfei))
         {
-            Assert.Equal(WinSide.Black, RecordFiles.ReadRecord(stream, Path.GetFileName(pengfei)).GetDescendants());
+            Assert.Equal(WinSide.Black, RecordFiles.ReadRecord(stream, Path.GetFileName(pengfei)).GetWinSide());
         }
     }
 

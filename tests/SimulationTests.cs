@@ -36,7 +36,7 @@ public class SimulationTests
             string record = Directory.GetFiles(folder, Keys.dB() + "*").Single();
             using (Stream stream = File.OpenRead(record))
             {
-                Assert.Equal(WinSide.Draw, RecordFiles.ReadRecord(stream, Path.GetFileName(record)).GetDescendants());
+                Assert.Equal(WinSide.Draw, RecordFiles.ReadRecord(stream, Path.GetFileName(record)).GetWinSide());
             }
         }
         finally

@@ -16,7 +16,7 @@ namespace Pages
         {
             // The first entry is skipped. A move is stored only when its parent position has side
             // to move.
-            List<TreeNode<MoveNode>> nodes = cursor.GetDepth();
+            List<TreeNode<MoveNode>> nodes = cursor.GetLineThroughCurrent();
             for (int i = 1; i < nodes.Count; i++)
             {
                 TreeNode<MoveNode> node = nodes[i];

@@ -50,7 +50,7 @@ namespace Pages
                 }
             }
             header[50] = (byte)(board.SideToMove == ChessManSideType.Black ? 1 : 0);
-            header[51] = (byte)moveTree.GetDescendants();
+            header[51] = (byte)moveTree.GetWinSide();
             writer.Write(header);
             List<TreeNode<MoveNode>> moves = Branches(root);
             writer.Write(new byte[] { 0x18, 0x20, (byte)(moves.Count > 0 ? 0xF0 : 0), 0xFF });

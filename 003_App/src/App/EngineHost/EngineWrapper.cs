@@ -51,11 +51,6 @@ namespace App.EngineHost
             return host is CloudEngineClient cloud ? cloud.IsDisposed() : ((ProcessEngine)host).IsExited();
         }
 
-        public static TreeNode<MoveNode> CurrentNode(this TreeCursor<MoveNode> tree)
-        {
-            return tree.GetChildData();
-        }
-
         /// <summary>The node's position as the engines get it: FEN, cz, the moves to it.</summary>
         public static string Key(this TreeNode<MoveNode> node)
         {

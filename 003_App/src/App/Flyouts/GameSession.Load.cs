@@ -17,7 +17,7 @@ namespace App.Flyouts
                 var node = FindMatchingNode(position);
                 if (node != null)
                 {
-                    MoveTree.FindOrAddChild(node);
+                    MoveTree.MoveTo(node);
                 }
                 else
                 {

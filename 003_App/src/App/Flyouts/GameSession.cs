@@ -433,12 +433,12 @@ namespace App.Flyouts
         /// </summary>
         public string BuildFullMoveText()
         {
-            string str = MoveTree.GetParent().Data.MoveStr;
-            if (MoveTree.GetChildren() > 0)
+            string str = MoveTree.GetRootNode().Data.MoveStr;
+            if (MoveTree.GetCurrentDepth() > 0)
             {
-                if (MoveTree.GetChildren() > 1)
+                if (MoveTree.GetCurrentDepth() > 1)
                 {
-                    List<string> list = (from g in MoveTree.GetMainLine()
+                    List<string> list = (from g in MoveTree.GetPathToCurrent()
                                          select g.Data.MoveStr).ToList();
                     list.RemoveAt(0);
                     list.RemoveAt(list.Count - 1);
@@ -477,7 +477,7 @@ namespace App.Flyouts
             // The root holds the position part only. FindOrAddChild then hangs the parsed moves
             // below it as one path.
             TreeCursor<MoveNode> result = new TreeCursor<MoveNode>(new MoveNode(global::App.Flyouts.Board.BuildFen(chessText.Placement, chessText.SideToMove, chessText.Castling, chessText.HalfMoveClock, chessText.FullMoveNumber)));
-            result.FindOrAddChild(target);
+            result.FindOrAddLine(target);
             return result;
         }
 
@@ -487,29 +487,29 @@ namespace App.Flyouts
         /// </summary>
         public static string FormatMoveTree(TreeCursor<MoveNode> vm)
         {
-            string chessInfo = vm.GetParent().Data.MoveStr;
-            List<string> steps = (from m in vm.GetLineThrough(vm.GetChildData()) select m.Data.MoveStr).ToList();
+            string chessInfo = vm.GetRootNode().Data.MoveStr;
+            List<string> steps = (from m in vm.GetLineThrough(vm.CurrentNode()) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             return JoinMoves(chessInfo, steps);
         }
         public static string FormatRootBranch(TreeCursor<MoveNode> vm)
         {
-            return FormatMoveBranch(vm, vm.GetChildData());
+            return FormatMoveBranch(vm, vm.CurrentNode());
         }
         public static string FormatTreeBranch(TreeCursor<MoveNode> vm)
         {
-            return FormatMoveBranchWithResult(vm, vm.GetChildData());
+            return FormatMoveBranchWithResult(vm, vm.CurrentNode());
         }
         public static string FormatMoveBranch(TreeCursor<MoveNode> vm, TreeNode<MoveNode> vCurNode)
         {
-            string chessInfo = vm.GetParent().Data.MoveStr;
+            string chessInfo = vm.GetRootNode().Data.MoveStr;
             List<string> steps = (from m in vm.GetPathTo(vCurNode) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             return JoinMoves(chessInfo, steps);
         }
         public static string FormatMoveBranchWithResult(TreeCursor<MoveNode> vm, TreeNode<MoveNode> vCurNode)
         {
-            string chessInfo = vm.GetParent().Data.MoveStr;
+            string chessInfo = vm.GetRootNode().Data.MoveStr;
             List<string> steps = (from m in vm.GetPathTo(vCurNode) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             if (steps.Count > 0)
@@ -988,7 +988,7 @@ namespace App.Flyouts
         private TreeNode<MoveNode> FindMatchingNode(string position)
         {
             var target = new global::App.Flyouts.Board(position, false);
-            TreeNode<MoveNode> node = MoveTree.GetChildData();
+            TreeNode<MoveNode> node = MoveTree.CurrentNode();
             TreeNode<MoveNode> found = null;
             if (!global::App.Flyouts.Board.SameBoard(new global::App.Flyouts.Board(global::App.Flyouts.Board.StartingFen, false), target, true))
             {
@@ -1102,8 +1102,8 @@ namespace App.Flyouts
         {
             log.Info(BindingNames.ResourceKeys.DU() + piece.Label() + BindingNames.ResourceKeys.cv() + position);
             string moveText = position + piece.GetNotationName();
-            MoveTree.FindOrAddChild(new MoveNode(moveText));
-            MoveTree.GetChildData().Data.ThinkInfoData = null;
+            MoveTree.MoveToChild(new MoveNode(moveText));
+            MoveTree.CurrentNode().Data.ThinkInfoData = null;
             FrMain.Instance.J();
             Board().DrawPieces();
             FrMain.Instance.L();
@@ -1122,11 +1122,11 @@ namespace App.Flyouts
             if (FrMain.Instance.Bh().Pool[(int)piece.Side(), (int)piece.Piece()] == 0)
             {
                 FrMain.Instance.Bh().ApplyPoolCommand(BindingNames.ResourceKeys.ak() + piece.GetNotationName());
-                MoveTree.FindOrAddChild(new MoveNode(BindingNames.ResourceKeys.ak() + piece.GetNotationName()));
+                MoveTree.MoveToChild(new MoveNode(BindingNames.ResourceKeys.ak() + piece.GetNotationName()));
             }
 
-            MoveTree.FindOrAddChild(new MoveNode(makestepbyuser));
-            MoveTree.GetChildData().Data.ThinkInfoData = null;
+            MoveTree.MoveToChild(new MoveNode(makestepbyuser));
+            MoveTree.CurrentNode().Data.ThinkInfoData = null;
             FrMain.Instance.J();
             Board().DrawPieces();
             FrMain.Instance.L();
@@ -1218,21 +1218,21 @@ namespace App.Flyouts
             move = global::App.Flyouts.Board.EncodeMove(fromX, fromY, toX, toY);
             // A move equal to the current node's string is not added again, so think info is
             // attached at most once per new node.
-            if (move != MoveTree.GetChildData().Data.MoveStr)
+            if (move != MoveTree.CurrentNode().Data.MoveStr)
             {
-                MoveTree.FindOrAddChild(new MoveNode(move));
+                MoveTree.MoveToChild(new MoveNode(move));
                 // The last think info takes priority. The best-move info is used only when its
                 // move is the one actually played. Both are cleared afterwards so they cannot
                 // attach to a later move.
                 if (FrMain.Instance.lastThinkInfo != null)
                 {
-                    MoveTree.GetChildData().Data.ThinkInfoData = FrMain.Instance.lastThinkInfo;
+                    MoveTree.CurrentNode().Data.ThinkInfoData = FrMain.Instance.lastThinkInfo;
                 }
                 else if (FrMain.Instance.bestThinkInfo != null)
                 {
                     if (move == FrMain.Instance.bestThinkInfo.Move)
                     {
-                        MoveTree.GetChildData().Data.ThinkInfoData = FrMain.Instance.bestThinkInfo;
+                        MoveTree.CurrentNode().Data.ThinkInfoData = FrMain.Instance.bestThinkInfo;
                     }
                 }
                 FrMain.Instance.lastThinkInfo = null;
@@ -1249,7 +1249,7 @@ namespace App.Flyouts
             }
             FrMain.Instance.J();
             Board().DrawPieces();
-            int moveCount = MoveTree.GetChildData().GetDepth();
+            int moveCount = MoveTree.CurrentNode().GetDepth();
             // Captured now because OnMoveApplied runs later on the dispatcher. By then another
             // move or a new game may have changed the live values.
             Guid startedGameId = ActiveGameId;
@@ -1278,9 +1278,9 @@ namespace App.Flyouts
                 log.Info(string.Format(BindingNames.ResourceKeys.aiR(), moveCount));
                 // A callback from an older move or an older game is dropped, so engines are never
                 // asked to move on a position that has since changed.
-                if (moveCount != MoveTree.GetChildData().GetDepth() || gameId != ActiveGameId)
+                if (moveCount != MoveTree.CurrentNode().GetDepth() || gameId != ActiveGameId)
                 {
-                    log.Warn(string.Format(BindingNames.ResourceKeys.air(), moveCount, MoveTree.GetChildData().GetDepth(), gameId, ActiveGameId));
+                    log.Warn(string.Format(BindingNames.ResourceKeys.air(), moveCount, MoveTree.CurrentNode().GetDepth(), gameId, ActiveGameId));
                     return;
                 }
                 // Hidden-piece variant: once a hidden piece has moved under IsJudge, it is
@@ -1359,7 +1359,7 @@ namespace App.Flyouts
                 var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
                 var tSecondName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.BlackSimulationEngine)?.a()?.EngineGuid)?.Name;
                 // A draw is called once the no-capture counter exceeds 120.
-                if (MoveTree.GetChildData().Data.NoEatCount > 120)
+                if (MoveTree.CurrentNode().Data.NoEatCount > 120)
                 {
                     result = false;
                     DeclareDraw(tFirstName, tSecondName);
@@ -1373,13 +1373,13 @@ namespace App.Flyouts
                 }
 
                 // The low-score run is reset when it exceeds the cursor's child count.
-                if (lowScoreCount > MoveTree.GetChildren())
+                if (lowScoreCount > MoveTree.GetCurrentDepth())
                 {
                     lowScoreCount = 0;
                 }
                 // A missing score counts as 0, so it always extends the low-score run when the
                 // threshold is above zero.
-                if (Math.Abs(MoveTree.GetChildData().Data?.ThinkInfoData?.Score ?? 0) < Settings().SimulateGameLowAbsScore)
+                if (Math.Abs(MoveTree.CurrentNode().Data?.ThinkInfoData?.Score ?? 0) < Settings().SimulateGameLowAbsScore)
                 {
                     lowScoreCount++;
                 }
@@ -1397,7 +1397,7 @@ namespace App.Flyouts
                 }
                 // When the continuous-check counter exceeds 20, the side to move is recorded as
                 // the winner.
-                if (MoveTree.GetChildData().Data.ConitinueCheckMoveCount > 20)
+                if (MoveTree.CurrentNode().Data.ConitinueCheckMoveCount > 20)
                 {
                     result = false;
                     string mesg1 = BindingNames.ResourceKeys.BQ();
@@ -1422,10 +1422,10 @@ namespace App.Flyouts
                 // Adjudicates a lost position in simulated matches. Only scored nodes count, and
                 // the walk looks back up to MaxRound*2 nodes from the current one. Requiring depth
                 // above that window keeps the walk from passing the root.
-                if (Settings().SimulateGameHighAbsScoreEnabled && MoveTree.GetChildData().GetDepth() > Settings().SimulateGameHighAbsScoreMaxRound * 2)
+                if (Settings().SimulateGameHighAbsScoreEnabled && MoveTree.CurrentNode().GetDepth() > Settings().SimulateGameHighAbsScoreMaxRound * 2)
                 {
                     ChessManSideType sd = Board().SideToMove();
-                    TreeNode<MoveNode> vCur = MoveTree.GetChildData();
+                    TreeNode<MoveNode> vCur = MoveTree.CurrentNode();
                     int n = 0;
                     int yy = 0;
                     for (int i = 0; i < Settings().SimulateGameHighAbsScoreMaxRound * 2; i++)
@@ -1598,11 +1598,11 @@ namespace App.Flyouts
                 if (CurrentSide() == Board().UserSide() && !Settings().IsAnalysisMode)
                 {
                     CurrentSide(global::App.Controls.ChessPiece.Opposite(CurrentSide()));
-                    MoveTree.GetSelectedChild();
+                    MoveTree.MoveBack();
                 }
                 CurrentSide(global::App.Controls.ChessPiece.Opposite(CurrentSide()));
-                MoveTree.GetSelectedChild();
-                if (MoveTree.GetChildren() > 0)
+                MoveTree.MoveBack();
+                if (MoveTree.GetCurrentDepth() > 0)
                 {
                     Board().ShowPosition(BuildFullMoveText());
                 }
@@ -1624,7 +1624,7 @@ namespace App.Flyouts
             bool flag = false;
             if (Board().UserSide() != CurrentSide() || Settings().IsAnalysisMode)
             {
-                if (MoveTree.GetChildren() > 0)
+                if (MoveTree.GetCurrentDepth() > 0)
                 {
                     flag = true;
                 }
@@ -1636,7 +1636,7 @@ namespace App.Flyouts
                     {
                         flag = true;
                     }
-                    else if (MoveTree.GetChildren() == 0 || MoveSource.hia.Count == 0)
+                    else if (MoveTree.GetCurrentDepth() == 0 || MoveSource.hia.Count == 0)
                     {
                         flag = true;
                     }
@@ -1646,7 +1646,7 @@ namespace App.Flyouts
                     }
                 }
             }
-            else if (MoveTree.GetChildren() > 1)
+            else if (MoveTree.GetCurrentDepth() > 1)
             {
                 flag = true;
             }
@@ -1911,7 +1911,7 @@ namespace App.Flyouts
         private int CountRepetitions(string move)
         {
             int count = 0;
-            TreeNode<MoveNode> v = MoveTree.GetChildData();
+            TreeNode<MoveNode> v = MoveTree.CurrentNode();
 
             string lastMove = v.Data.MoveStr;
             while (v.GetDepth() > 1 && v.Data.EatedChessMan == null)

@@ -19,7 +19,7 @@ namespace App.Flyouts
             using (var reader = new StreamReader(stream, Encoding.UTF8, true, 1024, true))
             {
                 TreeCursor<MoveNode> moveTree = GameSession.ParseMoveTree(reader.ReadLine());
-                moveTree.FindOrAddChild(RecordFiles.ParseWinSide(reader.ReadLine()));
+                moveTree.SetWinSide(RecordFiles.ParseWinSide(reader.ReadLine()));
                 return moveTree;
             }
         }
@@ -34,7 +34,7 @@ namespace App.Flyouts
 
         public static string ToText(TreeCursor<MoveNode> moveTree)
         {
-            return GameSession.FormatMoveTree(moveTree) + Environment.NewLine + RecordFiles.ResultToText(moveTree.GetDescendants()) + Environment.NewLine;
+            return GameSession.FormatMoveTree(moveTree) + Environment.NewLine + RecordFiles.ResultToText(moveTree.GetWinSide()) + Environment.NewLine;
         }
 
         public static async Task SaveAsync(TreeCursor<MoveNode> moveTree, StorageFile file)

@@ -421,7 +421,7 @@ namespace App.Flyouts
             string fenListString = $"{fenText}{ResourceKeys.cz()}{string.Join(ResourceKeys.cv(), moveArray).ToLower().TrimEnd()}";
             TreeCursor<MoveNode> mt = GameSession.ParseMoveTree(fenListString);
             // Adds the parsed result to the tree, as SaveResultAsync does before it saves.
-            mt.FindOrAddChild(winSide);
+            mt.SetWinSide(winSide);
             return mt;
         }
 
@@ -581,7 +581,7 @@ namespace App.Flyouts
             // at the end.
             string fenListString = $"{gameFen}{ResourceKeys.cz()}{iccsMoveNotation.ToString().ToLower().TrimEnd()}";
             TreeCursor<MoveNode> mt = GameSession.ParseMoveTree(fenListString);
-            mt.FindOrAddChild(winSide);
+            mt.SetWinSide(winSide);
             return mt;
         }
 
@@ -610,7 +610,7 @@ namespace App.Flyouts
         {
             try
             {
-                string winResult = ResultToText(moveTree.GetDescendants());
+                string winResult = ResultToText(moveTree.GetWinSide());
                 string moveListString = GameSession.FormatMoveTree(moveTree);
                 string fileSaveString = ResourceKeys.ami();
                 // DateTime.Now.ToString() uses the current culture's format, so the date text
@@ -688,7 +688,7 @@ namespace App.Flyouts
                 }
                 StorageFolder folder = await ApplicationData.Current.SharedLocalFolder.CreateFolderAsync(AppFolderName, CreationCollisionOption.OpenIfExists);
                 string fileName = recordName + ResourceKeys.cv() + DateTime.Now.ToString(ResourceKeys.amg());
-                record.FindOrAddChild(result);
+                record.SetWinSide(result);
                 RecordType recordType;
                 StorageFile file;
                 // The file type comes from the auto-save setting; any value other than HJ() or
@@ -743,7 +743,7 @@ namespace App.Flyouts
         {
             var moveNodePath = moveTree.Clone() as TreeCursor<MoveNode>;
             StringBuilder sb = new StringBuilder();
-            string moves = moveNodePath.GetParent().Data.MoveStr;
+            string moves = moveNodePath.GetRootNode().Data.MoveStr;
             var fenInfo = Board.ParseFen(moves);
             sb.AppendLine(ResourceKeys.Le() + Board.BuildFen(fenInfo.Placement, fenInfo.SideToMove, fenInfo.Castling, fenInfo.HalfMoveClock, fenInfo.FullMoveNumber) + ResourceKeys.LF());
             List<string> moveString = moveNodePath.GetLineThrough(((TreeNode<MoveNode>)moveNodePath).GetLineEnd()).Select(x => x.Data.CnMove).ToList();
@@ -787,9 +787,9 @@ namespace App.Flyouts
         internal static string BuildMoveKey(TreeCursor<MoveNode> moveTree)
         {
             var moveNodePath = moveTree.Clone() as TreeCursor<MoveNode>;
-            moveNodePath.GetLineEnd();
-            string moves = moveTree.GetParent().Data.MoveStr;
-            List<string> moveString = moveTree.GetLineThrough(moveTree.GetChildData()).Select(x => x.Data.MoveStr).ToList();
+            moveNodePath.MoveToLineEnd();
+            string moves = moveTree.GetRootNode().Data.MoveStr;
+            List<string> moveString = moveTree.GetLineThrough(moveTree.CurrentNode()).Select(x => x.Data.MoveStr).ToList();
             moveString.RemoveAt(0);
             var s = moves + ResourceKeys.cz() + string.Join(ResourceKeys.cv(), moveString.ToArray());
             return s;

@@ -18,30 +18,28 @@ namespace App.Flyouts {
 
 		#region 属性
 		/// <summary>
-		/// Hides the base GetParent: inside this class it returns the root itself. Calls through a
-		/// TreeNode&lt;T&gt; reference still reach the real parent field, which is null for the
-		/// root.
+		/// The root of the tree, which is this cursor itself; its GetParent() is null.
 		/// </summary>
-		public TreeNode<T> GetParent() {
+		public TreeNode<T> GetRootNode() {
 			return this;
 		}
 		#endregion
 
 
 		public TreeCursor(T aa) : base(aa) {
-			FindOrAddChild((TreeNode<T>)this);
+			MoveTo(this);
 		}
 
-		public int GetChildren() {
-			return GetChildData().GetDepth();
+		public int GetCurrentDepth() {
+			return CurrentNode().GetDepth();
 		}
 
 
-		public TreeNode<T> GetChildData() {
+		public TreeNode<T> CurrentNode() {
 			return current;
 		}
 
-		public void FindOrAddChild(TreeNode<T> aa) {
+		public void MoveTo(TreeNode<T> aa) {
 			if (aa == null) {
 				throw new Exception(sc.FG());
 			}
@@ -55,7 +53,7 @@ namespace App.Flyouts {
 		/// Selects the path down to the cursor at every level above it; the cursor itself stays
 		/// put.
 		/// </summary>
-		public void GetRoot() {
+		public void SelectPathToCurrent() {
 			for (var aa = current; aa.GetParent() != null; aa = aa.GetParent()) {
 				aa.GetParent().SetSelectedChild(aa);
 			}
@@ -65,72 +63,72 @@ namespace App.Flyouts {
 		/// Each item becomes a child of the one before, so the list is played as one line. An empty
 		/// list leaves the cursor where it is.
 		/// </summary>
-		public void FindOrAddChild(List<T> aa) {
+		public void FindOrAddLine(List<T> aa) {
 			foreach (var ac in aa) {
-				FindOrAddChild(ac);
+				MoveToChild(ac);
 			}
 		}
 
-		public TreeNode<T> FindOrAddChild(T aa) {
-			TreeNode<T> ab = GetChildData().AddAndSelectChild(aa);
+		public TreeNode<T> MoveToChild(T aa) {
+			TreeNode<T> ab = CurrentNode().AddAndSelectChild(aa);
 			current = ab;
 			return ab;
 		}
 
-		public void GetLineEnd() {
-			while (GetChildData().GetSelectedChild() != null) {
-				FindLineEnd();
+		public void MoveToLineEnd() {
+			while (CurrentNode().GetSelectedChild() != null) {
+				MoveForward();
 			}
 		}
 
-		public void FindLineEnd() {
-			if (GetChildData().GetSelectedChild() != null) {
-				current = GetChildData().GetSelectedChild();
+		public void MoveForward() {
+			if (CurrentNode().GetSelectedChild() != null) {
+				current = CurrentNode().GetSelectedChild();
 			}
 		}
 
-		public void GetRootCursor() {
-			FindOrAddChild(GetParent());
+		public void MoveToRoot() {
+			MoveTo(GetRootNode());
 		}
 
 		/// <summary>
 		/// Steps back one move; at the root the cursor stays.
 		/// </summary>
-		public void GetSelectedChild() {
-			if (GetChildData().GetParent() != null) {
-				current = GetChildData().GetParent();
+		public void MoveBack() {
+			if (CurrentNode().GetParent() != null) {
+				current = CurrentNode().GetParent();
 			}
 		}
 
-		public List<TreeNode<T>> GetMainLine() {
-			return GetPathTo(GetChildData());
+		public List<TreeNode<T>> GetPathToCurrent() {
+			return GetPathTo(CurrentNode());
 		}
 
-		public List<TreeNode<T>> GetDepth() {
-			return GetLineThrough(GetChildData());
+		public List<TreeNode<T>> GetLineThroughCurrent() {
+			return GetLineThrough(CurrentNode());
 		}
 
 		public override object Clone() {
 			TreeCursor<T> aa = new TreeCursor<T>(Data);
-			aa.MergeNode(GetParent());
+			aa.MergeNode(GetRootNode());
 			// MergeNode copies the children but not which one is selected at the root.
-			TreeNode<T> selected = GetParent().GetSelectedChild();
+			TreeNode<T> selected = GetRootNode().GetSelectedChild();
 			if (selected != null) {
-				aa.GetParent().SetSelectedChild(aa.GetParent().GetChildren().First(c => c.Data.Equals(selected.Data)));
+				aa.GetRootNode().SetSelectedChild(aa.GetRootNode().GetChildren().First(c => c.Data.Equals(selected.Data)));
 			}
-			aa.FindOrAddChild(aa.GetParent());
+			aa.MoveTo(aa.GetRootNode());
 
 			// Follows the copy's selected line for as many steps as the source cursor's depth, so
 			// the copy's cursor ends at the same depth.
-			for (int ab = 0; ab < GetChildren(); ab++) {
-				aa.FindLineEnd();
+			for (int ab = 0; ab < GetCurrentDepth(); ab++) {
+				aa.MoveForward();
 			}
 
 			return aa;
 		}
 
-		public void FindOrAddChild(TreeCursor<T> aa) {
-			GetParent().MergeNode(aa.GetParent());
+		public void MergeTree(TreeCursor<T> aa) {
+			GetRootNode().MergeNode(aa.GetRootNode());
 		}
 
 		/// <summary>
@@ -138,32 +136,30 @@ namespace App.Flyouts {
 		/// equal, the first node found wins. The last call reselects the cursor node at its own
 		/// parent.
 		/// </summary>
-		public void PrioritizeSelectedChildren() {
-			TreeNode<T> aa = GetChildData();
+		public void SelectDeepestLine() {
+			TreeNode<T> aa = CurrentNode();
 			int ab = 0;
-			TreeNode<T> ac = GetParent();
-			// base is needed here because this class's own GetDescendants returns the game result,
-			// not the nodes.
-			foreach (var ae in base.GetDescendants()) {
+			TreeNode<T> ac = GetRootNode();
+			foreach (var ae in GetDescendants()) {
 				if (ae.GetDepth() > ab) {
 					ab = ae.GetDepth();
 					ac = ae;
 				}
 			}
-			FindOrAddChild(ac);
-			GetRoot();
-			FindOrAddChild(aa);
+			MoveTo(ac);
+			SelectPathToCurrent();
+			MoveTo(aa);
 		}
 
-		public string Detach() {
-			return sc.Fg() + GetParent().FormatTreeLines(2, GetChildData()) + sc.FH();
+		public string FormatTree() {
+			return sc.Fg() + GetRootNode().FormatTreeLines(2, CurrentNode()) + sc.FH();
 		}
 
 		#region 属性
-		public IxreVik.Game.Chess.Record.WinSide GetDescendants() {
+		public IxreVik.Game.Chess.Record.WinSide GetWinSide() {
 			return winSide;
 		}
-		public void FindOrAddChild(IxreVik.Game.Chess.Record.WinSide aa) {
+		public void SetWinSide(IxreVik.Game.Chess.Record.WinSide aa) {
 			winSide = aa;
 		}
 		#endregion
@@ -410,7 +406,7 @@ namespace App.Flyouts {
 			IEnumerable<TreeNode<T>> aa = this.GetAllDescendantNodesIncludeItself(ad => ad.GetChildren());
 			return aa;
 		}
-		public void FindOrAddChild(Action<TreeNode<T>> aa) {
+		public void ForEachNode(Action<TreeNode<T>> aa) {
 			this.DoEachDescendantTreeNodesIncludeItself(ac => ac.GetChildren(), aa);
 		}
 		#endregion

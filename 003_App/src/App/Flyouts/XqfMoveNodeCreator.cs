@@ -103,8 +103,8 @@ namespace App.Flyouts
             {
                 AddMoves(tree, records, ref next);
             }
-            tree.FindOrAddChild(h[51] <= 3 ? (WinSide)h[51] : WinSide.Unknown);
-            tree.GetLineEnd();
+            tree.SetWinSide(h[51] <= 3 ? (WinSide)h[51] : WinSide.Unknown);
+            tree.MoveToLineEnd();
             return tree;
         }
 

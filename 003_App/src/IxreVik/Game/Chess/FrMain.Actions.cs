@@ -22,7 +22,7 @@ namespace IxreVik.Game.Chess
 		private void CommandTwo_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e)
 		{
 			log.Debug(nameof(CommandTwo_CanExecuteRequested));
-			e.CanExecute = session.MoveTree.GetChildren() > 0;
+			e.CanExecute = session.MoveTree.GetCurrentDepth() > 0;
 		}
 		private void CommandTwo_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e)
 		{
@@ -56,12 +56,12 @@ namespace IxreVik.Game.Chess
 		private void CommandSeven_CanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e)
 		{
 			log.Debug(nameof(CommandSeven_CanExecuteRequested));
-			e.CanExecute = session.MoveTree.GetChildData().GetChildren().Count > 0;
+			e.CanExecute = session.MoveTree.CurrentNode().GetChildren().Count > 0;
 		}
 		private void CommandSeven_ExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e)
 		{
 			log.Debug(nameof(CommandSeven_ExecuteRequested));
-			session.MoveTree.FindLineEnd();
+			session.MoveTree.MoveForward();
 			ShowCurrentMove();
 		}
 		private void ToggleContextOne_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
@@ -177,13 +177,13 @@ namespace IxreVik.Game.Chess
 		internal void RegretGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(RegretGo_Click));
-			session.MoveTree.GetSelectedChild();
+			session.MoveTree.MoveBack();
 			ShowCurrentMove();
 		}
 		internal void RedoGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(RedoGo_Click));
-			session.MoveTree.FindLineEnd();
+			session.MoveTree.MoveForward();
 			ShowCurrentMove();
 		}
 		private void TransitionGo_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(TransitionGo_Click));

@@ -82,22 +82,22 @@ namespace IxreVik.Game.Chess
         internal void i()
         {
             _moveText.Text = session.CurrentMoveText();
-            var line = session.MoveTree.GetDepth().Skip(1).ToList();
+            var line = session.MoveTree.GetLineThroughCurrent().Skip(1).ToList();
             fillingMoveList = true;
             _moveList.ItemsSource = line.Select(n => n.Data.CnMove ?? n.Data.MoveStr).ToList();
-            _moveList.SelectedIndex = session.MoveTree.GetChildren() - 1;
+            _moveList.SelectedIndex = session.MoveTree.GetCurrentDepth() - 1;
             fillingMoveList = false;
         }
 
         /// <summary>Shows the position after a move of the selected line (0 is the first).</summary>
         private void ShowMove(int index)
         {
-            var line = session.MoveTree.GetDepth();
+            var line = session.MoveTree.GetLineThroughCurrent();
             if (fillingMoveList || index < 0 || index + 1 >= line.Count)
             {
                 return;
             }
-            session.MoveTree.FindOrAddChild(line[index + 1]);
+            session.MoveTree.MoveTo(line[index + 1]);
             ShowCurrentMove();
         }
 
@@ -150,7 +150,7 @@ namespace IxreVik.Game.Chess
         /// <summary>Shows the score of the position, as the engine saw it.</summary>
         internal void L()
         {
-            var info = session.MoveTree.GetChildData().Data.ThinkInfoData;
+            var info = session.MoveTree.CurrentNode().Data.ThinkInfoData;
             _scoreText.Text = info == null ? string.Empty : info.Score.ToString();
         }
 

@@ -26,7 +26,7 @@ namespace App.Flyouts {
 		#endregion
 
 
-		public TreeCursor(T aa) : base(aa) {
+		public TreeCursor(T rootData) : base(rootData) {
 			MoveTo(this);
 		}
 
@@ -39,11 +39,11 @@ namespace App.Flyouts {
 			return current;
 		}
 
-		public void MoveTo(TreeNode<T> aa) {
-			if (aa == null) {
+		public void MoveTo(TreeNode<T> node) {
+			if (node == null) {
 				throw new Exception(sc.FG());
 			}
-			current = aa;
+			current = node;
 
 			if (current.GetParent() != null) {
 				current.GetParent().SetSelectedChild(current);
@@ -54,8 +54,8 @@ namespace App.Flyouts {
 		/// put.
 		/// </summary>
 		public void SelectPathToCurrent() {
-			for (var aa = current; aa.GetParent() != null; aa = aa.GetParent()) {
-				aa.GetParent().SetSelectedChild(aa);
+			for (var node = current; node.GetParent() != null; node = node.GetParent()) {
+				node.GetParent().SetSelectedChild(node);
 			}
 		}
 
@@ -63,16 +63,16 @@ namespace App.Flyouts {
 		/// Each item becomes a child of the one before, so the list is played as one line. An empty
 		/// list leaves the cursor where it is.
 		/// </summary>
-		public void FindOrAddLine(List<T> aa) {
-			foreach (var ac in aa) {
-				MoveToChild(ac);
+		public void FindOrAddLine(List<T> items) {
+			foreach (var item in items) {
+				MoveToChild(item);
 			}
 		}
 
-		public TreeNode<T> MoveToChild(T aa) {
-			TreeNode<T> ab = CurrentNode().AddAndSelectChild(aa);
-			current = ab;
-			return ab;
+		public TreeNode<T> MoveToChild(T data) {
+			TreeNode<T> child = CurrentNode().AddAndSelectChild(data);
+			current = child;
+			return child;
 		}
 
 		public void MoveToLineEnd() {
@@ -109,26 +109,26 @@ namespace App.Flyouts {
 		}
 
 		public override object Clone() {
-			TreeCursor<T> aa = new TreeCursor<T>(Data);
-			aa.MergeNode(GetRootNode());
+			TreeCursor<T> copy = new TreeCursor<T>(Data);
+			copy.MergeNode(GetRootNode());
 			// MergeNode copies the children but not which one is selected at the root.
 			TreeNode<T> selected = GetRootNode().GetSelectedChild();
 			if (selected != null) {
-				aa.GetRootNode().SetSelectedChild(aa.GetRootNode().GetChildren().First(c => c.Data.Equals(selected.Data)));
+				copy.GetRootNode().SetSelectedChild(copy.GetRootNode().GetChildren().First(c => c.Data.Equals(selected.Data)));
 			}
-			aa.MoveTo(aa.GetRootNode());
+			copy.MoveTo(copy.GetRootNode());
 
 			// Follows the copy's selected line for as many steps as the source cursor's depth, so
 			// the copy's cursor ends at the same depth.
-			for (int ab = 0; ab < GetCurrentDepth(); ab++) {
-				aa.MoveForward();
+			for (int step = 0; step < GetCurrentDepth(); step++) {
+				copy.MoveForward();
 			}
 
-			return aa;
+			return copy;
 		}
 
-		public void MergeTree(TreeCursor<T> aa) {
-			GetRootNode().MergeNode(aa.GetRootNode());
+		public void MergeTree(TreeCursor<T> other) {
+			GetRootNode().MergeNode(other.GetRootNode());
 		}
 
 		/// <summary>
@@ -137,18 +137,18 @@ namespace App.Flyouts {
 		/// parent.
 		/// </summary>
 		public void SelectDeepestLine() {
-			TreeNode<T> aa = CurrentNode();
-			int ab = 0;
-			TreeNode<T> ac = GetRootNode();
-			foreach (var ae in GetDescendants()) {
-				if (ae.GetDepth() > ab) {
-					ab = ae.GetDepth();
-					ac = ae;
+			TreeNode<T> cursorNode = CurrentNode();
+			int maxDepth = 0;
+			TreeNode<T> deepest = GetRootNode();
+			foreach (var node in GetDescendants()) {
+				if (node.GetDepth() > maxDepth) {
+					maxDepth = node.GetDepth();
+					deepest = node;
 				}
 			}
-			MoveTo(ac);
+			MoveTo(deepest);
 			SelectPathToCurrent();
-			MoveTo(aa);
+			MoveTo(cursorNode);
 		}
 
 		public string FormatTree() {
@@ -159,8 +159,8 @@ namespace App.Flyouts {
 		public IxreVik.Game.Chess.Record.WinSide GetWinSide() {
 			return winSide;
 		}
-		public void SetWinSide(IxreVik.Game.Chess.Record.WinSide aa) {
-			winSide = aa;
+		public void SetWinSide(IxreVik.Game.Chess.Record.WinSide result) {
+			winSide = result;
 		}
 		#endregion
 	}
@@ -179,8 +179,8 @@ namespace App.Flyouts {
 			return parent;
 		}
 
-		void SetParent(TreeNode<T> aa) {
-			parent = aa;
+		void SetParent(TreeNode<T> newParent) {
+			parent = newParent;
 		}
 
 		public System.Collections.ObjectModel.ReadOnlyCollection<TreeNode<T>> GetChildren() {
@@ -188,14 +188,14 @@ namespace App.Flyouts {
 		}
 
 		public System.Collections.ObjectModel.ReadOnlyCollection<T> GetChildData() {
-			return children.Select(aa => aa.Data).ToList().AsReadOnly();
+			return children.Select(child => child.Data).ToList().AsReadOnly();
 		}
 
 		public TreeNode<T> GetRoot() {
-			TreeNode<T> aa = this;
-			for (; aa.GetParent() != null; aa = aa.GetParent()) {
+			TreeNode<T> node = this;
+			for (; node.GetParent() != null; node = node.GetParent()) {
 			}
-			return aa;
+			return node;
 		}
 
 		public TreeNode<T> GetLineEnd() {
@@ -203,10 +203,10 @@ namespace App.Flyouts {
 		}
 
 		public TreeNode<T> FindLineEnd() {
-			TreeNode<T> aa = this;
-			for (; aa.GetSelectedChild() != null; aa = aa.GetSelectedChild()) {
+			TreeNode<T> node = this;
+			for (; node.GetSelectedChild() != null; node = node.GetSelectedChild()) {
 			}
-			return aa;
+			return node;
 		}
 
 		public TreeCursor<T> GetRootCursor() {
@@ -215,55 +215,55 @@ namespace App.Flyouts {
 		}
 		#endregion
 
-		public TreeNode(T aa) {
-			Data = aa;
+		public TreeNode(T data) {
+			Data = data;
 			Data.SetOwner(this);
 		}
 
-		public void MergeNode(TreeNode<T> aa) {
-			if (!Data.Equals(aa.Data)) {
+		public void MergeNode(TreeNode<T> other) {
+			if (!Data.Equals(other.Data)) {
 				throw new Exception(sc.Fh());
 			}
 
-			Data.Merge(aa.Data);
+			Data.Merge(other.Data);
 
-			foreach (var ac in aa.GetChildren()) {
-				var ae = children.FirstOrDefault(ad => ad.Data.Equals(ac.Data));
-				if (ae != null) {
-					ae.MergeNode(ac);
+			foreach (var otherChild in other.GetChildren()) {
+				var ownChild = children.FirstOrDefault(child => child.Data.Equals(otherChild.Data));
+				if (ownChild != null) {
+					ownChild.MergeNode(otherChild);
 				} else {
 					// Unmatched branches are deep-copied, so the merged tree shares no nodes with
 					// the source.
-					TreeNode<T> af = ac.Clone() as TreeNode<T>;
-					AddChild(af);
+					TreeNode<T> copy = otherChild.Clone() as TreeNode<T>;
+					AddChild(copy);
 				}
 			}
 		}
 
-		public void AddChild(TreeNode<T> aa) {
+		public void AddChild(TreeNode<T> child) {
 			// Contains compares by reference, so adding the same node twice does nothing.
-			if (!children.Contains(aa)) {
-				aa.Data.ClearCache();
-				aa.SetParent(this);
-				children.Add(aa);
+			if (!children.Contains(child)) {
+				child.Data.ClearCache();
+				child.SetParent(this);
+				children.Add(child);
 			}
 		}
 
-		public TreeNode<T> FindOrAddChild(T aa) {
+		public TreeNode<T> FindOrAddChild(T data) {
 			// SingleOrDefault throws if two children hold equal data. An existing equal child is
 			// reused, not duplicated.
-			TreeNode<T> ab = children.SingleOrDefault(ac => ac.Data.Equals(aa));
-			if (ab == null) {
-				ab = new TreeNode<T>(aa);
-				AddChild(ab);
+			TreeNode<T> child = children.SingleOrDefault(c => c.Data.Equals(data));
+			if (child == null) {
+				child = new TreeNode<T>(data);
+				AddChild(child);
 			}
-			return ab;
+			return child;
 		}
 
-		public TreeNode<T> AddAndSelectChild(T aa) {
-			TreeNode<T> ab = FindOrAddChild(aa);
-			SetSelectedChild(ab);
-			return ab;
+		public TreeNode<T> AddAndSelectChild(T data) {
+			TreeNode<T> child = FindOrAddChild(data);
+			SetSelectedChild(child);
+			return child;
 		}
 
 
@@ -279,62 +279,62 @@ namespace App.Flyouts {
 		}
 
 
-		public void SetSelectedChild(TreeNode<T> aa) {
-			var ab = children.FirstOrDefault(ac => ac == aa);
-			if (ab == null) {
-				throw new Exception(sc.FI() + aa?.ToString());
+		public void SetSelectedChild(TreeNode<T> child) {
+			var found = children.FirstOrDefault(c => c == child);
+			if (found == null) {
+				throw new Exception(sc.FI() + child?.ToString());
 			}
-			selectedChild = ab;
+			selectedChild = found;
 		}
 
 		public List<TreeNode<T>> GetMainLine() {
-			var aa = new List<TreeNode<T>>();
+			var line = new List<TreeNode<T>>();
 
-			var ab = this;
+			var node = this;
 			do {
-				aa.Add(ab);
-				ab = ab.GetSelectedChild();
-			} while (ab != null);
-			return aa;
+				line.Add(node);
+				node = node.GetSelectedChild();
+			} while (node != null);
+			return line;
 		}
 
-		public List<TreeNode<T>> GetPathTo(TreeNode<T> aa) {
-			var ab = new List<TreeNode<T>>();
+		public List<TreeNode<T>> GetPathTo(TreeNode<T> target) {
+			var path = new List<TreeNode<T>>();
 			if (GetRoot() != null) {
-				var ac = aa;
-				if (ac == null) {
+				var node = target;
+				if (node == null) {
 					throw new Exception(sc.Fi());
 				}
-				ab.Insert(0, ac);
-				while (ac.GetParent() != null) {
-					ac = ac.GetParent();
-					ab.Insert(0, ac);
+				path.Insert(0, node);
+				while (node.GetParent() != null) {
+					node = node.GetParent();
+					path.Insert(0, node);
 				}
 			}
-			return ab;
+			return path;
 		}
-		public List<TreeNode<T>> GetLineThrough(TreeNode<T> aa) {
-			var ab = aa.GetMainLine();
-			var ac = aa;
-			while (ac.GetParent() != null) {
-				ac = ac.GetParent();
-				ab.Insert(0, ac);
+		public List<TreeNode<T>> GetLineThrough(TreeNode<T> node) {
+			var line = node.GetMainLine();
+			var ancestor = node;
+			while (ancestor.GetParent() != null) {
+				ancestor = ancestor.GetParent();
+				line.Insert(0, ancestor);
 			}
-			return ab;
+			return line;
 		}
 
 		public virtual object Clone() {
-			TreeNode<T> aa = new TreeNode<T>(Data);
-			aa.children = new List<TreeNode<T>>();
-			foreach (TreeNode<T> ac in children) {
-				TreeNode<T> ad = (TreeNode<T>)ac.Clone();
-				aa.AddChild(ad);
+			TreeNode<T> copy = new TreeNode<T>(Data);
+			copy.children = new List<TreeNode<T>>();
+			foreach (TreeNode<T> child in children) {
+				TreeNode<T> childCopy = (TreeNode<T>)child.Clone();
+				copy.AddChild(childCopy);
 				// The copy keeps the same branch selected and has no parent.
-				if (ac == GetSelectedChild()) {
-					aa.SetSelectedChild(ad);
+				if (child == GetSelectedChild()) {
+					copy.SetSelectedChild(childCopy);
 				}
 			}
-			return aa;
+			return copy;
 		}
 
 		/// <summary>
@@ -354,8 +354,8 @@ namespace App.Flyouts {
 
 
 		public void PrioritizeSelectedChildren() {
-			foreach (var aa in GetDescendants()) {
-				MoveSelectedChildFirst(aa);
+			foreach (var node in GetDescendants()) {
+				MoveSelectedChildFirst(node);
 			}
 		}
 
@@ -363,34 +363,34 @@ namespace App.Flyouts {
 		/// Swaps the selected child with the first one; the others keep their places. Example: [a,
 		/// b, c] with c selected becomes [c, b, a].
 		/// </summary>
-		static void MoveSelectedChildFirst(TreeNode<T> aa) {
-			if (aa.children.Count > 0 && aa.children[0] != aa.GetSelectedChild()) {
-				int ab = 0;
-				TreeNode<T> ac;
-				for (int ad = 0; ad < aa.children.Count; ad++) {
-					if (aa.children[ad] == aa.GetSelectedChild()) {
-						ab = ad;
+		static void MoveSelectedChildFirst(TreeNode<T> node) {
+			if (node.children.Count > 0 && node.children[0] != node.GetSelectedChild()) {
+				int selectedIndex = 0;
+				TreeNode<T> first;
+				for (int i = 0; i < node.children.Count; i++) {
+					if (node.children[i] == node.GetSelectedChild()) {
+						selectedIndex = i;
 						break;
 					}
 				}
-				ac = aa.children[0];
-				aa.children[0] = aa.GetSelectedChild();
-				aa.children[ab] = ac;
+				first = node.children[0];
+				node.children[0] = node.GetSelectedChild();
+				node.children[selectedIndex] = first;
 			}
 		}
 
-		public string FormatTreeLines(int aa, TreeNode<T> ab) {
-			int ac = 1;
+		public string FormatTreeLines(int aa, TreeNode<T> marked) {
+			int indentWidth = 1;
 
-			StringBuilder ad = new StringBuilder();
-			foreach (var af in GetDescendants()) {
-				var ag = (ab != null && af == ab) ? '-' : ' ';
+			StringBuilder sb = new StringBuilder();
+			foreach (var node in GetDescendants()) {
+				var indentChar = (marked != null && node == marked) ? '-' : ' ';
 				// Indentation uses depth from the root. Example: the marked node at depth 2 starts
 				// "--2  ".
-				ad.Append(new string(ag, af.GetDepth() * ac) + af.GetDepth().ToString().PadRight(3) + af.Data.ToString() + sc.cS());
+				sb.Append(new string(indentChar, node.GetDepth() * indentWidth) + node.GetDepth().ToString().PadRight(3) + node.Data.ToString() + sc.cS());
 			}
 
-			return ad.ToString();
+			return sb.ToString();
 		}
 
 		internal void Detach() {
@@ -403,11 +403,10 @@ namespace App.Flyouts {
 
 		#region 属性
 		public IEnumerable<TreeNode<T>> GetDescendants() {
-			IEnumerable<TreeNode<T>> aa = this.GetAllDescendantNodesIncludeItself(ad => ad.GetChildren());
-			return aa;
+			return this.GetAllDescendantNodesIncludeItself(node => node.GetChildren());
 		}
-		public void ForEachNode(Action<TreeNode<T>> aa) {
-			this.DoEachDescendantTreeNodesIncludeItself(ac => ac.GetChildren(), aa);
+		public void ForEachNode(Action<TreeNode<T>> action) {
+			this.DoEachDescendantTreeNodesIncludeItself(node => node.GetChildren(), action);
 		}
 		#endregion
 

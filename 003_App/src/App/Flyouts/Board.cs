@@ -99,28 +99,28 @@ namespace App.Flyouts
         public static FenInfo ParseFen(string text)
         {
             string separator = BindingNames.ResourceKeys.cz();
-            int at = text.IndexOf(separator, StringComparison.Ordinal);
-            string[] t = (at < 0 ? text : text.Substring(0, at)).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-            FenInfo info = new FenInfo { Placement = t.Length > 0 ? t[0] : string.Empty, SideToMove = t.Length > 1 ? t[1] : "w", FullMoveNumber = 1 };
+            int movesAt = text.IndexOf(separator, StringComparison.Ordinal);
+            string[] fields = (movesAt < 0 ? text : text.Substring(0, movesAt)).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            FenInfo info = new FenInfo { Placement = fields.Length > 0 ? fields[0] : string.Empty, SideToMove = fields.Length > 1 ? fields[1] : "w", FullMoveNumber = 1 };
             int i = 2;
             List<string> flags = new List<string>();
-            while (i < t.Length && flags.Count < 2 && !int.TryParse(t[i], out _))
+            while (i < fields.Length && flags.Count < 2 && !int.TryParse(fields[i], out _))
             {
-                flags.Add(t[i++]);
+                flags.Add(fields[i++]);
             }
             info.Castling = flags.Count > 0 ? string.Join(" ", flags) : "- -";
-            if (i < t.Length && int.TryParse(t[i], out int half))
+            if (i < fields.Length && int.TryParse(fields[i], out int half))
             {
                 info.HalfMoveClock = half;
                 i++;
             }
-            if (i < t.Length && int.TryParse(t[i], out int full))
+            if (i < fields.Length && int.TryParse(fields[i], out int full))
             {
                 info.FullMoveNumber = full;
                 i++;
             }
-            info.Pool = i < t.Length ? t[i] : null;
-            info.Moves = at < 0 ? string.Empty : string.Join(" ", SplitMoves(text.Substring(at + separator.Length)));
+            info.Pool = i < fields.Length ? fields[i] : null;
+            info.Moves = movesAt < 0 ? string.Empty : string.Join(" ", SplitMoves(text.Substring(movesAt + separator.Length)));
             return info;
         }
 

@@ -18,15 +18,15 @@ namespace Pages
         {
             log.Info(BindingNames.ResourceKeys.前置检查棋盘正确性());
             // Each call works on a clone of the shared static start board.
-            var helper = handleHelper.Clone();
-            bool r = false;
-            string mo = MoveNotationBuilder.GetMoveNotation(
-                helper.Grid, 局面, helper.SideToMove, ChessManSideType.Red, null, null, DateTime.MinValue, DateTime.MinValue,
-                ref r, true, false, false
+            var board = startBoard.Clone();
+            bool conditionMet = false;
+            string notation = MoveNotationBuilder.GetMoveNotation(
+                board.Grid, 局面, board.SideToMove, ChessManSideType.Red, null, null, DateTime.MinValue, DateTime.MinValue,
+                ref conditionMet, true, false, false
             );
-            var result2 = mo.Split(' ');
-            var 当方吃走数 = result2.Where(g => !g.StartsWith(BindingNames.ResourceKeys.不满足胜负条件())).Count();
-            if (r && 当方吃走数 == 1)
+            var tokens = notation.Split(' ');
+            var 当方吃走数 = tokens.Where(g => !g.StartsWith(BindingNames.ResourceKeys.不满足胜负条件())).Count();
+            if (conditionMet && 当方吃走数 == 1)
             {
                 return true;
             }
@@ -34,6 +34,6 @@ namespace Pages
         }
         private static ILog log = MyLogManager.GetLogger(BindingNames.ResourceKeys.检查日志名());
 
-        private static Board handleHelper = new Board(Board.StartingFen, false);
+        private static Board startBoard = new Board(Board.StartingFen, false);
     }
 }

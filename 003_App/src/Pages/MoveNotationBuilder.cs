@@ -43,15 +43,13 @@ namespace Pages
             // An all-empty proposed board is rejected before any comparison; otherwise every
             // occupied square of the current board would land in 增加.
             bool 空棋盘 = true;
-            var bs = 驳回后局面;
-            int l0 = bs.GetUpperBound(0);
-            int l1 = bs.GetUpperBound(1);
-            for (int i = bs.GetLowerBound(0); i <= l0; i++)
+            int lastX = 驳回后局面.GetUpperBound(0);
+            int lastY = 驳回后局面.GetUpperBound(1);
+            for (int i = 驳回后局面.GetLowerBound(0); i <= lastX; i++)
             {
-                for (int j = bs.GetLowerBound(1); j <= l1; j++)
+                for (int j = 驳回后局面.GetLowerBound(1); j <= lastY; j++)
                 {
-                    var c = bs[i, j];
-                    if (c != null)
+                    if (驳回后局面[i, j] != null)
                     {
                         空棋盘 = false;
                         break;
@@ -694,22 +692,22 @@ namespace Pages
         /// </summary>
         private static int CalcTotalChessCount(List<MyCheckManDiffInfo> 减少, List<MyCheckManDiffInfo> 变化, ChessManSideType chessManSideType)
         {
-            int r = 0;
+            int count = 0;
             foreach (var info in 减少)
             {
                 if (info.新棋子.Side() == chessManSideType)
                 {
-                    r++;
+                    count++;
                 }
             }
             foreach (var info in 变化)
             {
                 if (info.新棋子.Side() == chessManSideType)
                 {
-                    r++;
+                    count++;
                 }
             }
-            return r;
+            return count;
         }
 
         /// <summary>
@@ -718,10 +716,10 @@ namespace Pages
         /// </summary>
         private static T GetOther<T>(IList<T> 集合, T 其中) where T : class
         {
-            foreach (var recentChessDetailInfo in 集合)
+            foreach (var item in 集合)
             {
-                if (!ReferenceEquals(recentChessDetailInfo, 其中))
-                    return recentChessDetailInfo;
+                if (!ReferenceEquals(item, 其中))
+                    return item;
             }
             return null;
         }
@@ -733,13 +731,13 @@ namespace Pages
         private static List<T> GetOthers<T>(IList<T> 集合, T 其中) where T : class
         {
 
-            var 驳回Infos = new List<T>();
-            foreach (var recentChessDetailInfo in 集合)
+            var others = new List<T>();
+            foreach (var item in 集合)
             {
-                if (!ReferenceEquals(recentChessDetailInfo, 其中))
-                    驳回Infos.Add(recentChessDetailInfo);
+                if (!ReferenceEquals(item, 其中))
+                    others.Add(item);
             }
-            return 驳回Infos;
+            return others;
         }
 
         /// <summary>

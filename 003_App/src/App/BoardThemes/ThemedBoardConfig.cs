@@ -76,13 +76,12 @@ namespace App.BoardThemes {
 			var bitmap = CreateBitmap(new MemoryStream(bytes));
 			// Uniform keeps the aspect ratio and pins the image top-left, leaving any spare space
 			// at the right or bottom.
-			var brush = new ImageBrush {
+			return new ImageBrush {
 				ImageSource = bitmap,
 				AlignmentX = AlignmentX.Left,
 				AlignmentY = AlignmentY.Top,
 				Stretch = Stretch.Uniform
 			};
-			return brush;
 		}
 
 		public async Task ApplyBrushesAsync(BoardConfig config) {

@@ -92,8 +92,7 @@ namespace App.Controls
         {
             get
             {
-                var name = this.Side.ToString() + BindingNames.ResourceKeys.cF() + this.GetSuffix();
-                return name;
+                return this.Side.ToString() + BindingNames.ResourceKeys.cF() + this.GetSuffix();
             }
         }
 
@@ -102,8 +101,7 @@ namespace App.Controls
             // Only the first character is read, and any further characters are ignored. An empty
             // string throws IndexOutOfRangeException and a null string throws
             // NullReferenceException before FromChar is reached.
-            var result = FromChar(text[0]);
-            return result;
+            return FromChar(text[0]);
         }
 
         /// <summary>

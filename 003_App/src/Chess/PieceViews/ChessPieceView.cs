@@ -225,8 +225,7 @@ namespace Chess.PieceViews
         public static ChessPieceView FromChar(char code)
         {
             ChessPiece model = ChessPiece.FromChar(code);
-            ChessPieceView view = new ChessPieceView(model);
-            return view;
+            return new ChessPieceView(model);
         }
 
         public string GetDisplayName()

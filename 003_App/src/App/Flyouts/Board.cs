@@ -47,7 +47,7 @@ namespace App.Flyouts
             FenInfo fen = ParseFen(fenWithMoves);
             Grid = new BoardPiece[9, 10];
             Pool = new int[3, 7];
-            string[] ranks = fen.A.Split('/');
+            string[] ranks = fen.Placement.Split('/');
             for (int r = 0; r < ranks.Length && r < 10; r++)
             {
                 int x = 0;
@@ -71,10 +71,10 @@ namespace App.Flyouts
                     Pool[(int)piece.Side, (int)piece.Piece]++;
                 }
             }
-            SideToMove = ParseSide(fen.b, null);
-            foreach (string move in SplitMoves(fen.B))
+            SideToMove = ParseSide(fen.SideToMove, null);
+            foreach (string move in SplitMoves(fen.Moves))
             {
-                if (validate && IsMoveCommand(move) && !MoveValidator.A(Grid, SideToMove, move, true))
+                if (validate && IsMoveCommand(move) && !MoveValidator.IsLegalMove(Grid, SideToMove, move, true))
                 {
                     break;
                 }
@@ -99,28 +99,28 @@ namespace App.Flyouts
         public static FenInfo ParseFen(string text)
         {
             string separator = BindingNames.ResourceKeys.cz();
-            int at = text.IndexOf(separator, StringComparison.Ordinal);
-            string[] t = (at < 0 ? text : text.Substring(0, at)).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-            FenInfo info = new FenInfo { A = t.Length > 0 ? t[0] : string.Empty, b = t.Length > 1 ? t[1] : "w", dvs = 1 };
+            int movesAt = text.IndexOf(separator, StringComparison.Ordinal);
+            string[] fields = (movesAt < 0 ? text : text.Substring(0, movesAt)).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            FenInfo info = new FenInfo { Placement = fields.Length > 0 ? fields[0] : string.Empty, SideToMove = fields.Length > 1 ? fields[1] : "w", FullMoveNumber = 1 };
             int i = 2;
             List<string> flags = new List<string>();
-            while (i < t.Length && flags.Count < 2 && !int.TryParse(t[i], out _))
+            while (i < fields.Length && flags.Count < 2 && !int.TryParse(fields[i], out _))
             {
-                flags.Add(t[i++]);
+                flags.Add(fields[i++]);
             }
-            info.a = flags.Count > 0 ? string.Join(" ", flags) : "- -";
-            if (i < t.Length && int.TryParse(t[i], out int half))
+            info.Castling = flags.Count > 0 ? string.Join(" ", flags) : "- -";
+            if (i < fields.Length && int.TryParse(fields[i], out int half))
             {
-                info.dvr = half;
+                info.HalfMoveClock = half;
                 i++;
             }
-            if (i < t.Length && int.TryParse(t[i], out int full))
+            if (i < fields.Length && int.TryParse(fields[i], out int full))
             {
-                info.dvs = full;
+                info.FullMoveNumber = full;
                 i++;
             }
-            info.Pool = i < t.Length ? t[i] : null;
-            info.B = at < 0 ? string.Empty : string.Join(" ", SplitMoves(text.Substring(at + separator.Length)));
+            info.Pool = i < fields.Length ? fields[i] : null;
+            info.Moves = movesAt < 0 ? string.Empty : string.Join(" ", SplitMoves(text.Substring(movesAt + separator.Length)));
             return info;
         }
 
@@ -239,7 +239,7 @@ namespace App.Flyouts
             foreach (string move in SplitMoves(moves))
             {
                 string m = move.ToLowerInvariant();
-                if (!MoveValidator.A(board.Grid, board.SideToMove, m, true))
+                if (!MoveValidator.IsLegalMove(board.Grid, board.SideToMove, m, true))
                 {
                     break;
                 }

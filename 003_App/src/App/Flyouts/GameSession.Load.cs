@@ -17,14 +17,14 @@ namespace App.Flyouts
                 var node = FindMatchingNode(position);
                 if (node != null)
                 {
-                    MoveTree.FindOrAddChild(node);
+                    MoveTree.MoveTo(node);
                 }
                 else
                 {
                     MoveTree = ParseMoveTree(position);
                 }
                 ActiveGameId = Guid.NewGuid();
-                Board().A(CurrentMoveText());
+                Board().ShowPosition(CurrentMoveText());
                 return true;
             }
             catch (Exception ee)

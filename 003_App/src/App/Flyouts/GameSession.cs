@@ -67,13 +67,13 @@ namespace App.Flyouts
 
         /// <summary>
         /// Registers this session globally and on the board before any other call, because board
-        /// callbacks reach back through grm.
+        /// callbacks reach back through Session.
         /// </summary>
         public GameSession(MainBoard mainBoard)
         {
             Instance = this;
             SetBoard(mainBoard);
-            Board().grm = this;
+            Board().Session = this;
         }
 
         public MainBoard Board()
@@ -274,11 +274,11 @@ namespace App.Flyouts
 
         public ChessManSideType CurrentSide()
         {
-            return Board().G();
+            return Board().SideToMove();
         }
         public void CurrentSide(ChessManSideType side)
         {
-            Board().A(side);
+            Board().SetSideToMove(side);
         }
         public Config Settings()
         {
@@ -395,12 +395,12 @@ namespace App.Flyouts
         internal void LoadPosition(string position)
         {
             RefreshUiState();
-            BoardPiece[,] grid = Board().enm;
-            var current = new global::App.Flyouts.Board(grid, Board().eno, Board().G());
+            BoardPiece[,] grid = Board().Pieces;
+            var current = new global::App.Flyouts.Board(grid, Board().Pool, Board().SideToMove());
             var target = new global::App.Flyouts.Board(position, false);
             if (!global::App.Flyouts.Board.SameBoard(current, target, true))
             {
-                Board().A(position);
+                Board().ShowPosition(position);
             }
         }
         /// <summary>
@@ -433,12 +433,12 @@ namespace App.Flyouts
         /// </summary>
         public string BuildFullMoveText()
         {
-            string rootText = MoveTree.GetParent().Data.MoveStr;
-            if (MoveTree.GetChildren() > 0)
+            string rootText = MoveTree.GetRootNode().Data.MoveStr;
+            if (MoveTree.GetCurrentDepth() > 0)
             {
-                if (MoveTree.GetChildren() > 1)
+                if (MoveTree.GetCurrentDepth() > 1)
                 {
-                    List<string> list = (from g in MoveTree.GetMainLine()
+                    List<string> list = (from g in MoveTree.GetPathToCurrent()
                                          select g.Data.MoveStr).ToList();
                     list.RemoveAt(0);
                     list.RemoveAt(list.Count - 1);
@@ -458,8 +458,8 @@ namespace App.Flyouts
         /// </summary>
         public static TreeCursor<MoveNode> ParseMoveTree(string text)
         {
-            k chessText = global::App.Flyouts.Board.ParseFen(text);
-            List<MoveNode> target = (from c in chessText.B.Split()
+            FenInfo chessText = global::App.Flyouts.Board.ParseFen(text);
+            List<MoveNode> target = (from c in chessText.Moves.Split()
                                      where !string.IsNullOrEmpty(c)
                                      select c).ToList().Select(a => new MoveNode(a)).ToList();
             if (target.Count == 0)
@@ -467,7 +467,7 @@ namespace App.Flyouts
                 var startBoard = global::App.Flyouts.Board.FromFen(text);
                 var endBoard = global::App.Flyouts.Board.FromFen(global::App.Flyouts.Board.StartingFen);
                 string move = global::App.Flyouts.Board.DescribeChange(startBoard.Grid, endBoard.Grid);
-                if (!string.IsNullOrEmpty(move) && MoveValidator.A(endBoard.Grid, endBoard.SideToMove, move, true))
+                if (!string.IsNullOrEmpty(move) && MoveValidator.IsLegalMove(endBoard.Grid, endBoard.SideToMove, move, true))
                 {
                     chessText = global::App.Flyouts.Board.ParseFen(global::App.Flyouts.Board.StartingFen);
                     target = new List<MoveNode>();
@@ -476,8 +476,8 @@ namespace App.Flyouts
             }
             // The root holds the position part only. FindOrAddChild then hangs the parsed moves
             // below it as one path.
-            TreeCursor<MoveNode> result = new TreeCursor<MoveNode>(new MoveNode(global::App.Flyouts.Board.BuildFen(chessText.A, chessText.b, chessText.a, chessText.dvr, chessText.dvs)));
-            result.FindOrAddChild(target);
+            TreeCursor<MoveNode> result = new TreeCursor<MoveNode>(new MoveNode(global::App.Flyouts.Board.BuildFen(chessText.Placement, chessText.SideToMove, chessText.Castling, chessText.HalfMoveClock, chessText.FullMoveNumber)));
+            result.FindOrAddLine(target);
             return result;
         }
 
@@ -487,29 +487,29 @@ namespace App.Flyouts
         /// </summary>
         public static string FormatMoveTree(TreeCursor<MoveNode> moveTree)
         {
-            string chessInfo = moveTree.GetParent().Data.MoveStr;
-            List<string> steps = (from m in moveTree.GetLineThrough(moveTree.GetChildData()) select m.Data.MoveStr).ToList();
+            string chessInfo = moveTree.GetRootNode().Data.MoveStr;
+            List<string> steps = (from m in moveTree.GetLineThrough(moveTree.CurrentNode()) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             return JoinMoves(chessInfo, steps);
         }
         public static string FormatRootBranch(TreeCursor<MoveNode> moveTree)
         {
-            return FormatMoveBranch(moveTree, moveTree.GetChildData());
+            return FormatMoveBranch(moveTree, moveTree.CurrentNode());
         }
         public static string FormatTreeBranch(TreeCursor<MoveNode> moveTree)
         {
-            return FormatMoveBranchWithResult(moveTree, moveTree.GetChildData());
+            return FormatMoveBranchWithResult(moveTree, moveTree.CurrentNode());
         }
         public static string FormatMoveBranch(TreeCursor<MoveNode> moveTree, TreeNode<MoveNode> node)
         {
-            string chessInfo = moveTree.GetParent().Data.MoveStr;
+            string chessInfo = moveTree.GetRootNode().Data.MoveStr;
             List<string> steps = (from m in moveTree.GetPathTo(node) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             return JoinMoves(chessInfo, steps);
         }
         public static string FormatMoveBranchWithResult(TreeCursor<MoveNode> moveTree, TreeNode<MoveNode> node)
         {
-            string chessInfo = moveTree.GetParent().Data.MoveStr;
+            string chessInfo = moveTree.GetRootNode().Data.MoveStr;
             List<string> steps = (from m in moveTree.GetPathTo(node) select m.Data.MoveStr).ToList();
             steps.RemoveAt(0);
             if (steps.Count > 0)
@@ -540,7 +540,7 @@ namespace App.Flyouts
 
         public void Start2()
         {
-            ((BoardControl)Board()).A(new BoardControl.aup(LoadPosition));
+            Board().SetPositionCallback(new BoardControl.PositionCallback(LoadPosition));
             FrMain.Instance.b(typeof(K).Assembly);
             engineWatchThread = new Thread(new ParameterizedThreadStart(EngineWatchLoop));
             engineWatchThread.Start();
@@ -935,8 +935,8 @@ namespace App.Flyouts
             // The clocks are reset only when the load succeeds, but halfMoveCount is zeroed in
             // every case.
             bool loaded = LoadGame(gameName, restore);
-            Board().enu = ActiveGameId;
-            Board().enb = null;
+            Board().GameId = ActiveGameId;
+            Board().Selected = null;
             IdleSeconds = 0;
             log.Info(BindingNames.ResourceKeys.aiW() + gameName);
             halfMoveCount = 0;
@@ -944,7 +944,7 @@ namespace App.Flyouts
             {
                 InitializeClocks();
             }
-            Board().I();
+            Board().DrawPieces();
             StopAllEngines();
             foreach (global::App.EngineHost.EngineWrapper item in ActiveEngines())
             {
@@ -988,7 +988,7 @@ namespace App.Flyouts
         private TreeNode<MoveNode> FindMatchingNode(string position)
         {
             var target = new global::App.Flyouts.Board(position, false);
-            TreeNode<MoveNode> node = MoveTree.GetChildData();
+            TreeNode<MoveNode> node = MoveTree.CurrentNode();
             TreeNode<MoveNode> found = null;
             if (!global::App.Flyouts.Board.SameBoard(new global::App.Flyouts.Board(global::App.Flyouts.Board.StartingFen, false), target, true))
             {
@@ -1075,7 +1075,7 @@ namespace App.Flyouts
             bool flag = false;
             if (MoveSource == null)
             {
-                Board().a(flag ^ FrMain.Instance.isThinking);
+                Board().SetFlipped(flag ^ FrMain.Instance.isThinking);
             }
             else
             {
@@ -1087,13 +1087,13 @@ namespace App.Flyouts
                 {
                     flag = false;
                 }
-                Board().a(MoveSource.IsFlipped);
-                FrMain.Instance.isThinking = Board().a() ^ flag;
+                Board().SetFlipped(MoveSource.IsFlipped);
+                FrMain.Instance.isThinking = Board().IsFlipped() ^ flag;
             }
-            FrMain.Instance.Bh().e();
-            FrMain.Instance.Bh().f();
-            FrMain.Instance.aJ().IsChecked = Board().a();
-            FrMain.Instance.BG().IsChecked = Board().a();
+            FrMain.Instance.Bh().ShowRedPool();
+            FrMain.Instance.Bh().ShowBlackPool();
+            FrMain.Instance.aJ().IsChecked = Board().IsFlipped();
+            FrMain.Instance.BG().IsChecked = Board().IsFlipped();
         }
         /// <summary>
         /// A human move carries no engine analysis, so any think info on the node is cleared.
@@ -1102,10 +1102,10 @@ namespace App.Flyouts
         {
             log.Info(BindingNames.ResourceKeys.DU() + piece.Label() + BindingNames.ResourceKeys.cv() + position);
             string moveText = position + piece.GetNotationName();
-            MoveTree.FindOrAddChild(new MoveNode(moveText));
-            MoveTree.GetChildData().Data.ThinkInfoData = null;
+            MoveTree.MoveToChild(new MoveNode(moveText));
+            MoveTree.CurrentNode().Data.ThinkInfoData = null;
             FrMain.Instance.J();
-            Board().I();
+            Board().DrawPieces();
             FrMain.Instance.L();
             RequestEngineMove();
             FrMain.Instance.p();
@@ -1119,22 +1119,22 @@ namespace App.Flyouts
                 global::App.Flyouts.Board.RankChar(dest.Y).ToString() + piece.GetNotationName();
             // When eno reports zero of this piece for its side, a node with the ak() prefix is
             // recorded before the move itself.
-            if (FrMain.Instance.Bh().eno[(int)piece.Side(), (int)piece.Piece()] == 0)
+            if (FrMain.Instance.Bh().Pool[(int)piece.Side(), (int)piece.Piece()] == 0)
             {
-                FrMain.Instance.Bh().a(BindingNames.ResourceKeys.ak() + piece.GetNotationName());
-                MoveTree.FindOrAddChild(new MoveNode(BindingNames.ResourceKeys.ak() + piece.GetNotationName()));
+                FrMain.Instance.Bh().ApplyPoolCommand(BindingNames.ResourceKeys.ak() + piece.GetNotationName());
+                MoveTree.MoveToChild(new MoveNode(BindingNames.ResourceKeys.ak() + piece.GetNotationName()));
             }
 
-            MoveTree.FindOrAddChild(new MoveNode(makestepbyuser));
-            MoveTree.GetChildData().Data.ThinkInfoData = null;
+            MoveTree.MoveToChild(new MoveNode(makestepbyuser));
+            MoveTree.CurrentNode().Data.ThinkInfoData = null;
             FrMain.Instance.J();
-            Board().I();
+            Board().DrawPieces();
             FrMain.Instance.L();
             if (!other.IsRear())
             {
-                FrMain.Instance.Bh().a(BindingNames.ResourceKeys.ak() + other.GetNotationName());
+                FrMain.Instance.Bh().ApplyPoolCommand(BindingNames.ResourceKeys.ak() + other.GetNotationName());
             }
-            FrMain.Instance.Bh().a(BindingNames.ResourceKeys.aL() + piece.GetNotationName());
+            FrMain.Instance.Bh().ApplyPoolCommand(BindingNames.ResourceKeys.aL() + piece.GetNotationName());
             RequestEngineMove();
             FrMain.Instance.p();
             FrMain.Instance.C(false);
@@ -1218,21 +1218,21 @@ namespace App.Flyouts
             move = global::App.Flyouts.Board.EncodeMove(fromX, fromY, toX, toY);
             // A move equal to the current node's string is not added again, so think info is
             // attached at most once per new node.
-            if (move != MoveTree.GetChildData().Data.MoveStr)
+            if (move != MoveTree.CurrentNode().Data.MoveStr)
             {
-                MoveTree.FindOrAddChild(new MoveNode(move));
+                MoveTree.MoveToChild(new MoveNode(move));
                 // The last think info takes priority. The best-move info is used only when its
                 // move is the one actually played. Both are cleared afterwards so they cannot
                 // attach to a later move.
                 if (FrMain.Instance.lastThinkInfo != null)
                 {
-                    MoveTree.GetChildData().Data.ThinkInfoData = FrMain.Instance.lastThinkInfo;
+                    MoveTree.CurrentNode().Data.ThinkInfoData = FrMain.Instance.lastThinkInfo;
                 }
                 else if (FrMain.Instance.bestThinkInfo != null)
                 {
                     if (move == FrMain.Instance.bestThinkInfo.Move)
                     {
-                        MoveTree.GetChildData().Data.ThinkInfoData = FrMain.Instance.bestThinkInfo;
+                        MoveTree.CurrentNode().Data.ThinkInfoData = FrMain.Instance.bestThinkInfo;
                     }
                 }
                 FrMain.Instance.lastThinkInfo = null;
@@ -1240,7 +1240,7 @@ namespace App.Flyouts
             }
             // The move goes to the move source only when the side to move equals Board().B(). In
             // analysis mode it goes only when auto-send is on.
-            if (MoveSource != null && CurrentSide() == Board().B())
+            if (MoveSource != null && CurrentSide() == Board().OpponentSide())
             {
                 if (!Settings().IsAnalysisMode || (Settings().IsAnalysisMode && Settings().IsAutoSendInAnalysisMode))
                 {
@@ -1248,8 +1248,8 @@ namespace App.Flyouts
                 }
             }
             FrMain.Instance.J();
-            Board().I();
-            int moveCount = MoveTree.GetChildData().GetDepth();
+            Board().DrawPieces();
+            int moveCount = MoveTree.CurrentNode().GetDepth();
             // Captured now because OnMoveApplied runs later on the dispatcher. By then another
             // move or a new game may have changed the live values.
             Guid startedGameId = ActiveGameId;
@@ -1278,15 +1278,15 @@ namespace App.Flyouts
                 log.Info(string.Format(BindingNames.ResourceKeys.aiR(), moveCount));
                 // A callback from an older move or an older game is dropped, so engines are never
                 // asked to move on a position that has since changed.
-                if (moveCount != MoveTree.GetChildData().GetDepth() || gameId != ActiveGameId)
+                if (moveCount != MoveTree.CurrentNode().GetDepth() || gameId != ActiveGameId)
                 {
-                    log.Warn(string.Format(BindingNames.ResourceKeys.air(), moveCount, MoveTree.GetChildData().GetDepth(), gameId, ActiveGameId));
+                    log.Warn(string.Format(BindingNames.ResourceKeys.air(), moveCount, MoveTree.CurrentNode().GetDepth(), gameId, ActiveGameId));
                     return;
                 }
-                // Hidden-piece variant: once a piece crosses the river under IsJudge, it is
+                // Hidden-piece variant: once a hidden piece has moved under IsJudge, it is
                 // re-skinned as a random piece still available to its side. This branch does not
                 // call RequestEngineMove.
-                if (pieceView.IsCrossedRiver() && Settings().IsJudge)
+                if (pieceView.IsRearPiece() && Settings().IsJudge)
                 {
                     RefreshAfterMove();
                     global::App.Controls.ChessPiece piece = RandomHiddenPiece(pieceView.Side());
@@ -1337,7 +1337,7 @@ namespace App.Flyouts
             List<global::App.Controls.ChessPiece> pieces = new List<global::App.Controls.ChessPiece>();
             for (ChessManType type = ChessManType.士; type <= ChessManType.卒; type++)
             {
-                int num = FrMain.Instance.Bh().eno[(int)side, (int)type];
+                int num = FrMain.Instance.Bh().Pool[(int)side, (int)type];
                 for (int j = 0; j < num; j++)
                 {
                     pieces.Add(new global::App.Controls.ChessPiece(side, type));
@@ -1353,19 +1353,19 @@ namespace App.Flyouts
         {
             bool result = true;
             ChessManSideType sideToMove = CurrentSide();
-            bool bMate = MoveValidator.B(sideToMove, Board().enm);
+            bool bMate = MoveValidator.HasNoLegalMove(sideToMove, Board().Pieces);
             if (Settings().InSimulateGame)
             {
                 var redEngineName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
                 var blackEngineName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.BlackSimulationEngine)?.a()?.EngineGuid)?.Name;
                 // A draw is called once the no-capture counter exceeds 120.
-                if (MoveTree.GetChildData().Data.NoEatCount > 120)
+                if (MoveTree.CurrentNode().Data.NoEatCount > 120)
                 {
                     result = false;
                     DeclareDraw(redEngineName, blackEngineName);
                     return result;
                 }
-                if (global::App.Flyouts.Board.CountGenerals(Board().enm) == 0)
+                if (global::App.Flyouts.Board.CountGenerals(Board().Pieces) == 0)
                 {
                     result = false;
                     DeclareDraw(redEngineName, blackEngineName);
@@ -1373,13 +1373,13 @@ namespace App.Flyouts
                 }
 
                 // The low-score run is reset when it exceeds the cursor's child count.
-                if (lowScoreCount > MoveTree.GetChildren())
+                if (lowScoreCount > MoveTree.GetCurrentDepth())
                 {
                     lowScoreCount = 0;
                 }
                 // A missing score counts as 0, so it always extends the low-score run when the
                 // threshold is above zero.
-                if (Math.Abs(MoveTree.GetChildData().Data?.ThinkInfoData?.Score ?? 0) < Settings().SimulateGameLowAbsScore)
+                if (Math.Abs(MoveTree.CurrentNode().Data?.ThinkInfoData?.Score ?? 0) < Settings().SimulateGameLowAbsScore)
                 {
                     lowScoreCount++;
                 }
@@ -1397,7 +1397,7 @@ namespace App.Flyouts
                 }
                 // When the continuous-check counter exceeds 20, the side to move is recorded as
                 // the winner.
-                if (MoveTree.GetChildData().Data.ConitinueCheckMoveCount > 20)
+                if (MoveTree.CurrentNode().Data.ConitinueCheckMoveCount > 20)
                 {
                     result = false;
                     string resultText = BindingNames.ResourceKeys.BQ();
@@ -1422,10 +1422,10 @@ namespace App.Flyouts
                 // Adjudicates a lost position in simulated matches. Only scored nodes count, and
                 // the walk looks back up to MaxRound*2 nodes from the current one. Requiring depth
                 // above that window keeps the walk from passing the root.
-                if (Settings().SimulateGameHighAbsScoreEnabled && MoveTree.GetChildData().GetDepth() > Settings().SimulateGameHighAbsScoreMaxRound * 2)
+                if (Settings().SimulateGameHighAbsScoreEnabled && MoveTree.CurrentNode().GetDepth() > Settings().SimulateGameHighAbsScoreMaxRound * 2)
                 {
-                    ChessManSideType movingSide = Board().G();
-                    TreeNode<MoveNode> vCur = MoveTree.GetChildData();
+                    ChessManSideType movingSide = Board().SideToMove();
+                    TreeNode<MoveNode> vCur = MoveTree.CurrentNode();
                     int scoredCount = 0;
                     int interruptCount = 0;
                     for (int i = 0; i < Settings().SimulateGameHighAbsScoreMaxRound * 2; i++)
@@ -1500,7 +1500,7 @@ namespace App.Flyouts
                 // Board().b() only picks which clock to stop.
                 if (BlackEngineEnabled() && RedEngineEnabled())
                 {
-                    if (CurrentSide() == Board().b())
+                    if (CurrentSide() == Board().UserSide())
                     {
                         ClockControl.SetUserClockStopped(true);
                     }
@@ -1521,9 +1521,9 @@ namespace App.Flyouts
                         FrMain.Instance.A(global::Pages.Localizer.GetText(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                     }
                 }
-                else if (CurrentSide() == Board().b())
+                else if (CurrentSide() == Board().UserSide())
                 {
-                    if (Board().b() == ChessManSideType.Red)
+                    if (Board().UserSide() == ChessManSideType.Red)
                     {
                         resultText = BindingNames.ResourceKeys.df();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, resultText, false);
@@ -1538,7 +1538,7 @@ namespace App.Flyouts
                 }
                 else
                 {
-                    if (Board().b() == ChessManSideType.Red)
+                    if (Board().UserSide() == ChessManSideType.Red)
                     {
                         resultText = BindingNames.ResourceKeys.dH();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, resultText, false);
@@ -1595,18 +1595,18 @@ namespace App.Flyouts
             bool advance = ShouldAdvance(bDontChangeDisplay);
             if (advance)
             {
-                if (CurrentSide() == Board().b() && !Settings().IsAnalysisMode)
+                if (CurrentSide() == Board().UserSide() && !Settings().IsAnalysisMode)
                 {
                     CurrentSide(global::App.Controls.ChessPiece.Opposite(CurrentSide()));
-                    MoveTree.GetSelectedChild();
+                    MoveTree.MoveBack();
                 }
                 CurrentSide(global::App.Controls.ChessPiece.Opposite(CurrentSide()));
-                MoveTree.GetSelectedChild();
-                if (MoveTree.GetChildren() > 0)
+                MoveTree.MoveBack();
+                if (MoveTree.GetCurrentDepth() > 0)
                 {
-                    Board().A(BuildFullMoveText());
+                    Board().ShowPosition(BuildFullMoveText());
                 }
-                Board().A(CurrentMoveText());
+                Board().ShowPosition(CurrentMoveText());
                 FrMain.Instance.p();
                 FrMain.Instance.C(false);
             }
@@ -1622,9 +1622,9 @@ namespace App.Flyouts
         public bool ShouldAdvance(bool bDontChangeDisplay = false)
         {
             bool flag = false;
-            if (Board().b() != CurrentSide() || Settings().IsAnalysisMode)
+            if (Board().UserSide() != CurrentSide() || Settings().IsAnalysisMode)
             {
-                if (MoveTree.GetChildren() > 0)
+                if (MoveTree.GetCurrentDepth() > 0)
                 {
                     flag = true;
                 }
@@ -1636,17 +1636,17 @@ namespace App.Flyouts
                     {
                         flag = true;
                     }
-                    else if (MoveTree.GetChildren() == 0 || MoveSource.PendingPositions.Count == 0)
+                    else if (MoveTree.GetCurrentDepth() == 0 || MoveSource.PendingPositions.Count == 0)
                     {
                         flag = true;
                     }
-                    else if (global::App.Flyouts.Board.SameBoard(new global::App.Flyouts.Board(Board().enm, Board().eno, CurrentSide()), MoveSource.PendingPositions[0], false))
+                    else if (global::App.Flyouts.Board.SameBoard(new global::App.Flyouts.Board(Board().Pieces, Board().Pool, CurrentSide()), MoveSource.PendingPositions[0], false))
                     {
                         flag = false;
                     }
                 }
             }
-            else if (MoveTree.GetChildren() > 1)
+            else if (MoveTree.GetCurrentDepth() > 1)
             {
                 flag = true;
             }
@@ -1660,7 +1660,7 @@ namespace App.Flyouts
             {
                 MoveSource?.ClearPositions();
             }
-            Board().gro = false;
+            Board().MoveTaken = false;
             if (IsEngineHalted())
             {
                 _ = FrMain.Instance.Dispatcher.RunAsync(CoreDispatcherPriority.Low, ShowEngineHaltedNotice);
@@ -1669,7 +1669,7 @@ namespace App.Flyouts
             {
                 // Game-end checks run only while both sides still have pieces on the board.
                 // Otherwise all engines are stopped.
-                if (global::App.Flyouts.Board.HasBothSides(Board().enm))
+                if (global::App.Flyouts.Board.HasBothSides(Board().Pieces))
                 {
                     bool playGoesOn = CheckGameEnd();
                     if (playGoesOn)
@@ -1862,13 +1862,13 @@ namespace App.Flyouts
         {
             try
             {
-                var situation = new global::App.Flyouts.Board(Board().enm, Board().eno, CurrentSide());
+                var situation = new global::App.Flyouts.Board(Board().Pieces, Board().Pool, CurrentSide());
                 List<string> list = global::Pages.OpenbookLoader.GetMoveStrings(situation, book, bUseCloudEndMove);
                 log.Info(BindingNames.ResourceKeys.dQ() + list.Count.ToString());
                 bool found = false;
                 foreach (string move in list)
                 {
-                    bool legal = MoveValidator.A(Board().enm, CurrentSide(), move, true);
+                    bool legal = MoveValidator.IsLegalMove(Board().Pieces, CurrentSide(), move, true);
                     int repeats = CountRepetitions(move);
                     // A book move is rejected once its pair has been seen three times since the
                     // last capture. The list is then searched for the next legal candidate.
@@ -1884,7 +1884,7 @@ namespace App.Flyouts
                         {
                             delayms = 1;
                         }
-                        Board().A(new global::Pages.PendingMove { Move = move }, delayms, null);
+                        Board().PlayMoveAfterDelay(new global::Pages.PendingMove { Move = move }, delayms, null);
                         IdleSeconds = 0;
                         FrMain.Instance.B(BindingNames.ResourceKeys.dR());
                         break;
@@ -1911,7 +1911,7 @@ namespace App.Flyouts
         private int CountRepetitions(string move)
         {
             int count = 0;
-            TreeNode<MoveNode> node = MoveTree.GetChildData();
+            TreeNode<MoveNode> node = MoveTree.CurrentNode();
 
             string lastMove = node.Data.MoveStr;
             while (node.GetDepth() > 1 && node.Data.EatedChessMan == null)
@@ -1958,7 +1958,7 @@ namespace App.Flyouts
         }
         private void SwitchSideAfter(BoardPiece piece)
         {
-            CurrentSide(global::App.Controls.ChessPiece.Opposite(piece.A()));
+            CurrentSide(global::App.Controls.ChessPiece.Opposite(piece.Side()));
         }
         /// <summary>
         /// The move number written into the FEN comes from halfMoveCount, so it restarts after
@@ -1966,7 +1966,7 @@ namespace App.Flyouts
         /// </summary>
         public string GetPositionHash()
         {
-            return global::App.Flyouts.Board.BuildFenText(Board().enm, Board().eno, CurrentSide(), fenCounter, MoveNumber());
+            return global::App.Flyouts.Board.BuildFenText(Board().Pieces, Board().Pool, CurrentSide(), fenCounter, MoveNumber());
         }
 
         public string StatusText()

@@ -103,8 +103,8 @@ namespace App.Flyouts
             {
                 AddMoves(tree, records, ref next);
             }
-            tree.FindOrAddChild(data[51] <= 3 ? (WinSide)data[51] : WinSide.Unknown);
-            tree.GetLineEnd();
+            tree.SetWinSide(data[51] <= 3 ? (WinSide)data[51] : WinSide.Unknown);
+            tree.MoveToLineEnd();
             return tree;
         }
 

@@ -48,7 +48,7 @@ namespace Chess.PieceViews
             return piece.Piece;
         }
 
-        public bool IsCrossedRiver()
+        public bool IsRearPiece()
         {
             return piece.IsRear;
         }
@@ -225,8 +225,7 @@ namespace Chess.PieceViews
         public static ChessPieceView FromChar(char code)
         {
             ChessPiece model = ChessPiece.FromChar(code);
-            ChessPieceView view = new ChessPieceView(model);
-            return view;
+            return new ChessPieceView(model);
         }
 
         public string GetDisplayName()
@@ -280,11 +279,11 @@ namespace Chess.PieceViews
         }
 
         /// <summary>
-        /// This returns a new ChessPiece built from the side, type and river flag.
+        /// This returns a new ChessPiece built from the side, type and rear flag.
         /// </summary>
         internal ChessPiece ToModel()
         {
-            return new ChessPiece(Side(), PieceType(), IsCrossedRiver());
+            return new ChessPiece(Side(), PieceType(), IsRearPiece());
         }
 
         public void LoadImage(bool forceReload)

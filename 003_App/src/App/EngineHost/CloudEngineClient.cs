@@ -146,7 +146,7 @@ namespace App.EngineHost
                 // callback's thread.
                 FrMain.Instance.Dispatcher.RunIdleAsync(args =>
                 {
-                    FlyoutHelper.ShowFlyout(message, FrMain.Instance.Bo(), 5000, new FlyoutShowOptions() { Placement = FlyoutPlacementMode.Top });
+                    FlyoutHelper.ShowFlyout(message, FrMain.Instance.BoardView(), 5000, new FlyoutShowOptions() { Placement = FlyoutPlacementMode.Top });
                 });
             }
         }

@@ -730,10 +730,10 @@ namespace App.Flyouts
             {
                 // Cleared and then reassigned, so the property sees a new value even though the
                 // list object is the same. This runs only when a list is already bound.
-                if (FrMain.Instance.Bp().a != null)
+                if (FrMain.Instance.UsedEngines().Settings != null)
                 {
-                    FrMain.Instance.Bp().a = null;
-                    FrMain.Instance.Bp().a = cfg.EngineSettings;
+                    FrMain.Instance.UsedEngines().Settings = null;
+                    FrMain.Instance.UsedEngines().Settings = cfg.EngineSettings;
                 }
             });
         }
@@ -850,7 +850,7 @@ namespace App.Flyouts
                     {
                         try
                         {
-                            FrMain.Instance.E();
+                            FrMain.Instance.ShowEngines();
                         }
                         catch (Exception ee)
                         {
@@ -891,7 +891,7 @@ namespace App.Flyouts
             }
             try
             {
-                _ = Board().Dispatcher.RunAsync(CoreDispatcherPriority.Low, FrMain.Instance.G);
+                _ = Board().Dispatcher.RunAsync(CoreDispatcherPriority.Low, FrMain.Instance.ShowTurn);
                 TimeSpan ts = DateTime.Now - global::ChessMobile.App._startTime;
                 log.Info(BindingNames.ResourceKeys.aiT() + ts.TotalSeconds.ToString());
                 if (log.IsWarnEnabled ||
@@ -974,12 +974,12 @@ namespace App.Flyouts
             {
                 log.Error(ee.Message, ee);
             }
-            FrMain.Instance.G();
-            FrMain.Instance.h();
-            FrMain.Instance.p();
-            FrMain.Instance.C(false);
+            FrMain.Instance.ShowTurn();
+            FrMain.Instance.ShowClocks();
+            FrMain.Instance.ShowMoves();
+            FrMain.Instance.RefreshCommands(false);
             FrMain.Instance.D(typeof(GameSession).Assembly);
-            _ = Board().Dispatcher.RunAsync(CoreDispatcherPriority.Low, FrMain.Instance.i);
+            _ = Board().Dispatcher.RunAsync(CoreDispatcherPriority.Low, FrMain.Instance.ShowMoves);
         }
         /// <summary>
         /// Searches only the current node and up to four ancestors. Returns null when the target is
@@ -1064,7 +1064,7 @@ namespace App.Flyouts
             BlackTurnElapsed(default(TimeSpan));
             RedTurnElapsed(default(TimeSpan));
             TurnStartTime(DateTime.Now);
-            _ = Board().Dispatcher.RunAsync(CoreDispatcherPriority.Low, FrMain.Instance.h);
+            _ = Board().Dispatcher.RunAsync(CoreDispatcherPriority.Low, FrMain.Instance.ShowClocks);
         }
         /// <summary>
         /// With no move source the board follows isThinking. Otherwise isThinking becomes the board
@@ -1090,10 +1090,10 @@ namespace App.Flyouts
                 Board().a(MoveSource.hie);
                 FrMain.Instance.isThinking = ((BoardControl)Board()).a() ^ flag;
             }
-            FrMain.Instance.Bh().e();
-            FrMain.Instance.Bh().f();
-            FrMain.Instance.aJ().IsChecked = ((BoardControl)Board()).a();
-            FrMain.Instance.BG().IsChecked = ((BoardControl)Board()).a();
+            FrMain.Instance.GameBoard().e();
+            FrMain.Instance.GameBoard().f();
+            FrMain.Instance.FlipBoardMenuItem().IsChecked = ((BoardControl)Board()).a();
+            FrMain.Instance.FlipBoardToggle().IsChecked = ((BoardControl)Board()).a();
         }
         /// <summary>
         /// A human move carries no engine analysis, so any think info on the node is cleared.
@@ -1104,12 +1104,12 @@ namespace App.Flyouts
             string moveText = position + piece.GetNotationName();
             MoveTree.FindOrAddChild(new MoveNode(moveText));
             MoveTree.GetChildData().Data.ThinkInfoData = null;
-            FrMain.Instance.J();
+            FrMain.Instance.ClearResult();
             Board().I();
-            FrMain.Instance.L();
+            FrMain.Instance.ShowScore();
             RequestEngineMove();
-            FrMain.Instance.p();
-            FrMain.Instance.C(false);
+            FrMain.Instance.ShowMoves();
+            FrMain.Instance.RefreshCommands(false);
             log.Info(BindingNames.ResourceKeys.Du());
         }
         internal void ApplyDragMove(Position dest, global::App.Controls.ChessPiece other, global::App.Controls.ChessPiece piece)
@@ -1119,25 +1119,25 @@ namespace App.Flyouts
                 global::App.Flyouts.Board.RankChar(dest.Y).ToString() + piece.GetNotationName();
             // When eno reports zero of this piece for its side, a node with the ak() prefix is
             // recorded before the move itself.
-            if (FrMain.Instance.Bh().eno[(int)piece.Side(), (int)piece.Piece()] == 0)
+            if (FrMain.Instance.GameBoard().eno[(int)piece.Side(), (int)piece.Piece()] == 0)
             {
-                FrMain.Instance.Bh().a(BindingNames.ResourceKeys.ak() + piece.GetNotationName());
+                FrMain.Instance.GameBoard().a(BindingNames.ResourceKeys.ak() + piece.GetNotationName());
                 MoveTree.FindOrAddChild(new MoveNode(BindingNames.ResourceKeys.ak() + piece.GetNotationName()));
             }
 
             MoveTree.FindOrAddChild(new MoveNode(makestepbyuser));
             MoveTree.GetChildData().Data.ThinkInfoData = null;
-            FrMain.Instance.J();
+            FrMain.Instance.ClearResult();
             Board().I();
-            FrMain.Instance.L();
+            FrMain.Instance.ShowScore();
             if (!other.IsRear())
             {
-                FrMain.Instance.Bh().a(BindingNames.ResourceKeys.ak() + other.GetNotationName());
+                FrMain.Instance.GameBoard().a(BindingNames.ResourceKeys.ak() + other.GetNotationName());
             }
-            FrMain.Instance.Bh().a(BindingNames.ResourceKeys.aL() + piece.GetNotationName());
+            FrMain.Instance.GameBoard().a(BindingNames.ResourceKeys.aL() + piece.GetNotationName());
             RequestEngineMove();
-            FrMain.Instance.p();
-            FrMain.Instance.C(false);
+            FrMain.Instance.ShowMoves();
+            FrMain.Instance.RefreshCommands(false);
             log.Info(BindingNames.ResourceKeys.Dv());
         }
         /// <summary>
@@ -1147,9 +1147,9 @@ namespace App.Flyouts
         {
             log.Info(BindingNames.ResourceKeys.DW());
             log.Info(BindingNames.ResourceKeys.Dw() + global::App.Flyouts.Board.EncodeMove(fromX, fromY, toX, toY));
-            if (FrMain.Instance.S())
+            if (FrMain.Instance.IsSoundOn())
             {
-                FrMain.Instance.s();
+                FrMain.Instance.PlayMoveSound();
             }
             if (gameId != ActiveGameId)
             {
@@ -1213,7 +1213,7 @@ namespace App.Flyouts
                 RedRemainingTime(remaining);
             }
             TurnStartTime(DateTime.Now);
-            FrMain.Instance.h();
+            FrMain.Instance.ShowClocks();
             log.Info(BindingNames.ResourceKeys.DY() + pieceView.GetKey() + BindingNames.ResourceKeys.Dy() + fromX.ToString() + BindingNames.ResourceKeys.Bv() + fromY.ToString() + BindingNames.ResourceKeys.DZ() + toX.ToString() + BindingNames.ResourceKeys.Bv() + toY.ToString() + BindingNames.ResourceKeys.Bw());
             move = global::App.Flyouts.Board.EncodeMove(fromX, fromY, toX, toY);
             // A move equal to the current node's string is not added again, so think info is
@@ -1247,7 +1247,7 @@ namespace App.Flyouts
                     MoveSource.A(move, false);
                 }
             }
-            FrMain.Instance.J();
+            FrMain.Instance.ClearResult();
             Board().I();
             int moveCount = MoveTree.GetChildData().GetDepth();
             // Captured now because OnMoveApplied runs later on the dispatcher. By then another
@@ -1255,9 +1255,9 @@ namespace App.Flyouts
             Guid startedGameId = ActiveGameId;
             log.Info(string.Format(BindingNames.ResourceKeys.Dz(), moveCount));
             _ = FrMain.Instance.Dispatcher.RunAsync(CoreDispatcherPriority.High, () => OnMoveApplied(moveCount, startedGameId, pieceView));
-            FrMain.Instance.Q();
-            FrMain.Instance.C(false);
-            FrMain.Instance.N();
+            FrMain.Instance.ShowMoves();
+            FrMain.Instance.RefreshCommands(false);
+            FrMain.Instance.ShowTurn();
             XamlUICommand command = FrMain.Instance.Resources[BindingNames.ResourceKeys.InitialCommandKey()] as XamlUICommand;
             command.NotifyCanExecuteChanged();
             // The position text is written on a worker thread so the move path does not wait on
@@ -1297,7 +1297,7 @@ namespace App.Flyouts
                     RequestEngineMove();
                     RefreshAfterMove();
                 }
-                FrMain.Instance.L();
+                FrMain.Instance.ShowScore();
                 // Once the session is older than 10 minutes, every applied move queues a full
                 // collection on the thread pool.
                 if (createdAt.AddMinutes(10) < DateTime.Now)
@@ -1337,7 +1337,7 @@ namespace App.Flyouts
             List<global::App.Controls.ChessPiece> pieces = new List<global::App.Controls.ChessPiece>();
             for (ChessManType type = ChessManType.士; type <= ChessManType.卒; type++)
             {
-                int num = FrMain.Instance.Bh().eno[(int)side, (int)type];
+                int num = FrMain.Instance.GameBoard().eno[(int)side, (int)type];
                 for (int j = 0; j < num; j++)
                 {
                     pieces.Add(new global::App.Controls.ChessPiece(side, type));
@@ -1406,14 +1406,14 @@ namespace App.Flyouts
                     {
                         mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.db() + tSecondName + BindingNames.ResourceKeys.dC();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
+                        FrMain.Instance.ShowResult(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                         SimulationState.A().A(ChessManSideType.Red);
                     }
                     else
                     {
                         mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.dD() + tSecondName + BindingNames.ResourceKeys.dd();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
+                        FrMain.Instance.ShowResult(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                         SimulationState.A().A(ChessManSideType.Black);
                     }
                     return result;
@@ -1479,14 +1479,14 @@ namespace App.Flyouts
                     {
                         mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.db() + tSecondName + BindingNames.ResourceKeys.dC();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
+                        FrMain.Instance.ShowResult(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                         SimulationState.A().A(ChessManSideType.Red);
                     }
                     else
                     {
                         mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.dD() + tSecondName + BindingNames.ResourceKeys.dd();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
+                        FrMain.Instance.ShowResult(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                         SimulationState.A().A(ChessManSideType.Black);
                     }
                     GameOver = true;
@@ -1512,13 +1512,13 @@ namespace App.Flyouts
                     {
                         mesg1 = BindingNames.ResourceKeys.de();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
+                        FrMain.Instance.ShowResult(global::Pages.Localizer.B(BindingNames.ResourceKeys.dc()), Colors.Blue, true);
                     }
                     else
                     {
                         mesg1 = BindingNames.ResourceKeys.dF();
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
-                        FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
+                        FrMain.Instance.ShowResult(global::Pages.Localizer.B(BindingNames.ResourceKeys.dE()), Colors.Blue, true);
                     }
                 }
                 else if (CurrentSide() == Board().b())
@@ -1534,7 +1534,7 @@ namespace App.Flyouts
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Red, mesg1, false);
                     }
                     ClockControl.C(true);
-                    FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dg()), Colors.Brown, true);
+                    FrMain.Instance.ShowResult(global::Pages.Localizer.B(BindingNames.ResourceKeys.dg()), Colors.Brown, true);
                 }
                 else
                 {
@@ -1549,7 +1549,7 @@ namespace App.Flyouts
                         RecordFiles.SaveResultAsync(MoveTree, WinSide.Black, mesg1, false);
                     }
                     ClockControl.c(true);
-                    FrMain.Instance.A(global::Pages.Localizer.B(BindingNames.ResourceKeys.dI()), Colors.Brown, true);
+                    FrMain.Instance.ShowResult(global::Pages.Localizer.B(BindingNames.ResourceKeys.dI()), Colors.Brown, true);
                 }
 
                 GameOver = true;
@@ -1563,7 +1563,7 @@ namespace App.Flyouts
         {
             string mesg1 = BindingNames.ResourceKeys.dB() + tFirstName + BindingNames.ResourceKeys.di() + tSecondName + BindingNames.ResourceKeys.dJ();
             RecordFiles.SaveResultAsync(MoveTree, WinSide.Draw, mesg1, false);
-            FrMain.Instance.A(mesg1, Colors.Brown, true);
+            FrMain.Instance.ShowResult(mesg1, Colors.Brown, true);
             SimulationState.A().A(ChessManSideType.Null);
         }
         /// <summary>
@@ -1607,8 +1607,8 @@ namespace App.Flyouts
                     ((BoardControl)Board()).A(BuildFullMoveText());
                 }
                 ((BoardControl)Board()).A(CurrentMoveText());
-                FrMain.Instance.p();
-                FrMain.Instance.C(false);
+                FrMain.Instance.ShowMoves();
+                FrMain.Instance.RefreshCommands(false);
             }
             if (Settings().IsAnalysisMode)
             {
@@ -1785,7 +1785,7 @@ namespace App.Flyouts
                     }
                     else
                     {
-                        FrMain.Instance.B(BindingNames.ResourceKeys.BQ());
+                        FrMain.Instance.ShowBookState(BindingNames.ResourceKeys.BQ());
                         return false;
                     }
                 }
@@ -1841,7 +1841,7 @@ namespace App.Flyouts
                 }
                 if (!bSend)
                 {
-                    FrMain.Instance.B(BindingNames.ResourceKeys.BQ());
+                    FrMain.Instance.ShowBookState(BindingNames.ResourceKeys.BQ());
                 }
                 DateTime dt_end = DateTime.Now;
                 log.Info(string.Format(BindingNames.ResourceKeys.@do(), bSend, dt_end - dt_start));
@@ -1886,7 +1886,7 @@ namespace App.Flyouts
                         }
                         Board().A(new global::Pages.PendingMove { A = str }, delayms, (Action)null);
                         IdleSeconds = 0;
-                        FrMain.Instance.B(BindingNames.ResourceKeys.dR());
+                        FrMain.Instance.ShowBookState(BindingNames.ResourceKeys.dR());
                         break;
                     }
                 }
@@ -2025,7 +2025,7 @@ namespace App.Flyouts
                 foreach (global::App.EngineHost.EngineWrapper item in ActiveEngines())
                 {
                     TextBlock notice = new TextBlock();
-                    notice.Foreground = FrMain.Instance.BJ().Foreground;
+                    notice.Foreground = FrMain.Instance.StatusTextBlock().Foreground;
                     notice.FontSize = 13;
                     notice.Margin = new Thickness(0, 5, 0, 5);
                     notice.TextWrapping = TextWrapping.NoWrap;
@@ -2046,10 +2046,10 @@ namespace App.Flyouts
         {
             if (elapsedThinkTime == 0)
             {
-                FrMain.Instance.E(global::Pages.Localizer.B(BindingNames.ResourceKeys.dt()));
+                FrMain.Instance.ShowThinkTime(global::Pages.Localizer.B(BindingNames.ResourceKeys.dt()));
                 return;
             }
-            FrMain.Instance.E(global::Pages.Localizer.B(BindingNames.ResourceKeys.dt()) + BindingNames.ResourceKeys.cT() + elapsedThinkTime.ToString());
+            FrMain.Instance.ShowThinkTime(global::Pages.Localizer.B(BindingNames.ResourceKeys.dt()) + BindingNames.ResourceKeys.cT() + elapsedThinkTime.ToString());
         }
     }
 }

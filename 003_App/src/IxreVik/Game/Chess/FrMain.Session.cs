@@ -27,7 +27,7 @@ namespace IxreVik.Game.Chess
         }
 
         /// <summary>Shows a game result.</summary>
-        internal void A(string text, Color color, bool show)
+        internal void ShowResult(string text, Color color, bool show)
         {
             _winnerText.Text = text;
             _winnerText.Foreground = new SolidColorBrush(color);
@@ -37,7 +37,7 @@ namespace IxreVik.Game.Chess
         internal void b(string text) => _statusText.Text = text;
 
         /// <summary>Shows the book's state.</summary>
-        internal void B(string text) => _hintText.Text = text;
+        internal void ShowBookState(string text) => _hintText.Text = text;
 
         /// <summary>Checks that an assembly was signed by the same key as the page's own.</summary>
         internal void b(Assembly assembly)
@@ -56,7 +56,7 @@ namespace IxreVik.Game.Chess
         internal void D(Assembly assembly) => b(assembly);
 
         /// <summary>Shows the engines in use.</summary>
-        internal void E()
+        internal void ShowEngines()
         {
             _ = Dispatcher.RunAsync(CoreDispatcherPriority.Low, () =>
                 _levelText.Text = string.Join(BindingNames.ResourceKeys.cv(), AppRuntime.Config2.EngineSettings.Where(s => s.IsChecked)
@@ -64,13 +64,13 @@ namespace IxreVik.Game.Chess
         }
 
         /// <summary>Shows the thinking time.</summary>
-        internal void E(string text) => _counterText.Text = text;
+        internal void ShowThinkTime(string text) => _counterText.Text = text;
 
         /// <summary>Shows whose turn it is.</summary>
-        internal void G() => _turnText.Text = session.GetTurnLabel();
+        internal void ShowTurn() => _turnText.Text = session.GetTurnLabel();
 
         /// <summary>Shows both clocks' remaining time.</summary>
-        internal void h()
+        internal void ShowClocks()
         {
             _timerText.Text = session.RedRemainingTime().ToString(@"mm\:ss") + BindingNames.ResourceKeys.cv() + session.BlackRemainingTime().ToString(@"mm\:ss");
         }
@@ -79,7 +79,7 @@ namespace IxreVik.Game.Chess
 
         /// <summary>Shows the moves of the game: the text of the line played, and the list of the
         /// moves of the selected line, the current one selected.</summary>
-        internal void i()
+        internal void ShowMoves()
         {
             _moveText.Text = session.CurrentMoveText();
             var line = session.MoveTree.GetDepth().Skip(1).ToList();
@@ -105,7 +105,7 @@ namespace IxreVik.Game.Chess
         private void ShowCurrentMove()
         {
             _board.A(session.CurrentMoveText());
-            i();
+            ShowMoves();
         }
 
         /// <summary>Shows the toolbar at the top or the bottom of the page, its buttons in a row or a
@@ -141,27 +141,21 @@ namespace IxreVik.Game.Chess
         }
 
         /// <summary>A move is about to be shown: the last result and score go.</summary>
-        internal void J()
+        internal void ClearResult()
         {
             _winnerText.Text = string.Empty;
             _scoreText.Text = string.Empty;
         }
 
         /// <summary>Shows the score of the position, as the engine saw it.</summary>
-        internal void L()
+        internal void ShowScore()
         {
             var info = session.MoveTree.GetChildData().Data.ThinkInfoData;
             _scoreText.Text = info == null ? string.Empty : info.Score.ToString();
         }
 
-        internal void N() => G();
-
-        internal void p() => i();
-
-        internal void Q() => i();
-
         /// <summary>Refreshes the commands that depend on the game.</summary>
-        internal void C(bool force)
+        internal void RefreshCommands(bool force)
         {
             foreach (var key in new[] { BindingNames.ResourceKeys.SecondCommandKey(), BindingNames.ResourceKeys.SeventhCommandKey() })
             {
@@ -170,28 +164,28 @@ namespace IxreVik.Game.Chess
         }
 
         /// <summary>Whether moves are heard.</summary>
-        internal bool S() => _soundToggle.IsChecked == true;
+        internal bool IsSoundOn() => _soundToggle.IsChecked == true;
 
         /// <summary>The sound of a move: this device has none, so it is logged.</summary>
-        internal void s() => log.Debug(nameof(s));
+        internal void PlayMoveSound() => log.Debug(nameof(PlayMoveSound));
 
         /// <summary>The menu item that shows the board flipped.</summary>
-        internal IxreVik.WpfControls.MyToggleMenuFlyoutItem aJ() => _mtmiFlipBoard;
+        internal IxreVik.WpfControls.MyToggleMenuFlyoutItem FlipBoardMenuItem() => _mtmiFlipBoard;
 
         /// <summary>The toolbar toggle that shows the board flipped.</summary>
-        internal ToggleButton BG() => (ToggleButton)FindName(BindingNames.ResourceKeys.JA());
+        internal ToggleButton FlipBoardToggle() => (ToggleButton)FindName(BindingNames.ResourceKeys.JA());
 
-        internal TextBlock BJ() => _statusText;
+        internal TextBlock StatusTextBlock() => _statusText;
 
-        internal FrameworkElement Bo() => _board;
+        internal FrameworkElement BoardView() => _board;
 
         /// <summary>The hidden-piece pool: the board keeps it.</summary>
-        internal BoardControl Bh() => _board;
+        internal BoardControl GameBoard() => _board;
 
         private EngineList engineList;
 
         /// <summary>The list of the engines in use.</summary>
-        internal EngineList Bp() => engineList ?? (engineList = new EngineList(_historyList));
+        internal EngineList UsedEngines() => engineList ?? (engineList = new EngineList(_historyList));
 
         internal sealed class EngineList
         {
@@ -202,7 +196,7 @@ namespace IxreVik.Game.Chess
                 this.list = list;
             }
 
-            public List<EngineSetting> a
+            public List<EngineSetting> Settings
             {
                 get => list.ItemsSource as List<EngineSetting>;
                 set => list.ItemsSource = value;

@@ -14,7 +14,7 @@ namespace IxreVik.Game.Chess
 		/// The page's icon for an icon key: the installed picture named after the key, made once
 		/// per key and shared by every element that shows it.
 		/// </summary>
-		internal BitmapImage A(string iconKey)
+		internal BitmapImage Icon(string iconKey)
 		{
 			if (!icons.TryGetValue(iconKey, out var icon))
 			{

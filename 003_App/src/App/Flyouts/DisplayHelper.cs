@@ -34,9 +34,9 @@ namespace App.Flyouts
         internal static Rectangle GetScreenBounds(IntPtr Handle)
         {
             // GetRealMetrics reports the full display, including system bar areas, with the origin
-            // at (0,0). The cast throws if MainActivity.inj is not an Activity.
+            // at (0,0). The cast throws if MainActivity.Instance is not an Activity.
             DisplayMetrics metrics = new DisplayMetrics();
-            ((Android.App.Activity)MainActivity.inj).WindowManager.DefaultDisplay.GetRealMetrics(metrics);
+            ((Android.App.Activity)MainActivity.Instance).WindowManager.DefaultDisplay.GetRealMetrics(metrics);
             Rectangle result = new Rectangle(Point.Empty, new Size(metrics.WidthPixels, metrics.HeightPixels));
             return result;
         }
@@ -47,7 +47,7 @@ namespace App.Flyouts
         internal static Rectangle GetDisplayBounds(IntPtr Handle)
         {
             DisplayMetrics metrics = new DisplayMetrics();
-            ((Android.App.Activity)MainActivity.inj).WindowManager.DefaultDisplay.GetRealMetrics(metrics);
+            ((Android.App.Activity)MainActivity.Instance).WindowManager.DefaultDisplay.GetRealMetrics(metrics);
             Rectangle result = new Rectangle(Point.Empty, new Size(metrics.WidthPixels, metrics.HeightPixels));
             return result;
         }

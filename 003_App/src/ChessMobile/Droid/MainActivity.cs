@@ -9,11 +9,11 @@ namespace ChessMobile.Droid
     [Activity(MainLauncher = true)]
     public class MainActivity : Windows.UI.Xaml.ApplicationActivity
     {
-        internal static object inj;
+        internal static object Instance;
 
         protected override void OnCreate(Bundle bundle)
         {
-            inj = this;
+            Instance = this;
             base.OnCreate(bundle);
             Windows.UI.Xaml.Application.Start(_ => new App());
         }

@@ -63,6 +63,5 @@ namespace Hashing
 		public static global::IxreVik.Game.Chess.MainBoard Apply(global::IxreVik.Game.Chess.MainBoard element, MainBoardBinder binder) { binder(element); return element; }
 		public static object Apply(global::Windows.UI.Xaml.Input.XamlUICommand command, CommandCreatedHandler handler) { handler(command); return command; }
 		public static object Apply(global::Windows.UI.Xaml.Controls.ToolTip toolTip, ToolTipFactory factory) { factory(toolTip); return toolTip; }
-		public static object ControlBinder(global::Windows.UI.Xaml.Controls.ToolTip toolTip, ToolTipFactory factory) => Apply(toolTip, factory);
 	}
 }

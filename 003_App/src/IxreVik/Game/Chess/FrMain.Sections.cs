@@ -54,7 +54,7 @@ namespace IxreVik.Game.Chess
                 // This tooltip gets fixed Content from its resource key and also a factory. The
                 // factory delegate is created on the first call and kept in BindingFunctions, so
                 // later calls reuse the same instance.
-                ToolTipService.SetToolTip(element, MenuControlExtensions.ControlBinder(new ToolTip { IsParsing = true, Content = BindingNames.ResourceKeys.NewGameToolTip() }, BindingFunctions.NewGameToolTipFactory ?? (BindingFunctions.NewGameToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.NewGameToolTip))));
+                ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true, Content = BindingNames.ResourceKeys.NewGameToolTip() }, BindingFunctions.NewGameToolTipFactory ?? (BindingFunctions.NewGameToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.NewGameToolTip))));
                 OwnerPage.SetNewGameButtonComponent(element);
                 // CreationComplete comes last, after the name, page field, style, handler and
                 // tooltip are all in place.
@@ -89,7 +89,7 @@ namespace IxreVik.Game.Chess
                 context.PageReference = ((IWeakReferenceProvider)OwnerPage).WeakReference;
                 element.Click += new RoutedEventHandler(context.Invoke);
                 AttachedProperties.SetFactor(element, 1d);
-                ToolTipService.SetToolTip(element, MenuControlExtensions.ControlBinder(new ToolTip { IsParsing = true, Content = BindingNames.ResourceKeys.ResumeToolTip() }, BindingFunctions.ResumeToolTipFactory ?? (BindingFunctions.ResumeToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ResumeToolTip))));
+                ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true, Content = BindingNames.ResourceKeys.ResumeToolTip() }, BindingFunctions.ResumeToolTipFactory ?? (BindingFunctions.ResumeToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ResumeToolTip))));
                 OwnerPage.SetResumeButtonComponent(element);
                 element.CreationComplete();
             }
@@ -120,7 +120,7 @@ namespace IxreVik.Game.Chess
                 AttachedProperties.SetFactor(element, 1d);
                 // Unlike the new-game and resume tooltips, this one starts with no Content and
                 // depends only on its factory. The same holds for redo, sound and music.
-                ToolTipService.SetToolTip(element, MenuControlExtensions.ControlBinder(new ToolTip { IsParsing = true }, BindingFunctions.UndoToolTipFactory ?? (BindingFunctions.UndoToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.UndoToolTip))));
+                ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true }, BindingFunctions.UndoToolTipFactory ?? (BindingFunctions.UndoToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.UndoToolTip))));
                 OwnerPage.SetUndoButtonComponent(element);
                 element.CreationComplete();
             }
@@ -145,7 +145,7 @@ namespace IxreVik.Game.Chess
                 ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.RedoCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToolButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 AttachedProperties.SetFactor(element, 1d);
-                ToolTipService.SetToolTip(element, MenuControlExtensions.ControlBinder(new ToolTip { IsParsing = true }, BindingFunctions.RedoToolTipFactory ?? (BindingFunctions.RedoToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.RedoToolTip))));
+                ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true }, BindingFunctions.RedoToolTipFactory ?? (BindingFunctions.RedoToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.RedoToolTip))));
                 OwnerPage.SetRedoButtonComponent(element);
                 element.CreationComplete();
             }
@@ -178,7 +178,7 @@ namespace IxreVik.Game.Chess
                 // The factor is 0 here, while every other element in this class that sets it uses
                 // 1.
                 AttachedProperties.SetFactor(element, 0d);
-                ToolTipService.SetToolTip(element, MenuControlExtensions.ControlBinder(new ToolTip { IsParsing = true }, BindingFunctions.SoundToolTipFactory ?? (BindingFunctions.SoundToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.SoundToolTip))));
+                ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true }, BindingFunctions.SoundToolTipFactory ?? (BindingFunctions.SoundToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.SoundToolTip))));
                 OwnerPage.SetSoundToggleComponent(element);
                 element.CreationComplete();
             }
@@ -211,7 +211,7 @@ namespace IxreVik.Game.Chess
                 element.SetBinding(ButtonBase.CommandParameterProperty, ApplyExtensions.BindingApply(new Binding { Mode = BindingMode.OneWay }, SixthImageBinding ?? (SixthImageBinding = new ApplyExtensions.BindingApplyHandler(ProvideMusicCommandParameter))));
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToggleButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 AttachedProperties.SetFactor(element, 1d);
-                ToolTipService.SetToolTip(element, MenuControlExtensions.ControlBinder(new ToolTip { IsParsing = true }, BindingFunctions.MusicToolTipFactory ?? (BindingFunctions.MusicToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.MusicToolTip))));
+                ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true }, BindingFunctions.MusicToolTipFactory ?? (BindingFunctions.MusicToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.MusicToolTip))));
                 OwnerPage.SetMusicToggleComponent(element);
                 element.CreationComplete();
             }

@@ -548,13 +548,13 @@ namespace Pages
 			}
 
 			/// <summary>
-			/// Passes 1.0 to AttachedProperties.A before completion. The same call and value recur
+			/// Passes 1.0 to AttachedProperties.SetWeight before completion. The same call and value recur
 			/// for other TextBlocks, a StackPanel and an AttachedProperties host below, so keep
 			/// them in step when changing it.
 			/// </summary>
 			internal void SetTextBlockScale1(global::Windows.UI.Xaml.Controls.TextBlock ca)
 			{
-				global::App.Flyouts.AttachedProperties.A(ca, 1.000000);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.000000);
 				ca.CreationComplete();
 			}
 
@@ -586,7 +586,7 @@ namespace Pages
 
 			internal void SetTextBlockScale2(global::Windows.UI.Xaml.Controls.TextBlock ca)
 			{
-				global::App.Flyouts.AttachedProperties.A(ca, 1.000000);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.000000);
 				ca.CreationComplete();
 			}
 
@@ -608,7 +608,7 @@ namespace Pages
 
 			internal void SetAttachedHostScale1(global::App.Flyouts.AttachedProperties ca)
 			{
-				global::App.Flyouts.AttachedProperties.A(ca, 1.000000);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.000000);
 				ca.CreationComplete();
 			}
 
@@ -669,7 +669,7 @@ namespace Pages
 
 			internal void SetStackPanelScale1(global::Windows.UI.Xaml.Controls.StackPanel ca)
 			{
-				global::App.Flyouts.AttachedProperties.A(ca, 1.000000);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.000000);
 				ca.CreationComplete();
 			}
 

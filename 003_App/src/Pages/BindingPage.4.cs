@@ -400,7 +400,7 @@ namespace Pages
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iv(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 // This call comes after both resources are applied and before the tooltip is attached.
-global::App.Flyouts.AttachedProperties.A(ca, 1d);
+global::App.Flyouts.AttachedProperties.SetWeight(ca, 1d);
 // The tooltip content delegate is cached in the static ResourceSourceInstance01, so it is built
 // once for all pages. The ToolTip object itself is new on every call, so each button gets its own.
 Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new Windows.UI.Xaml.Controls.ToolTip{IsParsing=true}, global::Pages.BindingPage.CachedBindings.ResourceSourceInstance01 ?? (global::Pages.BindingPage.CachedBindings.ResourceSourceInstance01 = global::Pages.BindingPage.CachedBindings.Instance.ApplyToolTipContent1)));

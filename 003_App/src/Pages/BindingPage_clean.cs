@@ -22,7 +22,7 @@ namespace Pages
 				// button, but nothing the button does is written back.
 				ca.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, BindingHandler28 ?? (BindingHandler28 = this.BindCommandParameterA)));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// Past the tooltip call, this line also makes a second owner call,
 				// SetToggleButtonSlot49. It is separate from the ToggleButtonSlot51 call above and
 				// runs only once the tooltip is attached, so moving it earlier changes what is set
@@ -66,7 +66,7 @@ namespace Pages
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iX(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
 				ca.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, BindingHandler30 ?? (BindingHandler30 = this.ToggleParameterProviderB)));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// As in the first toggle button, the owner call at the end of this line runs after
 				// the tooltip is attached, not alongside the earlier ToggleButtonSlot52 call.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance03 ?? (BindingPage.CachedBindings.ResourceSourceInstance03 = BindingPage.CachedBindings.Instance.CreateLabelCommand03)));				Owner.SetToggleButtonSlot51(ca);
@@ -95,7 +95,7 @@ namespace Pages
 				// This toggle button gets no Command or CommandParameter, only a style and a
 				// tooltip.
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// The trailing SetToggleButtonSlot53 call runs after the tooltip, and the same
 				// slot name was used right after registration.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance04 ?? (BindingPage.CachedBindings.ResourceSourceInstance04 = BindingPage.CachedBindings.Instance.CreateLabelCommand04)));				Owner.SetToggleButtonSlot53(ca);
@@ -119,7 +119,7 @@ namespace Pages
 				Owner.ToggleButtonSlot54(ca);
 				// The style key matches the one used by the other toggle buttons in this group.
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 0.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 0.0d);
 				// The trailing owner call here uses slot 55, while the call after registration
 				// used ToggleButtonSlot54.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance05 ?? (BindingPage.CachedBindings.ResourceSourceInstance05 = BindingPage.CachedBindings.Instance.CreateLabelCommand05)));				Owner.SetToggleButtonSlot55(ca);
@@ -144,7 +144,7 @@ namespace Pages
 				Names.RegisterName(BindingNames.ResourceKeys.jN(), ca); //wire up x:Name
 				Owner.ButtonSlot55(ca);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// This tooltip gets fixed Content, while the toggle buttons above leave Content
 				// unset and rely on the configured label command alone.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true, Content = BindingNames.ResourceKeys.Jm() }, BindingPage.CachedBindings.ResourceSourceInstance06 ?? (BindingPage.CachedBindings.ResourceSourceInstance06 = BindingPage.CachedBindings.Instance.CreateLabelCommand06)));				Owner.SetButtonSlot57(ca);
@@ -166,7 +166,7 @@ namespace Pages
 				Names.RegisterName(BindingNames.ResourceKeys.jn(), ca); //wire up x:Name
 				Owner.ButtonSlot56(ca);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// Like the button before it, this tooltip carries fixed Content. The owner call
 				// after it uses slot 59.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true, Content = BindingNames.ResourceKeys.Jn() }, BindingPage.CachedBindings.ResourceSourceInstance07 ?? (BindingPage.CachedBindings.ResourceSourceInstance07 = BindingPage.CachedBindings.Instance.CreateLabelCommand07)));				Owner.SetButtonSlot59(ca);
@@ -191,7 +191,7 @@ namespace Pages
 				// Command comes before Style here too, so the style cannot override it.
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iW(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance08 ?? (BindingPage.CachedBindings.ResourceSourceInstance08 = BindingPage.CachedBindings.Instance.CreateLabelCommand08)));				Owner.SetButtonSlot61(ca);
 				ca.CreationComplete();
 			}
@@ -214,7 +214,7 @@ namespace Pages
 				// the same style and tooltip steps.
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.dA(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance09 ?? (BindingPage.CachedBindings.ResourceSourceInstance09 = BindingPage.CachedBindings.Instance.CreateLabelCommand09)));				Owner.SetButtonSlot63(ca);
 				ca.CreationComplete();
 			}
@@ -238,7 +238,7 @@ namespace Pages
 				Names.RegisterName(BindingNames.ResourceKeys.jP(), ca); //wire up x:Name
 				Owner.ToggleButtonSlot59(ca);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 0.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 0.0d);
 				// The tooltip label comes from ResolveOwnerCommand01 rather than a
 				// CreateLabelCommand delegate. The owner call after it uses slot 65.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance10 ?? (BindingPage.CachedBindings.ResourceSourceInstance10 = BindingPage.CachedBindings.Instance.ResolveOwnerCommand01)));				Owner.SetToggleButtonSlot65(ca);
@@ -264,7 +264,7 @@ namespace Pages
 				// page instance builds its own handler once.
 				ca.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, BindingHandler39 ?? (BindingHandler39 = this.ToggleParameterProviderA)));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// The tooltip label here comes from ResolveOwnerCommand02.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance11 ?? (BindingPage.CachedBindings.ResourceSourceInstance11 = BindingPage.CachedBindings.Instance.ResolveOwnerCommand02)));				Owner.SetToggleButtonSlot67(ca);
 				ca.CreationComplete();
@@ -433,7 +433,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Ka(), ca); //wire up x:Name
 				Owner.SetItemView(ca);
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				ca.CreationComplete();
 			}
 			
@@ -441,7 +441,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jY(), ca); //wire up x:Name
 				Owner.SetItemSource(ca);
-				global::App.Flyouts.AttachedProperties.A(ca, 1.0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				ca.CreationComplete();
 			}
 			

@@ -106,7 +106,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.KF(), ca);
                 Owner.SetToolbarPanel(ca);
-                global::App.Flyouts.AttachedProperties.A(ca, 1d);
+                global::App.Flyouts.AttachedProperties.SetWeight(ca, 1d);
                 ca.CreationComplete();
 }
             internal void InitializeSideText(global::Windows.UI.Xaml.Controls.TextBlock ca)
@@ -174,7 +174,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.Ki(), ca);
                 Owner.SetSidePanel(ca);
-                global::App.Flyouts.AttachedProperties.A(ca, 1d);
+                global::App.Flyouts.AttachedProperties.SetWeight(ca, 1d);
                 ca.CreationComplete();
 }
             internal void InitializeOverlay(global::App.Flyouts.AttachedProperties ca)
@@ -187,7 +187,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.jX(), ca);
                 Owner.SetMainTabs(ca);
-                global::App.Flyouts.AttachedProperties.A(ca, 1d);
+                global::App.Flyouts.AttachedProperties.SetWeight(ca, 1d);
                 ca.CreationComplete();
 }
             internal void InitializeCustomElement(global::App.Flyouts.ContentHost ca)

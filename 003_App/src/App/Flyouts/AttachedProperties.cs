@@ -27,14 +27,10 @@ namespace App.Flyouts
             Orientation = orientation;
         }
 
-        public static void A(DependencyObject element, double weight)
+        public static void SetWeight(DependencyObject element, double weight)
         {
             element.SetValue(WeightProperty, weight);
         }
-
-        public static void SetFactor(DependencyObject element, double weight) => A(element, weight);
-
-        public static void SetAttachedValue(DependencyObject element, double weight) => A(element, weight);
 
         public static double GetWeight(DependencyObject element)
         {

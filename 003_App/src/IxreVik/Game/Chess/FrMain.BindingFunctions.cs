@@ -186,7 +186,7 @@ namespace IxreVik.Game.Chess
 					row.CreationComplete();
 					var log = new ListBox { IsParsing = true, Name = "chessGameByCsvLogBox", HorizontalAlignment = HorizontalAlignment.Stretch, HorizontalContentAlignment = HorizontalAlignment.Stretch, VerticalAlignment = VerticalAlignment.Stretch, Padding = new Thickness(3) };
 					scope.RegisterName(Keys.ListBoxName(), log);
-					AttachedProperties.A(log, 1d);
+					AttachedProperties.SetWeight(log, 1d);
 					log.SetValue(ScrollViewer.VerticalScrollBarVisibilityProperty, ScrollBarVisibility.Disabled);
 					log.SetValue(ScrollViewer.HorizontalScrollBarVisibilityProperty, ScrollBarVisibility.Auto);
 					log.CreationComplete();
@@ -247,7 +247,7 @@ namespace IxreVik.Game.Chess
 
 				private static void ApplyWeight(FrameworkElement element)
 				{
-					AttachedProperties.A(element, 1d);
+					AttachedProperties.SetWeight(element, 1d);
 					element.CreationComplete();
 				}
 
@@ -292,7 +292,7 @@ namespace IxreVik.Game.Chess
 					row.Children.Add(ColumnText(new TextBlock { IsParsing = true, Width = 80 }, Keys.SecondColumnPath()));
 					row.Children.Add(ColumnText(new TextBlock { IsParsing = true, Width = 80 }, Keys.ThirdColumnPath()));
 					var last = new TextBlock { IsParsing = true };
-					AttachedProperties.A(last, 1d);
+					AttachedProperties.SetWeight(last, 1d);
 					row.Children.Add(ColumnText(last, Keys.FourthColumnPath()));
 					row.CreationComplete();
 					return InScope(row, this);

@@ -278,7 +278,7 @@ namespace IxreVik.Game.Chess
 				// page's parse context, so renaming that resource breaks the button.
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, "BlUndo", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "ButtonStyle6", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-				global::App.Flyouts.AttachedProperties.SetAttachedValue(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				// The tooltip content comes from the ApplyUndoToolTip factory. IsParsing is set in
 				// the object initializer, so it is already true when Apply receives the tooltip.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, new global::Hashing.MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ApplyUndoToolTip)));
@@ -312,7 +312,7 @@ namespace IxreVik.Game.Chess
 				// The style is applied after the command and the parameter binding. All three are
 				// independent properties, so none overwrites another.
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "BlTwoKeepedToggleButtonStyle1", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-				global::App.Flyouts.AttachedProperties.SetAttachedValue(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, new global::Hashing.MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ApplyRegretMoveToolTip)));
 				OwnerPage.CompleteBtnRegretMove(cy);
 				cy.CreationComplete();
@@ -348,7 +348,7 @@ namespace IxreVik.Game.Chess
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, "BlComputerGo", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, commandParameterHandlerTwo ?? (commandParameterHandlerTwo = new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(ResolveParameterBindingB))));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, "BlTwoKeepedToggleButtonStyle1", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-				global::App.Flyouts.AttachedProperties.SetAttachedValue(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, new global::Hashing.MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ApplyComputerGoToolTip)));
 				OwnerPage.CompleteBlComputerGo(cy);
 				cy.CreationComplete();
@@ -388,7 +388,7 @@ namespace IxreVik.Game.Chess
 				// so the toggle does not keep the page alive.
 				cz.__WeakReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				((global::Windows.UI.Xaml.Controls.Primitives.ButtonBase)cy).Click += cz.Invoke;
-				global::App.Flyouts.AttachedProperties.SetAttachedValue(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, new global::Hashing.MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ApplyEditBoardToolTip)));
 				OwnerPage.CompleteBtnEditBoard(cy);
 				cy.CreationComplete();
@@ -421,7 +421,7 @@ namespace IxreVik.Game.Chess
 				// BtnFindMateMove is the only toolbar button here that is given 0. The others get
 				// 1, so keep each button's value with that button when moving or copying these
 				// blocks.
-				global::App.Flyouts.AttachedProperties.SetAttachedValue(cy, 0d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 0d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, new global::Hashing.MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ApplyFindMateMoveToolTip)));
 				OwnerPage.CompleteBtnFindMateMove(cy);
 				cy.CreationComplete();

@@ -50,7 +50,7 @@ namespace IxreVik.Game.Chess
                 // Each call adds another Click subscription on a new context. Call this once per
                 // element, or the handler runs once for every call.
                 element.Click += new RoutedEventHandler(context.Invoke);
-                AttachedProperties.SetFactor(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 // This tooltip gets fixed Content from its resource key and also a factory. The
                 // factory delegate is created on the first call and kept in BindingFunctions, so
                 // later calls reuse the same instance.
@@ -88,7 +88,7 @@ namespace IxreVik.Game.Chess
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToolButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 context.PageReference = ((IWeakReferenceProvider)OwnerPage).WeakReference;
                 element.Click += new RoutedEventHandler(context.Invoke);
-                AttachedProperties.SetFactor(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true, Content = BindingNames.ResourceKeys.ResumeToolTip() }, BindingFunctions.ResumeToolTipFactory ?? (BindingFunctions.ResumeToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.ResumeToolTip))));
                 OwnerPage.SetResumeButtonComponent(element);
                 element.CreationComplete();
@@ -117,7 +117,7 @@ namespace IxreVik.Game.Chess
                 OwnerPage.SetUndoButton(element);
                 ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.UndoCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToolButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-                AttachedProperties.SetFactor(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 // Unlike the new-game and resume tooltips, this one starts with no Content and
                 // depends only on its factory. The same holds for redo, sound and music.
                 ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true }, BindingFunctions.UndoToolTipFactory ?? (BindingFunctions.UndoToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.UndoToolTip))));
@@ -144,7 +144,7 @@ namespace IxreVik.Game.Chess
                 OwnerPage.SetRedoButton(element);
                 ResourceResolverSingleton.Instance.ApplyResource(element, ButtonBase.CommandProperty, BindingNames.ResourceKeys.RedoCommandKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToolButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-                AttachedProperties.SetFactor(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true }, BindingFunctions.RedoToolTipFactory ?? (BindingFunctions.RedoToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.RedoToolTip))));
                 OwnerPage.SetRedoButtonComponent(element);
                 element.CreationComplete();
@@ -177,7 +177,7 @@ namespace IxreVik.Game.Chess
                 element.Click += new RoutedEventHandler(context.Invoke);
                 // The factor is 0 here, while every other element in this class that sets it uses
                 // 1.
-                AttachedProperties.SetFactor(element, 0d);
+                AttachedProperties.SetWeight(element, 0d);
                 ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true }, BindingFunctions.SoundToolTipFactory ?? (BindingFunctions.SoundToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.SoundToolTip))));
                 OwnerPage.SetSoundToggleComponent(element);
                 element.CreationComplete();
@@ -210,7 +210,7 @@ namespace IxreVik.Game.Chess
                 // never pushes a value back.
                 element.SetBinding(ButtonBase.CommandParameterProperty, ApplyExtensions.BindingApply(new Binding { Mode = BindingMode.OneWay }, SixthImageBinding ?? (SixthImageBinding = new ApplyExtensions.BindingApplyHandler(ProvideMusicCommandParameter))));
                 ResourceResolverSingleton.Instance.ApplyResource(element, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.ToggleButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-                AttachedProperties.SetFactor(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 ToolTipService.SetToolTip(element, MenuControlExtensions.Apply(new ToolTip { IsParsing = true }, BindingFunctions.MusicToolTipFactory ?? (BindingFunctions.MusicToolTipFactory = new MenuControlExtensions.ToolTipFactory(BindingFunctions.ChessViewModelBindings.MusicToolTip))));
                 OwnerPage.SetMusicToggleComponent(element);
                 element.CreationComplete();
@@ -394,7 +394,7 @@ namespace IxreVik.Game.Chess
                 var context = new SizeChangedContext();
                 nameScope.RegisterName(BindingNames.ResourceKeys.SizeAwareViewName(), element);
                 OwnerPage.SetSizeAwareView(element);
-                AttachedProperties.SetFactor(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 context.PageReference = ((IWeakReferenceProvider)OwnerPage).WeakReference;
                 // This uses the same weak-page pattern as the buttons. Calling this setup twice
                 // would subscribe a second handler.
@@ -410,7 +410,7 @@ namespace IxreVik.Game.Chess
             {
                 nameScope.RegisterName(BindingNames.ResourceKeys.ViewExtensionName(), element);
                 OwnerPage.SetViewExtension(element);
-                AttachedProperties.SetFactor(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 element.CreationComplete();
             }
 
@@ -545,7 +545,7 @@ namespace IxreVik.Game.Chess
             {
                 nameScope.RegisterName(BindingNames.ResourceKeys.BoardStackName(), element);
                 OwnerPage.SetBoardStack(element);
-                AttachedProperties.SetFactor(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 element.CreationComplete();
             }
 

@@ -70,19 +70,19 @@ namespace IxreVik.Game.Chess
 
             internal void SetupTabView(TabView element)
             {
-                AttachedProperties.A(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 Complete(element);
             }
 
             internal void SetupTabContentStack(StackPanel element)
             {
-                AttachedProperties.A(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 Complete(element);
             }
 
             internal void SetupDetailStack(StackPanel element)
             {
-                AttachedProperties.A(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 Complete(element);
             }
 

@@ -134,7 +134,7 @@ namespace IxreVik.Game.Chess
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.FirstCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ToggleBindingHandlerOne ?? (ToggleBindingHandlerOne = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideThirdImageBinding))));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gae ?? (FrMain.BindingFunctions.gae = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.a))));
 				OwnerPage.f(cy);
 				cy.CreationComplete();
@@ -156,7 +156,7 @@ namespace IxreVik.Game.Chess
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.ThirdCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ToggleBindingHandlerTwo ?? (ToggleBindingHandlerTwo = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFifthImageBinding))));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gah ?? (FrMain.BindingFunctions.gah = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.B))));
 				OwnerPage.G(cy);
 				cy.CreationComplete();
@@ -179,7 +179,7 @@ namespace IxreVik.Game.Chess
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				clickContext.giy = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.A);
-				global::App.Flyouts.AttachedProperties.A(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gaj ?? (FrMain.BindingFunctions.gaj = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.b))));
 				OwnerPage.g(cy);
 				cy.CreationComplete();
@@ -198,7 +198,7 @@ namespace IxreVik.Game.Chess
 				OwnerPage.A(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.SecondCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gal ?? (FrMain.BindingFunctions.gal = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.C))));
 				OwnerPage.J(cy);
 				cy.CreationComplete();
@@ -217,7 +217,7 @@ namespace IxreVik.Game.Chess
 				OwnerPage.a(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.SeventhCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gan ?? (FrMain.BindingFunctions.gan = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.c))));
 				OwnerPage.j(cy);
 				cy.CreationComplete();
@@ -236,7 +236,7 @@ namespace IxreVik.Game.Chess
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.JD(), cy);
 				OwnerPage.B(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::App.Flyouts.AttachedProperties.A(cy, 1d);
+				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				clickContext.giz = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.A);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true , Content = global::BindingNames.ResourceKeys.aLy()}, FrMain.BindingFunctions.gap ?? (FrMain.BindingFunctions.gap = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.D))));

@@ -15,24 +15,24 @@ namespace IxreVik.Game.Chess
 		/// <summary>The x:Bind getters and the shared layout completers of the page, cached as delegates.</summary>
 		private static class BindingFunctions
 		{
-			public static Func<object, object> gaa;
-			public static Hashing.MenuControlExtensions.ToolTipFactory gab;
-			public static Func<object, object> gac;
-			public static Hashing.MenuControlExtensions.ToolTipFactory gae;
-			public static Func<object, object> gad;
-			public static Func<object, object> gaf;
-			public static Hashing.MenuControlExtensions.ToolTipFactory gah;
-			public static Func<object, object> gag;
-			public static Func<object, object> gai;
-			public static Hashing.MenuControlExtensions.ToolTipFactory gaj;
-			public static Func<object, object> gak;
-			public static Hashing.MenuControlExtensions.ToolTipFactory gal;
-			public static Func<object, object> gam;
-			public static Hashing.MenuControlExtensions.ToolTipFactory gan;
-			public static Func<object, object> gao;
-			public static Hashing.MenuControlExtensions.ToolTipFactory gap;
-			public static Func<object, object> gas;
-			public static Func<object, object> gat;
+			public static Func<object, object> FirstToggleImageGetter;
+			public static Hashing.MenuControlExtensions.ToolTipFactory FirstToggleToolTipFactory;
+			public static Func<object, object> SecondToggleImageGetter;
+			public static Hashing.MenuControlExtensions.ToolTipFactory SecondToggleToolTipFactory;
+			public static Func<object, object> SecondToggleParameterGetter;
+			public static Func<object, object> ThirdToggleImageGetter;
+			public static Hashing.MenuControlExtensions.ToolTipFactory ThirdToggleToolTipFactory;
+			public static Func<object, object> ThirdToggleParameterGetter;
+			public static Func<object, object> FourthToggleImageGetter;
+			public static Hashing.MenuControlExtensions.ToolTipFactory FourthToggleToolTipFactory;
+			public static Func<object, object> FirstButtonImageGetter;
+			public static Hashing.MenuControlExtensions.ToolTipFactory FirstButtonToolTipFactory;
+			public static Func<object, object> SecondButtonImageGetter;
+			public static Hashing.MenuControlExtensions.ToolTipFactory SecondButtonToolTipFactory;
+			public static Func<object, object> ThirdButtonImageGetter;
+			public static Hashing.MenuControlExtensions.ToolTipFactory ThirdButtonToolTipFactory;
+			public static Func<object, object> MenuBarItemImageGetter;
+			public static Func<object, object> OpenFileItemImageGetter;
 			public static Func<object, object> ToggleImageGetter;
 			public static Func<object, object> SubMenuImageGetter;
 			public static Func<object, object> CommandImageGetter;
@@ -79,24 +79,24 @@ namespace IxreVik.Game.Chess
 				// toggle that the command sits on. The first toolbar panel and the two leading menu
 				// toggles have no icon key (BindingPage, which shows the keys, lacks them): their
 				// getters give no value.
-				internal object A(object page) => null;
-				internal void A(ToolTip tip) => tip.CreationComplete();
-				internal object a(object page) => null;
-				internal void a(ToolTip tip) => tip.CreationComplete();
-				internal object B(object page) => (page as FrMain)?.FindName(BindingNames.ResourceKeys.Ja());
-				internal object b(object page) => null;
-				internal void B(ToolTip tip) => tip.CreationComplete();
-				internal object C(object page) => (page as FrMain)?.FindName(BindingNames.ResourceKeys.JB());
-				internal object c(object page) => null;
-				internal void b(ToolTip tip) => tip.CreationComplete();
-				internal object D(object page) => null;
-				internal void C(ToolTip tip) => tip.CreationComplete();
-				internal object d(object page) => null;
-				internal void c(ToolTip tip) => tip.CreationComplete();
-				internal object E(object page) => null;
-				internal void D(ToolTip tip) => tip.CreationComplete();
-				internal object e(object page) => (page as FrMain)?.Icon(Keys.aLK());
-				internal object F(object page) => null;
+				internal object GetFirstToggleImage(object page) => null;
+				internal void FirstToggleToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetSecondToggleImage(object page) => null;
+				internal void SecondToggleToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetSecondToggleParameter(object page) => (page as FrMain)?.FindName(BindingNames.ResourceKeys.Ja());
+				internal object GetThirdToggleImage(object page) => null;
+				internal void ThirdToggleToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetThirdToggleParameter(object page) => (page as FrMain)?.FindName(BindingNames.ResourceKeys.JB());
+				internal object GetFourthToggleImage(object page) => null;
+				internal void FourthToggleToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetFirstButtonImage(object page) => null;
+				internal void FirstButtonToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetSecondButtonImage(object page) => null;
+				internal void SecondButtonToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetThirdButtonImage(object page) => null;
+				internal void ThirdButtonToolTip(ToolTip tip) => tip.CreationComplete();
+				internal object GetMenuBarItemImage(object page) => (page as FrMain)?.Icon(Keys.aLK());
+				internal object GetOpenFileItemImage(object page) => null;
 				internal object GetToggleImage(object page) => null;
 				internal object GetSubMenuImage(object page) => (page as FrMain)?.Icon(Keys.aLL());
 				internal object GetCommandImage(object page) => (page as FrMain)?.Icon(Keys.aLe());

@@ -102,175 +102,175 @@ namespace IxreVik.Game.Chess
 			internal void BindFirstImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerOne ?? (ImageBindingHandlerOne = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFirstImageBinding))));
-				OwnerPage.A(cy);
+				OwnerPage.AssignFirstToggleImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideFirstImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gaa ?? (FrMain.BindingFunctions.gaa = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.A)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.FirstToggleImageGetter ?? (FrMain.BindingFunctions.FirstToggleImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetFirstToggleImage)), null);
 			internal void InitFirstToggleButton(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton cy)
 			{
 				var clickContext = new FrMain.ToggleContextOne();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.JA(), cy);
-				OwnerPage.A(cy);
+				OwnerPage.AssignFirstToggle(cy);
 				clickContext.gix = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.A);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gab ?? (FrMain.BindingFunctions.gab = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.A))));
-				OwnerPage.F(cy);
+				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.FirstToggleToolTipFactory ?? (FrMain.BindingFunctions.FirstToggleToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.FirstToggleToolTip))));
+				OwnerPage.AssignFirstToggleComponent(cy);
 				cy.CreationComplete();
 			}
 			internal void BindSecondImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerTwo ?? (ImageBindingHandlerTwo = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSecondImageBinding))));
-				OwnerPage.a(cy);
+				OwnerPage.AssignSecondToggleImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideSecondImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gac ?? (FrMain.BindingFunctions.gac = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.a)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.SecondToggleImageGetter ?? (FrMain.BindingFunctions.SecondToggleImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetSecondToggleImage)), null);
 			internal void InitSecondToggleButton(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton cy)
 			{
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.Ja(), cy);
-				OwnerPage.a(cy);
+				OwnerPage.AssignSecondToggle(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.FirstCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ToggleBindingHandlerOne ?? (ToggleBindingHandlerOne = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideThirdImageBinding))));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
-				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gae ?? (FrMain.BindingFunctions.gae = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.a))));
-				OwnerPage.f(cy);
+				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.SecondToggleToolTipFactory ?? (FrMain.BindingFunctions.SecondToggleToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.SecondToggleToolTip))));
+				OwnerPage.AssignSecondToggleComponent(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideThirdImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gad ?? (FrMain.BindingFunctions.gad = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.B)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.SecondToggleParameterGetter ?? (FrMain.BindingFunctions.SecondToggleParameterGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetSecondToggleParameter)), null);
 			internal void BindThirdImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerThree ?? (ImageBindingHandlerThree = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFourthImageBinding))));
-				OwnerPage.B(cy);
+				OwnerPage.AssignThirdToggleImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideFourthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gaf ?? (FrMain.BindingFunctions.gaf = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.b)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.ThirdToggleImageGetter ?? (FrMain.BindingFunctions.ThirdToggleImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetThirdToggleImage)), null);
 			internal void InitThirdToggleButton(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton cy)
 			{
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.JB(), cy);
-				OwnerPage.B(cy);
+				OwnerPage.AssignThirdToggle(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.ThirdCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ToggleBindingHandlerTwo ?? (ToggleBindingHandlerTwo = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFifthImageBinding))));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
-				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gah ?? (FrMain.BindingFunctions.gah = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.B))));
-				OwnerPage.G(cy);
+				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.ThirdToggleToolTipFactory ?? (FrMain.BindingFunctions.ThirdToggleToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.ThirdToggleToolTip))));
+				OwnerPage.AssignThirdToggleComponent(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideFifthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gag ?? (FrMain.BindingFunctions.gag = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.C)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.ThirdToggleParameterGetter ?? (FrMain.BindingFunctions.ThirdToggleParameterGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetThirdToggleParameter)), null);
 			internal void BindFourthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerFour ?? (ImageBindingHandlerFour = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSixthImageBinding))));
-				OwnerPage.b(cy);
+				OwnerPage.AssignFourthToggleImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideSixthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gai ?? (FrMain.BindingFunctions.gai = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.c)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.FourthToggleImageGetter ?? (FrMain.BindingFunctions.FourthToggleImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetFourthToggleImage)), null);
 			internal void InitFourthToggleButton(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton cy)
 			{
 				var clickContext = new FrMain.ToggleContextTwo();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.Jb(), cy);
-				OwnerPage.b(cy);
+				OwnerPage.AssignFourthToggle(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				clickContext.giy = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.A);
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
-				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gaj ?? (FrMain.BindingFunctions.gaj = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.b))));
-				OwnerPage.g(cy);
+				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.FourthToggleToolTipFactory ?? (FrMain.BindingFunctions.FourthToggleToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.FourthToggleToolTip))));
+				OwnerPage.AssignFourthToggleComponent(cy);
 				cy.CreationComplete();
 			}
 			internal void BindFifthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerFive ?? (ImageBindingHandlerFive = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSeventhImageBinding))));
-				OwnerPage.C(cy);
+				OwnerPage.AssignFirstButtonImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideSeventhImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gak ?? (FrMain.BindingFunctions.gak = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.D)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.FirstButtonImageGetter ?? (FrMain.BindingFunctions.FirstButtonImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetFirstButtonImage)), null);
 			internal void InitFirstButton(global::Windows.UI.Xaml.Controls.Button cy)
 			{
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.JC(), cy);
-				OwnerPage.A(cy);
+				OwnerPage.AssignFirstButton(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.SecondCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
-				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gal ?? (FrMain.BindingFunctions.gal = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.C))));
-				OwnerPage.J(cy);
+				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.FirstButtonToolTipFactory ?? (FrMain.BindingFunctions.FirstButtonToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.FirstButtonToolTip))));
+				OwnerPage.AssignFirstButtonComponent(cy);
 				cy.CreationComplete();
 			}
 			internal void BindSixthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerSix ?? (ImageBindingHandlerSix = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideEighthImageBinding))));
-				OwnerPage.c(cy);
+				OwnerPage.AssignSecondButtonImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideEighthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gam ?? (FrMain.BindingFunctions.gam = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.d)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.SecondButtonImageGetter ?? (FrMain.BindingFunctions.SecondButtonImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetSecondButtonImage)), null);
 			internal void InitSecondButton(global::Windows.UI.Xaml.Controls.Button cy)
 			{
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.Jc(), cy);
-				OwnerPage.a(cy);
+				OwnerPage.AssignSecondButton(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.SeventhCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
-				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.gan ?? (FrMain.BindingFunctions.gan = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.c))));
-				OwnerPage.j(cy);
+				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.SecondButtonToolTipFactory ?? (FrMain.BindingFunctions.SecondButtonToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.SecondButtonToolTip))));
+				OwnerPage.AssignSecondButtonComponent(cy);
 				cy.CreationComplete();
 			}
 			internal void BindSeventhImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerSeven ?? (ImageBindingHandlerSeven = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideNinthImageBinding))));
-				OwnerPage.D(cy);
+				OwnerPage.AssignThirdButtonImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideNinthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gao ?? (FrMain.BindingFunctions.gao = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.E)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.ThirdButtonImageGetter ?? (FrMain.BindingFunctions.ThirdButtonImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetThirdButtonImage)), null);
 			internal void InitThirdButton(global::Windows.UI.Xaml.Controls.Button cy)
 			{
 				var clickContext = new FrMain.ButtonContextOne();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.JD(), cy);
-				OwnerPage.B(cy);
+				OwnerPage.AssignThirdButton(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				clickContext.giz = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
 				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.A);
-				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true , Content = global::BindingNames.ResourceKeys.aLy()}, FrMain.BindingFunctions.gap ?? (FrMain.BindingFunctions.gap = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.D))));
-				OwnerPage.K(cy);
+				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true , Content = global::BindingNames.ResourceKeys.aLy()}, FrMain.BindingFunctions.ThirdButtonToolTipFactory ?? (FrMain.BindingFunctions.ThirdButtonToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.ThirdButtonToolTip))));
+				OwnerPage.AssignThirdButtonComponent(cy);
 				cy.CreationComplete();
 			}
 			internal void InitFirstStackPanel(global::Windows.UI.Xaml.Controls.StackPanel cy)
 			{
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.Jd(), cy);
-				OwnerPage.A(cy);
+				OwnerPage.AssignToolbarHostPanel(cy);
 				cy.CreationComplete();
 			}
 			internal void InitSecondStackPanel(global::Windows.UI.Xaml.Controls.StackPanel cy)
 			{
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.iz(), cy);
-				OwnerPage.a(cy);
+				OwnerPage.AssignToolbarPanel(cy);
 				cy.CreationComplete();
 			}
 			internal void BindEighthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerEight ?? (ImageBindingHandlerEight = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideTenthImageBinding))));
-				OwnerPage.d(cy);
+				OwnerPage.AssignMenuBarItemImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideTenthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gas ?? (FrMain.BindingFunctions.gas = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.e)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.MenuBarItemImageGetter ?? (FrMain.BindingFunctions.MenuBarItemImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetMenuBarItemImage)), null);
 			internal void BindNinthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
 				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerNine ?? (ImageBindingHandlerNine = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideEleventhImageBinding))));
-				OwnerPage.E(cy);
+				OwnerPage.AssignOpenFileItemImage(cy);
 				cy.CreationComplete();
 			}
 			internal global::Windows.UI.Xaml.Data.Binding ProvideEleventhImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
-				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.gat ?? (FrMain.BindingFunctions.gat = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.F)), null);
+				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.OpenFileItemImageGetter ?? (FrMain.BindingFunctions.OpenFileItemImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetOpenFileItemImage)), null);
 		}
 	}
 }

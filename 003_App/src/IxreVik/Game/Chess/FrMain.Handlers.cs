@@ -5,85 +5,85 @@ namespace IxreVik.Game.Chess
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextOne
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gjs;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gjs?.Target as FrMain)?.CommandOne_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandOne_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandOne_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandOne_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextTwo
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gkd;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gkd?.Target as FrMain)?.CommandTwo_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandTwo_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandTwo_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandTwo_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextThree
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gko;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gko?.Target as FrMain)?.CommandThree_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandThree_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandThree_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandThree_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextFour
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gkz;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gkz?.Target as FrMain)?.CommandFour_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandFour_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandFour_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandFour_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextFive
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference glk;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (glk?.Target as FrMain)?.CommandFive_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandFive_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandFive_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandFive_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextSix
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference glr;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (glr?.Target as FrMain)?.CommandSix_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandSix_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandSix_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandSix_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextSeven
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gls;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gls?.Target as FrMain)?.CommandSeven_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandSeven_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandSeven_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandSeven_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class ToggleContextOne
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gix;
-			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (gix?.Target as FrMain)?.ToggleContextOne_Click(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.ToggleContextOne_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class ToggleContextTwo
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference giy;
-			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (giy?.Target as FrMain)?.ToggleContextTwo_Click(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.ToggleContextTwo_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class ButtonContextOne
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference giz;
-			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (giz?.Target as FrMain)?.ButtonContextOne_Click(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.ButtonContextOne_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>

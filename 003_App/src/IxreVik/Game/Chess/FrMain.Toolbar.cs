@@ -8,10 +8,10 @@ namespace IxreVik.Game.Chess
 			internal void AttachFirstCommandHandlers(global::Windows.UI.Xaml.Input.XamlUICommand cy)
 			{
 				var commandContext = new FrMain.CommandContextOne();
-				commandContext.gjs = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.A);
-				commandContext.a = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.A);
+				commandContext.CanExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.OnCanExecuteRequested);
+				commandContext.ExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.OnExecuteRequested);
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLI(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLI(), null, null, null);
 			}
@@ -22,10 +22,10 @@ namespace IxreVik.Game.Chess
 			internal void AttachSecondCommandHandlers(global::Windows.UI.Xaml.Input.XamlUICommand cy)
 			{
 				var commandContext = new FrMain.CommandContextTwo();
-				commandContext.gkd = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.A);
-				commandContext.a = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.A);
+				commandContext.CanExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.OnCanExecuteRequested);
+				commandContext.ExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.OnExecuteRequested);
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLF(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLF(), null, null, null);
 			}
@@ -36,10 +36,10 @@ namespace IxreVik.Game.Chess
 			internal void AttachThirdCommandHandlers(global::Windows.UI.Xaml.Input.XamlUICommand cy)
 			{
 				var commandContext = new FrMain.CommandContextThree();
-				commandContext.gko = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.A);
-				commandContext.a = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.A);
+				commandContext.CanExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.OnCanExecuteRequested);
+				commandContext.ExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.OnExecuteRequested);
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLG(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLG(), null, null, null);
 			}
@@ -50,10 +50,10 @@ namespace IxreVik.Game.Chess
 			internal void AttachFourthCommandHandlers(global::Windows.UI.Xaml.Input.XamlUICommand cy)
 			{
 				var commandContext = new FrMain.CommandContextFour();
-				commandContext.gkz = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.A);
-				commandContext.a = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.A);
+				commandContext.CanExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.OnCanExecuteRequested);
+				commandContext.ExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.OnExecuteRequested);
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLx(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLx(), null, null, null);
 			}
@@ -64,10 +64,10 @@ namespace IxreVik.Game.Chess
 			internal void AttachFifthCommandHandlers(global::Windows.UI.Xaml.Input.XamlUICommand cy)
 			{
 				var commandContext = new FrMain.CommandContextFive();
-				commandContext.glk = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.A);
-				commandContext.a = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.A);
+				commandContext.CanExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.OnCanExecuteRequested);
+				commandContext.ExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.OnExecuteRequested);
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLY(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLY(), null, null, null);
 			}
@@ -78,10 +78,10 @@ namespace IxreVik.Game.Chess
 			internal void AttachSixthCommandHandlers(global::Windows.UI.Xaml.Input.XamlUICommand cy)
 			{
 				var commandContext = new FrMain.CommandContextSix();
-				commandContext.glr = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.A);
-				commandContext.a = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.A);
+				commandContext.CanExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.OnCanExecuteRequested);
+				commandContext.ExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.OnExecuteRequested);
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLU(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLU(), null, null, null);
 			}
@@ -92,10 +92,10 @@ namespace IxreVik.Game.Chess
 			internal void AttachSeventhCommandHandlers(global::Windows.UI.Xaml.Input.XamlUICommand cy)
 			{
 				var commandContext = new FrMain.CommandContextSeven();
-				commandContext.gls = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.A);
-				commandContext.a = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.A);
+				commandContext.CanExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.CanExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs>(commandContext.OnCanExecuteRequested);
+				commandContext.ExecutePageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.ExecuteRequested += new global::Windows.Foundation.TypedEventHandler<Windows.UI.Xaml.Input.XamlUICommand, Windows.UI.Xaml.Input.ExecuteRequestedEventArgs>(commandContext.OnExecuteRequested);
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLJ(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLJ(), null, null, null);
 			}
@@ -112,8 +112,8 @@ namespace IxreVik.Game.Chess
 				var clickContext = new FrMain.ToggleContextOne();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.JA(), cy);
 				OwnerPage.AssignFirstToggle(cy);
-				clickContext.gix = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.A);
+				clickContext.PageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.Invoke);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.FirstToggleToolTipFactory ?? (FrMain.BindingFunctions.FirstToggleToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.FirstToggleToolTip))));
 				OwnerPage.AssignFirstToggleComponent(cy);
@@ -177,8 +177,8 @@ namespace IxreVik.Game.Chess
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.Jb(), cy);
 				OwnerPage.AssignFourthToggle(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
-				clickContext.giy = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.A);
+				clickContext.PageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.Invoke);
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.FourthToggleToolTipFactory ?? (FrMain.BindingFunctions.FourthToggleToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.FourthToggleToolTip))));
 				OwnerPage.AssignFourthToggleComponent(cy);
@@ -237,8 +237,8 @@ namespace IxreVik.Game.Chess
 				OwnerPage.AssignThirdButton(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
-				clickContext.giz = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
-				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.A);
+				clickContext.PageReference = ((global::Uno.UI.DataBinding.IWeakReferenceProvider)OwnerPage).WeakReference;
+				cy.Click += new global::Windows.UI.Xaml.RoutedEventHandler(clickContext.Invoke);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true , Content = global::BindingNames.ResourceKeys.aLy()}, FrMain.BindingFunctions.ThirdButtonToolTipFactory ?? (FrMain.BindingFunctions.ThirdButtonToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.ThirdButtonToolTip))));
 				OwnerPage.AssignThirdButtonComponent(cy);
 				cy.CreationComplete();

@@ -155,20 +155,20 @@ namespace IxreVik.Game.Chess
 			log.Debug(nameof(MoveList_Tapped));
 			ShowMove(_moveList.SelectedIndex);
 		}
-		private void Bas_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bas_Click));
-		private void Bat_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bat_Click));
-		private void Bau_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bau_Click));
-		private void Bav_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bav_Click));
-		private void Baw_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Baw_Click));
-		private void Bax_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bax_Click));
-		private void Baz_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Baz_Click));
-		private void Bba_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bba_Click));
-		private void Bbb_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbb_Click));
-		private void Bbc_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbc_Click));
-		private void Bbd_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbd_Click));
-		private void Bbe_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbe_Click));
-		private void Bbf_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbf_Click));
-		private void Bbg_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(Bbg_Click));
+		private void FirstClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FirstClickItem_Click));
+		private void SecondClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SecondClickItem_Click));
+		private void ThirdClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ThirdClickItem_Click));
+		private void FourthClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FourthClickItem_Click));
+		private void FifthClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FifthClickItem_Click));
+		private void SeventhClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SeventhClickItem_Click));
+		private void EighthClickItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(EighthClickItem_Click));
+		private void SecondToggleMenuItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SecondToggleMenuItem_Click));
+		private void TenthItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(TenthItem_Click));
+		private void EleventhItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(EleventhItem_Click));
+		private void TwelfthItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(TwelfthItem_Click));
+		private void ThirteenthItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(ThirteenthItem_Click));
+		private void FifteenthItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(FifteenthItem_Click));
+		private void SixteenthItem_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => log.Debug(nameof(SixteenthItem_Click));
 		internal void UndoMove_Click(object sender, global::Windows.UI.Xaml.RoutedEventArgs e)
 		{
 			log.Debug(nameof(UndoMove_Click));

@@ -250,101 +250,101 @@ namespace IxreVik.Game.Chess
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBas
+		internal sealed class FirstClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bas_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.FirstClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBat
+		internal sealed class SecondClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bat_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SecondClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBau
+		internal sealed class ThirdClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bau_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ThirdClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBav
+		internal sealed class FourthClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bav_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.FourthClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBaw
+		internal sealed class FifthClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Baw_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.FifthClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBax
+		internal sealed class SeventhClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bax_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SeventhClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBaz
+		internal sealed class EighthClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Baz_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.EighthClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBba
+		internal sealed class SecondToggleMenuItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bba_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SecondToggleMenuItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbb
+		internal sealed class TenthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbb_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.TenthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbc
+		internal sealed class EleventhItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbc_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.EleventhItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbd
+		internal sealed class TwelfthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbd_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.TwelfthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbe
+		internal sealed class ThirteenthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbe_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ThirteenthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbf
+		internal sealed class FifteenthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbf_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.FifteenthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbg
+		internal sealed class SixteenthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbg_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SixteenthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>

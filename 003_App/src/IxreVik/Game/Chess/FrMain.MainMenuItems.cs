@@ -97,7 +97,7 @@ namespace IxreVik.Game.Chess
 			{
 				// A new handler object is created on every call. Calling this twice for one item
 				// would subscribe two handlers.
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBas();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.FirstClickItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.FirstClickItemName(), (object)cy);
 				OwnerPage.AssignFirstClickItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -133,12 +133,12 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBat. It follows the same steps and the same weak page
+			/// Click entry using SecondClickItemState. It follows the same steps and the same weak page
 			/// reference as SetupFirstClickItem.
 			/// </summary>
 			internal void SetupSecondClickItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBat();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.SecondClickItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.SecondClickItemName(), (object)cy);
 				OwnerPage.AssignSecondClickItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -172,11 +172,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBau. The page is reached only through a weak reference.
+			/// Click entry using ThirdClickItemState. The page is reached only through a weak reference.
 			/// </summary>
 			internal void SetupThirdClickItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBau();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.ThirdClickItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.ThirdClickItemName(), (object)cy);
 				OwnerPage.AssignThirdClickItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -207,11 +207,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBav, built the same way as the other click entries.
+			/// Click entry using FourthClickItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupFourthClickItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBav();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.FourthClickItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.FourthClickItemName(), (object)cy);
 				OwnerPage.AssignFourthClickItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -242,11 +242,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBaw, built the same way as the other click entries.
+			/// Click entry using FifthClickItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupFifthClickItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBaw();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.FifthClickItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.FifthClickItemName(), (object)cy);
 				OwnerPage.AssignFifthClickItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -314,11 +314,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBax, built the same way as the other click entries.
+			/// Click entry using SeventhClickItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupSeventhClickItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBax();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.SeventhClickItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.SeventhClickItemName(), (object)cy);
 				OwnerPage.AssignSeventhClickItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -349,11 +349,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBaz, built the same way as the other click entries.
+			/// Click entry using EighthClickItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupEighthClickItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBaz();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.EighthClickItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.EighthClickItemName(), (object)cy);
 				OwnerPage.AssignEighthClickItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -420,12 +420,12 @@ namespace IxreVik.Game.Chess
 
 			/// <summary>
 			/// Second toggle entry. Unlike the first toggle entry, it acts through a Click handler
-			/// (ClickStateBba) and sets no command or command parameter. Text is again set through
+			/// (SecondToggleMenuItemState) and sets no command or command parameter. Text is again set through
 			/// the MenuFlyoutItem cast.
 			/// </summary>
 			internal void SetupSecondToggleMenuItem(global::IxreVik.WpfControls.MyToggleMenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBba();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.SecondToggleMenuItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.SecondToggleMenuItemName(), (object)cy);
 				OwnerPage.AssignSecondToggleMenuItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.ToggleItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -458,11 +458,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBbb, built the same way as the other click entries.
+			/// Click entry using TenthItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupTenthItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBbb();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.TenthItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.TenthItemName(), (object)cy);
 				OwnerPage.AssignTenthItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -474,11 +474,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBbc, built the same way as the other click entries.
+			/// Click entry using EleventhItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupEleventhItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBbc();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.EleventhItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.EleventhItemName(), (object)cy);
 				OwnerPage.AssignEleventhItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -490,11 +490,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBbd, built the same way as the other click entries.
+			/// Click entry using TwelfthItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupTwelfthItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBbd();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.TwelfthItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.TwelfthItemName(), (object)cy);
 				OwnerPage.AssignTwelfthItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -506,11 +506,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBbe, built the same way as the other click entries.
+			/// Click entry using ThirteenthItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupThirteenthItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBbe();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.ThirteenthItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.ThirteenthItemName(), (object)cy);
 				OwnerPage.AssignThirteenthItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -536,11 +536,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBbf, built the same way as the other click entries.
+			/// Click entry using FifteenthItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupFifteenthItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBbf();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.FifteenthItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.FifteenthItemName(), (object)cy);
 				OwnerPage.AssignFifteenthItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
@@ -552,11 +552,11 @@ namespace IxreVik.Game.Chess
 			}
 
 			/// <summary>
-			/// Click entry using ClickStateBbg, built the same way as the other click entries.
+			/// Click entry using SixteenthItemState, built the same way as the other click entries.
 			/// </summary>
 			internal void SetupSixteenthItem(global::Windows.UI.Xaml.Controls.MenuFlyoutItem cy)
 			{
-				var clickState = new global::IxreVik.Game.Chess.FrMain.ClickStateBbg();
+				var clickState = new global::IxreVik.Game.Chess.FrMain.SixteenthItemState();
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.SixteenthItemName(), (object)cy);
 				OwnerPage.AssignSixteenthItem(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Control.StyleProperty, global::BindingNames.ResourceKeys.MenuItemStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());

@@ -38,12 +38,12 @@ namespace App.Controls
 
         private static void OnItemTemplateChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var thizGrid = d as TemplatedItemsPanel;
+            var panel = d as TemplatedItemsPanel;
             // Without items there is nothing to rebuild; setting ItemsSource later builds the
             // children with the template current at that time.
-            if (thizGrid.ItemsSource != null)
+            if (panel.ItemsSource != null)
             {
-                RefreshChildrenView(thizGrid, thizGrid.ItemsSource);
+                RefreshChildrenView(panel, panel.ItemsSource);
             }
         }
 
@@ -82,7 +82,7 @@ namespace App.Controls
 
         private static void OnItemsSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var thizGrid = (TemplatedItemsPanel)d;
+            var panel = (TemplatedItemsPanel)d;
             var oldValue = (IEnumerable)e.OldValue;
             var newValue = (IEnumerable)e.NewValue;
 
@@ -90,7 +90,7 @@ namespace App.Controls
             // even if its contents changed.
             if (oldValue != newValue)
             {
-                RefreshChildrenView(thizGrid, newValue);
+                RefreshChildrenView(panel, newValue);
             }
         }
 
@@ -102,17 +102,17 @@ namespace App.Controls
             }
         }
 
-        private static void RefreshChildrenView(TemplatedItemsPanel thizGrid, IEnumerable newValue)
+        private static void RefreshChildrenView(TemplatedItemsPanel panel, IEnumerable newValue)
         {
             // Children are always cleared first, so a null source or a missing template leaves the
             // panel empty.
-            thizGrid.Children.Clear();
+            panel.Children.Clear();
 
             if (newValue != null)
             {
-                foreach (var i in newValue)
+                foreach (var item in newValue)
                 {
-                    var template = thizGrid.ItemTemplate;
+                    var template = panel.ItemTemplate;
                     if (template == null)
                     {
                         // Without a template no children are built; setting ItemTemplate later
@@ -121,9 +121,9 @@ namespace App.Controls
                     }
 
                     var newView = template.LoadContent() as FrameworkElement;
-                    newView.DataContext = i;
+                    newView.DataContext = item;
 
-                    thizGrid.Children.Add(newView);
+                    panel.Children.Add(newView);
                 }
             }
         }

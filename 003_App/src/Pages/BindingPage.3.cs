@@ -824,7 +824,7 @@ namespace Pages
 				// and wins over any Text setter in the style, whatever the order of the two steps.
 				// Sub-items use key "or" and plain items use "oR". These are separate members that
 				// differ only by case.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.or(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.or(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(
 					BindingNames.ResourceKeys.aLZ(),
 					null,
@@ -843,7 +843,7 @@ namespace Pages
 				Owner.MenuItemSlot02(ca);
 				// Style key oR is shared by all plain menu items below. Changing that resource
 				// restyles Open, Save, Close and the command item together.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(
 					BindingNames.ResourceKeys.aLz(),
 					null,
@@ -860,7 +860,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Ji(), ca);
 				Owner.MenuItemSlot03(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(
 					BindingNames.ResourceKeys.alA(),
 					null,
@@ -875,7 +875,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.JJ(), ca);
 				Owner.MenuItemSlot04(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(
 					BindingNames.ResourceKeys.ala(),
 					null,
@@ -899,7 +899,7 @@ namespace Pages
 					null,
 					null
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.or(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.or(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetEditMenu(ca);
 				ca.CreationComplete();
 			}
@@ -929,7 +929,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Jj(), ca);
 				Owner.MenuItemSlot05(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// This reuses key aLT, the same resource that ApplyToolTipContent1 shows as
 				// tooltip content.
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(
@@ -941,7 +941,7 @@ namespace Pages
 				// Command is looked up with the same static, non-theme resolution as the style.
 				// The resource under key iv is what the item invokes. It is applied after Text and
 				// before SetUndoMenuItem, so the page sees the command already attached.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iv(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iv(), isThemeResourceExtension: false, isHotReloadSupported: false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetUndoMenuItem(ca);
 				ca.CreationComplete();
 			}

@@ -46,7 +46,7 @@ namespace Pages
 				// With isThemeResourceExtension false, the style is looked up at this call and not
 				// tracked as a theme resource. A later theme switch will not re-apply it. Hot
 				// reload is also switched off for this value.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// Text is a local value, so it wins over any Text setter in the style applied just
 				// above. ConfigureSubMenuItem1 sets Text before its style, and
 				// ConfigureSubMenuItem6 sets it after. Both orders give the same caption.
@@ -74,7 +74,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.JT(), ca);
 				Owner.MenuItemSlot22(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alE(), null, null, null);
 				Owner.SetMenuItemSlot14(ca);
 				ca.CreationComplete();
@@ -95,12 +95,12 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Jt(), ca);
 				Owner.MenuItemSlot23(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.aLx(), null, null, null);
 				// Of the entries in this class, only this one takes a Command from resources.
 				// Because the command is a local value, a Command setter in the style cannot
 				// replace it.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.ix(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.ix(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetMenuItemSlot16(ca);
 				ca.CreationComplete();
 			}
@@ -122,7 +122,7 @@ namespace Pages
 				Owner.ToggleMenuItemSlot24(ca);
 				// All four toggle entries use the oS() style key, while plain entries use oR().
 				// Keep each kind of entry on its own key when adding new ones.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.ajz(), null, null, null);
 				Owner.SetToggleMenuItemSlot18(ca);
 				ca.CreationComplete();
@@ -143,7 +143,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Ju(), ca);
 				Owner.MenuItemSlot25(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.ale(), null, null, null);
 				Owner.SetMenuItemSlot20(ca);
 				ca.CreationComplete();
@@ -152,7 +152,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Jv(), ca);
 				Owner.MenuItemSlot26(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alF(), null, null, null);
 				Owner.SetMenuItemSlot21(ca);
 				ca.CreationComplete();
@@ -161,7 +161,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.JW(), ca);
 				Owner.MenuItemSlot27(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alf(), null, null, null);
 				Owner.SetMenuItemSlot22(ca);
 				ca.CreationComplete();
@@ -170,7 +170,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Jw(), ca);
 				Owner.MenuItemSlot28(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alG(), null, null, null);
 				Owner.SetMenuItemSlot23(ca);
 				ca.CreationComplete();
@@ -179,7 +179,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.JX(), ca);
 				Owner.MenuItemSlot29(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alg(), null, null, null);
 				Owner.SetMenuItemSlot24(ca);
 				ca.CreationComplete();
@@ -188,7 +188,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Jx(), ca);
 				Owner.MenuItemSlot30(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alH(), null, null, null);
 				Owner.SetMenuItemSlot25(ca);
 				ca.CreationComplete();
@@ -197,7 +197,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.JY(), ca);
 				Owner.MenuItemSlot31(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alh(), null, null, null);
 				Owner.SetMenuItemSlot26(ca);
 				ca.CreationComplete();
@@ -209,7 +209,7 @@ namespace Pages
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alI(), null, null, null);
 				// The four style keys in use are oR(), oS(), @or() and os(), and they are distinct
 				// members. The @ only escapes the identifier "or" and does not refer to oR().
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetSubMenuItemSlot27(ca);
 				ca.CreationComplete();
 			}
@@ -220,7 +220,7 @@ namespace Pages
 				// No Text is assigned here, unlike the entries above. Any Text setter in the style
 				// therefore stays in effect. The same holds for ConfigureMenuItem12 to 14 and for
 				// the submenus without a caption.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetMenuItemSlot28(ca);
 				ca.CreationComplete();
 			}
@@ -228,7 +228,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.ja(), ca);
 				Owner.MenuItemSlot34(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetMenuItemSlot29(ca);
 				ca.CreationComplete();
 			}
@@ -236,7 +236,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jb(), ca);
 				Owner.MenuItemSlot35(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetMenuItemSlot30(ca);
 				ca.CreationComplete();
 			}
@@ -244,7 +244,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jc(), ca);
 				Owner.MenuItemSlot36(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetMenuItemSlot31(ca);
 				ca.CreationComplete();
 			}
@@ -253,7 +253,7 @@ namespace Pages
 				Names.RegisterName(BindingNames.ResourceKeys.Jy(), ca);
 				Owner.MenuSubItemSlot37(ca);
 				// This submenu gets no caption, so a Text setter in the @or() style applies.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetSubMenuItemSlot32(ca);
 				ca.CreationComplete();
 			}
@@ -261,7 +261,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jF(), ca);
 				Owner.MenuItemSlot38(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.ali(), null, null, null);
 				Owner.SetMenuItemSlot33(ca);
 				ca.CreationComplete();
@@ -270,7 +270,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jf(), ca);
 				Owner.MenuItemSlot39(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alJ(), null, null, null);
 				Owner.SetMenuItemSlot34(ca);
 				ca.CreationComplete();
@@ -279,7 +279,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jG(), ca);
 				Owner.MenuItemSlot40(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alj(), null, null, null);
 				Owner.SetMenuItemSlot35(ca);
 				ca.CreationComplete();
@@ -288,7 +288,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jg(), ca);
 				Owner.MenuSubItemSlot41(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetSubMenuItemSlot36(ca);
 				ca.CreationComplete();
 			}
@@ -299,7 +299,7 @@ namespace Pages
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.jH(), null, null, null);
 				// The caption is set before the style here. Because Text is local, the order has
 				// no effect on the caption shown.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetSubMenuItemSlot37(ca);
 				ca.CreationComplete();
 			}
@@ -307,7 +307,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.ji(), ca);
 				Owner.ToggleMenuItemSlot43(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alK(), null, null, null);
 				Owner.SetToggleMenuItemSlot38(ca);
 				ca.CreationComplete();
@@ -316,7 +316,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jJ(), ca);
 				Owner.ToggleMenuItemSlot44(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alk(), null, null, null);
 				Owner.SetToggleMenuItemSlot39(ca);
 				ca.CreationComplete();
@@ -325,7 +325,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jj(), ca);
 				Owner.ToggleMenuItemSlot45(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.alL(), null, null, null);
 				Owner.SetToggleMenuItemSlot40(ca);
 				ca.CreationComplete();
@@ -335,7 +335,7 @@ namespace Pages
 				Names.RegisterName(BindingNames.ResourceKeys.jI(), ca);
 				Owner.MenuSubItemSlot46(ca);
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.all(), null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetSubMenuItemSlot41(ca);
 				ca.CreationComplete();
 			}
@@ -343,7 +343,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jK(), ca);
 				Owner.MenuSubItemSlot47(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// The style comes before the caption here, which is the reverse of the other
 				// captioned submenus. The result is the same, since the local Text outranks the
 				// style.
@@ -356,7 +356,7 @@ namespace Pages
 				Names.RegisterName(BindingNames.ResourceKeys.jh(), ca);
 				Owner.MenuSubItemSlot48(ca);
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<global::System.String>(BindingNames.ResourceKeys.PZ(), null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetSubMenuItemSlot43(ca);
 				ca.CreationComplete();
 			}
@@ -366,7 +366,7 @@ namespace Pages
 				Owner.MenuSubItemSlot49(ca);
 				// This submenu also gets no caption, so its text comes only from what the style
 				// supplies.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetSubMenuItemSlot44(ca);
 				ca.CreationComplete();
 			}
@@ -374,7 +374,7 @@ namespace Pages
 			{
 				// This is the only element here that is not registered under a name. It is styled
 				// with os() and then handed to the Owner.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.os(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.os(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetMenuBarItemSlot45(ca);
 				ca.CreationComplete();
 			}
@@ -397,8 +397,8 @@ namespace Pages
 				// Command is set as a local value, and a local value outranks any Command setter
 				// in the style applied on the next line. Swapping these two calls therefore does
 				// not change which command the button uses.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iv(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iv(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 // This call comes after both resources are applied and before the tooltip is attached.
 global::App.Flyouts.AttachedProperties.SetWeight(ca, 1d);
 // The tooltip content delegate is cached in the static ResourceSourceInstance01, so it is built

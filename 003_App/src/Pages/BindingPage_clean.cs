@@ -16,12 +16,12 @@ namespace Pages
 				Owner.ToggleButtonSlot51(ca);
 				// Command is applied before Style. A value set directly on the control outranks a
 				// Style setter, so a Command setter in the style cannot replace this one.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iw(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iw(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// The handler is created on the first call and kept in BindingHandler28, so later
 				// calls reuse the same delegate. OneWay means parameter changes on Owner reach the
 				// button, but nothing the button does is written back.
 				ca.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, BindingHandler28 ?? (BindingHandler28 = this.BindCommandParameterA)));
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// Past the tooltip call, this line also makes a second owner call,
 				// SetToggleButtonSlot49. It is separate from the ToggleButtonSlot51 call above and
@@ -63,9 +63,9 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jl(), ca); //wire up x:Name
 				Owner.ToggleButtonSlot52(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iX(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iX(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				ca.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, BindingHandler30 ?? (BindingHandler30 = this.ToggleParameterProviderB)));
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// As in the first toggle button, the owner call at the end of this line runs after
 				// the tooltip is attached, not alongside the earlier ToggleButtonSlot52 call.
@@ -94,7 +94,7 @@ namespace Pages
 				Owner.ToggleButtonSlot53(ca);
 				// This toggle button gets no Command or CommandParameter, only a style and a
 				// tooltip.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// The trailing SetToggleButtonSlot53 call runs after the tooltip, and the same
 				// slot name was used right after registration.
@@ -118,7 +118,7 @@ namespace Pages
 				Names.RegisterName(BindingNames.ResourceKeys.jm(), ca); //wire up x:Name
 				Owner.ToggleButtonSlot54(ca);
 				// The style key matches the one used by the other toggle buttons in this group.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 0.0d);
 				// The trailing owner call here uses slot 55, while the call after registration
 				// used ToggleButtonSlot54.
@@ -143,7 +143,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jN(), ca); //wire up x:Name
 				Owner.ButtonSlot55(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// This tooltip gets fixed Content, while the toggle buttons above leave Content
 				// unset and rely on the configured label command alone.
@@ -165,7 +165,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jn(), ca); //wire up x:Name
 				Owner.ButtonSlot56(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// Like the button before it, this tooltip carries fixed Content. The owner call
 				// after it uses slot 59.
@@ -189,8 +189,8 @@ namespace Pages
 				Names.RegisterName(BindingNames.ResourceKeys.jO(), ca); //wire up x:Name
 				Owner.ButtonSlot57(ca);
 				// Command comes before Style here too, so the style cannot override it.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iW(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iW(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance08 ?? (BindingPage.CachedBindings.ResourceSourceInstance08 = BindingPage.CachedBindings.Instance.CreateLabelCommand08)));				Owner.SetButtonSlot61(ca);
 				ca.CreationComplete();
@@ -212,8 +212,8 @@ namespace Pages
 				Owner.ButtonSlot58(ca);
 				// This button takes its command from a different key than the other buttons, with
 				// the same style and tooltip steps.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.dA(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.dA(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oQ(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance09 ?? (BindingPage.CachedBindings.ResourceSourceInstance09 = BindingPage.CachedBindings.Instance.CreateLabelCommand09)));				Owner.SetButtonSlot63(ca);
 				ca.CreationComplete();
@@ -237,7 +237,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jP(), ca); //wire up x:Name
 				Owner.ToggleButtonSlot59(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 0.0d);
 				// The tooltip label comes from ResolveOwnerCommand01 rather than a
 				// CreateLabelCommand delegate. The owner call after it uses slot 65.
@@ -259,11 +259,11 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jp(), ca); //wire up x:Name
 				Owner.ToggleButtonSlot60(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iy(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, BindingNames.ResourceKeys.iy(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// The parameter provider is cached in BindingHandler39, an instance field, so each
 				// page instance builds its own handler once.
 				ca.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, BindingHandler39 ?? (BindingHandler39 = this.ToggleParameterProviderA)));
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oP(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(ca, 1.0d);
 				// The tooltip label here comes from ResolveOwnerCommand02.
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(ca, global::Hashing.ControlActionExtensions.ConfigureToolTip(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, BindingPage.CachedBindings.ResourceSourceInstance11 ?? (BindingPage.CachedBindings.ResourceSourceInstance11 = BindingPage.CachedBindings.Instance.ResolveOwnerCommand02)));				Owner.SetToggleButtonSlot67(ca);
@@ -401,7 +401,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jy(), ca); //wire up x:Name
 				Owner.SetPrimaryButton(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				// This second owner call sees the button with its style already applied.
 				Owner.SetButtonSlot68(ca);
 				ca.CreationComplete();
@@ -411,7 +411,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.Gl(), ca); //wire up x:Name
 				Owner.SetSecondaryButton(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetButtonSlot69(ca);
 				ca.CreationComplete();
 			}
@@ -420,7 +420,7 @@ namespace Pages
 			{
 				Names.RegisterName(BindingNames.ResourceKeys.jz(), ca); //wire up x:Name
 				Owner.SetCancelButton(ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), false, false, global::ChessMobile.Droid.GlobalStaticResources.A());
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				Owner.SetButtonSlot70(ca);
 				ca.CreationComplete();
 			}

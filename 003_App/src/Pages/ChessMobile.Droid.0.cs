@@ -23,11 +23,11 @@ namespace Pages
 				// resource rather than a theme resource, and hot reload support is off for it.
 				// Every toggle item shares the oS style, plain items use oR, and the sub item uses
 				// or.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				// Text is set as a local value, so it takes precedence over any Text setter that
 				// the style has just applied.
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.aLF(), null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iw (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iw (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				// BindingHandler4 is filled on first use and reused afterwards, so running this
 				// setup again creates no new handler. The binding is one-way: values flow from the
 				// source into CommandParameter and never back.
@@ -78,9 +78,9 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.Jk (), ca);
 
 				Owner.ToggleMenuItemSlot07 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.aLG(), null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iX (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iX (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.SetBinding (global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply (new global::Windows.UI.Xaml.Data.Binding { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, BindingHandler6 ?? (BindingHandler6 = new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler (ProvideBindingThree))));
 				Owner.SetLineNumberToggle (ca);
 
@@ -110,7 +110,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.JL (), ca);
 
 				Owner.ToggleMenuItemSlot08 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.aLH(), null, null, null);
 				// Unlike the first two toggles, this one sets no Command and binds no
 				// CommandParameter; it gets only a name, a style and a label. The fourth toggle
@@ -138,7 +138,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.Jl (), ca);
 
 				Owner.ToggleMenuItemSlot09 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.aLt(), null, null, null);
 				Owner.SetStatusToggle (ca);
 
@@ -167,7 +167,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.JM (), ca);
 
 				Owner.MenuItemSlot10 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				Owner.SetPrintMenuItem (ca);
 
 				ca.CreationComplete ();
@@ -191,7 +191,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.JN (), ca);
 
 				Owner.MenuItemSlot11 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				Owner.SetExportMenuItem (ca);
 
 				ca.CreationComplete ();
@@ -215,11 +215,11 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.JO (), ca);
 
 				Owner.MenuItemSlot12 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.aLI(), null, null, null);
 				// Plain menu items that receive a command bind no CommandParameter, unlike the
 				// toggle items that do.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iW (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iW (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				Owner.SetShareMenuItem (ca);
 
 				ca.CreationComplete ();
@@ -246,9 +246,9 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.Jo (), ca);
 
 				Owner.MenuItemSlot13 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.aLJ(), null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.dA (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.dA (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				Owner.SetHelpMenuItem (ca);
 
 				ca.CreationComplete ();
@@ -276,11 +276,11 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.JP (), ca);
 
 				Owner.ToggleMenuItemSlot14 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oS (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.aLU(), null, null, null);
 				// The command key iy differs from the iw, iX and iW keys used elsewhere only by
 				// letter case. Each one resolves to a separate resource.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iy (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iy (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.SetBinding (global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandParameterProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply (new global::Windows.UI.Xaml.Data.Binding { Mode = global::Windows.UI.Xaml.Data.BindingMode.OneWay }, BindingHandler14 ?? (BindingHandler14 = new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler (ProvideBindingEleven))));
 				Owner.SetAutoSaveToggle (ca);
 
@@ -302,7 +302,7 @@ namespace Pages
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.alb(), null, null, null);
 				// The @ makes or usable as a plain method name, since or is a contextual keyword
 				// in C# patterns. This key is distinct from oR and oS.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.@or (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				Owner.SetViewMenu (ca);
 
 				ca.CreationComplete ();
@@ -330,7 +330,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.Jp (), ca);
 
 				Owner.MenuItemSlot15 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.alC(), null, null, null);
 				Owner.SetExitMenuItem (ca);
 
@@ -357,7 +357,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.JQ (), ca);
 
 				Owner.MenuItemSlot16 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				// Label keys also differ only by case in places: alc here and alC above, ald and
 				// alD below. Keep the case exactly as written.
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.alc(), null, null, null);
@@ -384,7 +384,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.Jq (), ca);
 
 				Owner.MenuItemSlot17 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.ajS(), null, null, null);
 				Owner.SetMenuItemSlot04 (ca);
 
@@ -409,7 +409,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.JR (), ca);
 
 				Owner.MenuItemSlot18 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.alD(), null, null, null);
 				Owner.SetMenuItemSlot06 (ca);
 
@@ -434,7 +434,7 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.Jr (), ca);
 
 				Owner.MenuItemSlot19 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.ald(), null, null, null);
 				Owner.SetMenuItemSlot08 (ca);
 
@@ -459,9 +459,9 @@ namespace Pages
 				Names.RegisterName (BindingNames.ResourceKeys.JS (), ca);
 
 				Owner.MenuItemSlot20 (ca);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.oR (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				ca.Text = global::Uno.UI.ResourceResolver.RetrieveCustomResource<string>(BindingNames.ResourceKeys.aLY(), null, null, null);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iY (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.A() );
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource (ca, global::Windows.UI.Xaml.Controls.MenuFlyoutItem.CommandProperty, BindingNames.ResourceKeys.iY (), isThemeResourceExtension: false, isHotReloadSupported: false, context :ChessMobile.Droid.GlobalStaticResources.GetParseContext() );
 				Owner.SetMenuItemSlot10 (ca);
 
 				ca.CreationComplete ();

@@ -76,7 +76,7 @@ namespace Pages
                     // PrepareButton sees the button before the style and SetButton sees it after.
                     Parent.PrepareButton(button);
                     // The style key is resolved through the app's global resource context.
-                    global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(button, global::Windows.UI.Xaml.Controls.Button.StyleProperty, global::BindingNames.ResourceKeys.ButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetResourceContext());
+                    global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(button, global::Windows.UI.Xaml.Controls.Button.StyleProperty, global::BindingNames.ResourceKeys.ButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                     Parent.SetButton(button);
                     button.CreationComplete();
                 }

@@ -203,7 +203,7 @@ namespace Pages
                 // The shared style key op() is applied at once (isDeferred false) as a non-theme
                 // resource, resolved against the global static resources. All five styled buttons
                 // use this same key.
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 // Content is a local value, so it takes precedence over any Content setter in the
                 // applied style.
                 ca.Content = global::Uno.UI.ResourceResolver.RetrieveCustomResource<object>(BindingNames.ResourceKeys.ale(), null, null, null);
@@ -216,7 +216,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.KN(), ca);
                 Owner.SetResetButton(ca);
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 ca.Content = global::Uno.UI.ResourceResolver.RetrieveCustomResource<object>(BindingNames.ResourceKeys.IV(), null, null, null);
                 Owner.SetButtonSlot72(ca);
                 ca.CreationComplete();
@@ -234,7 +234,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.KO(), ca);
                 Owner.SetRefreshButton(ca);
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 // This button and the ones below get the style but no Content from a resource.
                 Owner.SetButtonSlot73(ca);
                 ca.CreationComplete();
@@ -243,7 +243,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.fU(), ca);
                 Owner.SetDeleteButton(ca);
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 Owner.SetButtonSlot74(ca);
                 ca.CreationComplete();
 }
@@ -251,7 +251,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.fV(), ca);
                 Owner.SetEditButton(ca);
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 Owner.SetButtonSlot75(ca);
                 ca.CreationComplete();
 }
@@ -259,7 +259,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.fv(), ca);
                 Owner.SetCopyButton(ca);
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 Owner.SetButtonSlot76(ca);
                 ca.CreationComplete();
 }
@@ -267,7 +267,7 @@ namespace Pages
             {
                 Names.RegisterName(BindingNames.ResourceKeys.fW(), ca);
                 Owner.SetExportButton(ca);
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.A());
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(ca, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, BindingNames.ResourceKeys.op(), isThemeResourceExtension: false, isDeferred: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
                 Owner.SetButtonSlot77(ca);
                 ca.CreationComplete();
 }

@@ -16,10 +16,6 @@ namespace ChessMobile.Droid
     {
         private static ResourceDictionary _resources;
 
-        public static ResourceDictionary A() => GetParseContext();
-
-        public static ResourceDictionary GetResourceContext() => GetParseContext();
-
         public static ResourceDictionary GetParseContext()
         {
             if (_resources == null)

@@ -179,7 +179,7 @@ namespace IxreVik.Game.Chess
 					row.Children.Add(Bound(scope, Keys.SecondaryComboBoxName(), WithItems(secondSide, "nNbBkKpPRNBQah"), ComboBox.TextProperty, Keys.SecondaryComboBoxTextPath()));
 					var start = new Button { IsParsing = true, Name = "gameStartBtn", Content = "开始", Margin = new Thickness(2) };
 					scope.RegisterName(Keys.StartButtonName(), start);
-					Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(start, FrameworkElement.StyleProperty, Keys.ButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetResourceContext());
+					Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(start, FrameworkElement.StyleProperty, Keys.ButtonStyleKey(), false, false, global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 					start.CreationComplete();
 					row.Children.Add(start);
 					scope.RegisterName(Keys.StackPanelName(), row);

@@ -101,11 +101,11 @@ namespace IxreVik.Game.Chess
 			}
 			internal void BindFirstImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerOne ?? (ImageBindingHandlerOne = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFirstImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerOne ?? (ImageBindingHandlerOne = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFirstToggleImageBinding))));
 				OwnerPage.AssignFirstToggleImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideFirstImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideFirstToggleImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.FirstToggleImageGetter ?? (FrMain.BindingFunctions.FirstToggleImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetFirstToggleImage)), null);
 			internal void InitFirstToggleButton(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton cy)
 			{
@@ -121,55 +121,55 @@ namespace IxreVik.Game.Chess
 			}
 			internal void BindSecondImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerTwo ?? (ImageBindingHandlerTwo = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSecondImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerTwo ?? (ImageBindingHandlerTwo = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSecondToggleImageBinding))));
 				OwnerPage.AssignSecondToggleImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideSecondImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideSecondToggleImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.SecondToggleImageGetter ?? (FrMain.BindingFunctions.SecondToggleImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetSecondToggleImage)), null);
 			internal void InitSecondToggleButton(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton cy)
 			{
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.Ja(), cy);
 				OwnerPage.AssignSecondToggle(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.FirstCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ToggleBindingHandlerOne ?? (ToggleBindingHandlerOne = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideThirdImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ToggleBindingHandlerOne ?? (ToggleBindingHandlerOne = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSecondToggleParameterBinding))));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.SecondToggleToolTipFactory ?? (FrMain.BindingFunctions.SecondToggleToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.SecondToggleToolTip))));
 				OwnerPage.AssignSecondToggleComponent(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideThirdImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideSecondToggleParameterBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.SecondToggleParameterGetter ?? (FrMain.BindingFunctions.SecondToggleParameterGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetSecondToggleParameter)), null);
 			internal void BindThirdImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerThree ?? (ImageBindingHandlerThree = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFourthImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerThree ?? (ImageBindingHandlerThree = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideThirdToggleImageBinding))));
 				OwnerPage.AssignThirdToggleImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideFourthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideThirdToggleImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.ThirdToggleImageGetter ?? (FrMain.BindingFunctions.ThirdToggleImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetThirdToggleImage)), null);
 			internal void InitThirdToggleButton(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton cy)
 			{
 				nameScope.RegisterName(global::BindingNames.ResourceKeys.JB(), cy);
 				OwnerPage.AssignThirdToggle(cy);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::BindingNames.ResourceKeys.ThirdCommandKey(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ToggleBindingHandlerTwo ?? (ToggleBindingHandlerTwo = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFifthImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Primitives.ButtonBase.CommandParameterProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ToggleBindingHandlerTwo ?? (ToggleBindingHandlerTwo = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideThirdToggleParameterBinding))));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(cy, global::Windows.UI.Xaml.FrameworkElement.StyleProperty, global::BindingNames.ResourceKeys.oP(), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::ChessMobile.Droid.GlobalStaticResources.GetParseContext());
 				global::App.Flyouts.AttachedProperties.SetWeight(cy, 1d);
 				global::Windows.UI.Xaml.Controls.ToolTipService.SetToolTip(cy, global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Controls.ToolTip() { IsParsing = true }, FrMain.BindingFunctions.ThirdToggleToolTipFactory ?? (FrMain.BindingFunctions.ThirdToggleToolTipFactory = new global::Hashing.MenuControlExtensions.ToolTipFactory(FrMain.BindingFunctions.ChessViewModelBindings.ThirdToggleToolTip))));
 				OwnerPage.AssignThirdToggleComponent(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideFifthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideThirdToggleParameterBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.ThirdToggleParameterGetter ?? (FrMain.BindingFunctions.ThirdToggleParameterGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetThirdToggleParameter)), null);
 			internal void BindFourthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerFour ?? (ImageBindingHandlerFour = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSixthImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerFour ?? (ImageBindingHandlerFour = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFourthToggleImageBinding))));
 				OwnerPage.AssignFourthToggleImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideSixthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideFourthToggleImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.FourthToggleImageGetter ?? (FrMain.BindingFunctions.FourthToggleImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetFourthToggleImage)), null);
 			internal void InitFourthToggleButton(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton cy)
 			{
@@ -186,11 +186,11 @@ namespace IxreVik.Game.Chess
 			}
 			internal void BindFifthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerFive ?? (ImageBindingHandlerFive = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSeventhImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerFive ?? (ImageBindingHandlerFive = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideFirstButtonImageBinding))));
 				OwnerPage.AssignFirstButtonImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideSeventhImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideFirstButtonImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.FirstButtonImageGetter ?? (FrMain.BindingFunctions.FirstButtonImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetFirstButtonImage)), null);
 			internal void InitFirstButton(global::Windows.UI.Xaml.Controls.Button cy)
 			{
@@ -205,11 +205,11 @@ namespace IxreVik.Game.Chess
 			}
 			internal void BindSixthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerSix ?? (ImageBindingHandlerSix = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideEighthImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerSix ?? (ImageBindingHandlerSix = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideSecondButtonImageBinding))));
 				OwnerPage.AssignSecondButtonImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideEighthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideSecondButtonImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.SecondButtonImageGetter ?? (FrMain.BindingFunctions.SecondButtonImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetSecondButtonImage)), null);
 			internal void InitSecondButton(global::Windows.UI.Xaml.Controls.Button cy)
 			{
@@ -224,11 +224,11 @@ namespace IxreVik.Game.Chess
 			}
 			internal void BindSeventhImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerSeven ?? (ImageBindingHandlerSeven = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideNinthImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerSeven ?? (ImageBindingHandlerSeven = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideThirdButtonImageBinding))));
 				OwnerPage.AssignThirdButtonImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideNinthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideThirdButtonImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.ThirdButtonImageGetter ?? (FrMain.BindingFunctions.ThirdButtonImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetThirdButtonImage)), null);
 			internal void InitThirdButton(global::Windows.UI.Xaml.Controls.Button cy)
 			{
@@ -257,19 +257,19 @@ namespace IxreVik.Game.Chess
 			}
 			internal void BindEighthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerEight ?? (ImageBindingHandlerEight = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideTenthImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerEight ?? (ImageBindingHandlerEight = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideMenuBarItemImageBinding))));
 				OwnerPage.AssignMenuBarItemImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideTenthImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideMenuBarItemImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.MenuBarItemImageGetter ?? (FrMain.BindingFunctions.MenuBarItemImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetMenuBarItemImage)), null);
 			internal void BindNinthImageSource(global::Windows.UI.Xaml.Controls.Image cy)
 			{
-				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerNine ?? (ImageBindingHandlerNine = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideEleventhImageBinding))));
+				cy.SetBinding(global::Windows.UI.Xaml.Controls.Image.SourceProperty, Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Windows.UI.Xaml.Data.Binding() { Mode = Windows.UI.Xaml.Data.BindingMode.OneWay}, ImageBindingHandlerNine ?? (ImageBindingHandlerNine = new Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyHandler(this.ProvideOpenFileItemImageBinding))));
 				OwnerPage.AssignOpenFileItemImage(cy);
 				cy.CreationComplete();
 			}
-			internal global::Windows.UI.Xaml.Data.Binding ProvideEleventhImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
+			internal global::Windows.UI.Xaml.Data.Binding ProvideOpenFileItemImageBinding(global::Windows.UI.Xaml.Data.Binding cy)
 				=> Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(cy, OwnerPage, FrMain.BindingFunctions.OpenFileItemImageGetter ?? (FrMain.BindingFunctions.OpenFileItemImageGetter = new global::System.Func<global::System.Object, global::System.Object>(FrMain.BindingFunctions.ChessViewModelBindings.GetOpenFileItemImage)), null);
 		}
 	}

@@ -15,7 +15,7 @@ namespace IxreVik.Game.Chess
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLI(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLI(), null, null, null);
 			}
-			internal object CreateFirstCommand(object __ResourceOwner_112)
+			internal object CreateFirstCommand(object owner)
 			{
 				return global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Input.XamlUICommand(), FirstCommandHandler ?? (FirstCommandHandler = new global::Hashing.MenuControlExtensions.CommandCreatedHandler(this.AttachSecondCommandHandlers)));
 			}
@@ -29,7 +29,7 @@ namespace IxreVik.Game.Chess
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLF(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLF(), null, null, null);
 			}
-			internal object CreateThirdCommand(object __ResourceOwner_116)
+			internal object CreateThirdCommand(object owner)
 			{
 				return global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Input.XamlUICommand(), ThirdCommandHandler ?? (ThirdCommandHandler = new global::Hashing.MenuControlExtensions.CommandCreatedHandler(this.AttachThirdCommandHandlers)));
 			}
@@ -43,7 +43,7 @@ namespace IxreVik.Game.Chess
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLG(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLG(), null, null, null);
 			}
-			internal object CreateFourthCommand(object __ResourceOwner_117)
+			internal object CreateFourthCommand(object owner)
 			{
 				return global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Input.XamlUICommand(), FourthCommandHandler ?? (FourthCommandHandler = new global::Hashing.MenuControlExtensions.CommandCreatedHandler(this.AttachFourthCommandHandlers)));
 			}
@@ -57,7 +57,7 @@ namespace IxreVik.Game.Chess
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLx(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLx(), null, null, null);
 			}
-			internal object CreateFifthCommand(object __ResourceOwner_118)
+			internal object CreateFifthCommand(object owner)
 			{
 				return global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Input.XamlUICommand(), FifthCommandHandler ?? (FifthCommandHandler = new global::Hashing.MenuControlExtensions.CommandCreatedHandler(this.AttachFifthCommandHandlers)));
 			}
@@ -71,7 +71,7 @@ namespace IxreVik.Game.Chess
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLY(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLY(), null, null, null);
 			}
-			internal object CreateSixthCommand(object __ResourceOwner_119)
+			internal object CreateSixthCommand(object owner)
 			{
 				return global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Input.XamlUICommand(), SixthCommandHandler ?? (SixthCommandHandler = new global::Hashing.MenuControlExtensions.CommandCreatedHandler(this.AttachSixthCommandHandlers)));
 			}
@@ -85,7 +85,7 @@ namespace IxreVik.Game.Chess
 				cy.Label = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLU(), null, null, null);
 				cy.Description = Uno.UI.ResourceResolver.RetrieveCustomResource<System.String>(global::BindingNames.ResourceKeys.aLU(), null, null, null);
 			}
-			internal object CreateSeventhCommand(object __ResourceOwner_120)
+			internal object CreateSeventhCommand(object owner)
 			{
 				return global::Hashing.MenuControlExtensions.Apply(new global::Windows.UI.Xaml.Input.XamlUICommand(), SeventhCommandHandler ?? (SeventhCommandHandler = new global::Hashing.MenuControlExtensions.CommandCreatedHandler(this.AttachSeventhCommandHandlers)));
 			}

@@ -4,7 +4,7 @@ namespace IxreVik.Game.Chess
 {
 	// The page's hooks for the elements that BuildLayout makes, in the generated form: each Set
 	// hook keeps a named element; the other hooks keep a component whose x:Bind bindings the
-	// page's worker applies when the page loads.
+	// page's bindings apply when the page loads.
 	partial class FrMain
 	{
 		private readonly List<global::Windows.UI.Xaml.DependencyObject> bindingComponents = new List<global::Windows.UI.Xaml.DependencyObject>();

@@ -94,11 +94,11 @@ namespace IxreVik.Game.Chess
 				Uno.UI.Helpers.Xaml.ApplyExtensions.GenericApply(this, new System.Action<FrMain>(shared.ApplyPageDefaults)),
 				new System.Action<FrMain>(bindings.CompleteLayout));
 
-			// The worker is created after the tree is complete. The loading handler is attached
-			// last, after both the layout and the worker exist. The handler is a method on
+			// The page bindings are created after the tree is complete. The loading handler is attached
+			// last, after both the layout and the page bindings exist. The handler is a method on
 			// bindings, so the page's event keeps that object reachable while the handler stays
 			// subscribed.
-			worker = new PageSubscription(this);
+			pageBindings = new PageBindings(this);
 			Loading += new Windows.Foundation.TypedEventHandler<FrameworkElement, object>(bindings.OnPageLoading);
 
 			// The builders below are local functions that capture bindings and shared, so they may

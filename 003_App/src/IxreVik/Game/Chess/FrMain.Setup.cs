@@ -44,8 +44,8 @@ namespace IxreVik.Game.Chess
 
             internal void OnPageLoading(FrameworkElement sender, object args)
             {
-                OwnerPage.worker.Detach();
-                OwnerPage.worker.Reset();
+                OwnerPage.pageBindings.Update();
+                OwnerPage.pageBindings.UpdateResources();
             }
 
             // The elements below are named by BuildLayout; each is registered in the page's scope

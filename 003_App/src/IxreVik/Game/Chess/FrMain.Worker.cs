@@ -3,25 +3,25 @@ namespace IxreVik.Game.Chess
     partial class FrMain
     {
         /// <summary>
-        /// Keeps the page's x:Bind values current: Detach applies every stored component's
-        /// x:Bind bindings, Reset re-applies their resource values.
+        /// Keeps the page's x:Bind values current: Update applies every stored component's
+        /// x:Bind bindings, UpdateResources re-applies their resource values.
         /// </summary>
-        private interface ThinkWorker
+        private interface IPageBindings
         {
             void Attach();
 
-            void Detach();
+            void Update();
 
-            void Reset();
+            void UpdateResources();
 
             void Refresh();
         }
 
-        private sealed class PageSubscription : ThinkWorker
+        private sealed class PageBindings : IPageBindings
         {
             private readonly FrMain page;
 
-            public PageSubscription(FrMain owner)
+            public PageBindings(FrMain owner)
             {
                 page = owner;
             }
@@ -30,7 +30,7 @@ namespace IxreVik.Game.Chess
             {
             }
 
-            public void Detach()
+            public void Update()
             {
                 foreach (var component in page.bindingComponents)
                 {
@@ -38,7 +38,7 @@ namespace IxreVik.Game.Chess
                 }
             }
 
-            public void Reset()
+            public void UpdateResources()
             {
                 foreach (var component in page.bindingComponents)
                 {

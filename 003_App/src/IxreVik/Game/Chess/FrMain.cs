@@ -70,7 +70,7 @@ namespace IxreVik.Game.Chess
         /// </summary>
         public static string[] EngineArguments;
 
-        private FrMain.ThinkWorker worker;
+        private FrMain.IPageBindings pageBindings;
 
         #endregion
     }

@@ -5,85 +5,85 @@ namespace IxreVik.Game.Chess
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextOne
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gjs;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gjs?.Target as FrMain)?.CommandOne_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandOne_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandOne_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandOne_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextTwo
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gkd;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gkd?.Target as FrMain)?.CommandTwo_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandTwo_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandTwo_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandTwo_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextThree
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gko;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gko?.Target as FrMain)?.CommandThree_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandThree_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandThree_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandThree_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextFour
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gkz;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gkz?.Target as FrMain)?.CommandFour_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandFour_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandFour_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandFour_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextFive
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference glk;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (glk?.Target as FrMain)?.CommandFive_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandFive_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandFive_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandFive_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextSix
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference glr;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (glr?.Target as FrMain)?.CommandSix_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandSix_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandSix_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandSix_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class CommandContextSeven
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gls;
-			public global::Uno.UI.DataBinding.ManagedWeakReference a;
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (gls?.Target as FrMain)?.CommandSeven_CanExecuteRequested(sender, e);
-			public void A(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (a?.Target as FrMain)?.CommandSeven_ExecuteRequested(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference CanExecutePageReference;
+			public global::Uno.UI.DataBinding.ManagedWeakReference ExecutePageReference;
+			public void OnCanExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.CanExecuteRequestedEventArgs e) => (CanExecutePageReference?.Target as FrMain)?.CommandSeven_CanExecuteRequested(sender, e);
+			public void OnExecuteRequested(global::Windows.UI.Xaml.Input.XamlUICommand sender, global::Windows.UI.Xaml.Input.ExecuteRequestedEventArgs e) => (ExecutePageReference?.Target as FrMain)?.CommandSeven_ExecuteRequested(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class ToggleContextOne
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference gix;
-			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (gix?.Target as FrMain)?.ToggleContextOne_Click(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.ToggleContextOne_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class ToggleContextTwo
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference giy;
-			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (giy?.Target as FrMain)?.ToggleContextTwo_Click(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.ToggleContextTwo_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
 		internal sealed class ButtonContextOne
 		{
-			public global::Uno.UI.DataBinding.ManagedWeakReference giz;
-			public void A(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (giz?.Target as FrMain)?.ButtonContextOne_Click(sender, e);
+			public global::Uno.UI.DataBinding.ManagedWeakReference PageReference;
+			public void Invoke(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (PageReference?.Target as FrMain)?.ButtonContextOne_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
@@ -250,101 +250,101 @@ namespace IxreVik.Game.Chess
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBas
+		internal sealed class FirstClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bas_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.FirstClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBat
+		internal sealed class SecondClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bat_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SecondClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBau
+		internal sealed class ThirdClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bau_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ThirdClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBav
+		internal sealed class FourthClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bav_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.FourthClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBaw
+		internal sealed class FifthClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Baw_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.FifthClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBax
+		internal sealed class SeventhClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bax_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SeventhClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBaz
+		internal sealed class EighthClickItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Baz_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.EighthClickItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBba
+		internal sealed class SecondToggleMenuItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bba_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SecondToggleMenuItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbb
+		internal sealed class TenthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbb_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.TenthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbc
+		internal sealed class EleventhItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbc_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.EleventhItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbd
+		internal sealed class TwelfthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbd_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.TwelfthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbe
+		internal sealed class ThirteenthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbe_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.ThirteenthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbf
+		internal sealed class FifteenthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbf_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.FifteenthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>
-		internal sealed class ClickStateBbg
+		internal sealed class SixteenthItemState
 		{
 			public global::Uno.UI.DataBinding.ManagedWeakReference OwnerReference;
-			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.Bbg_Click(sender, e);
+			public void OnClick(object sender, global::Windows.UI.Xaml.RoutedEventArgs e) => (OwnerReference?.Target as FrMain)?.SixteenthItem_Click(sender, e);
 		}
 
 		/// <summary>Reaches the page through a weak reference when its element raises the event.</summary>

@@ -4,36 +4,36 @@ namespace IxreVik.Game.Chess
 {
 	// The page's hooks for the elements that BuildLayout makes, in the generated form: each Set
 	// hook keeps a named element; the other hooks keep a component whose x:Bind bindings the
-	// page's worker applies when the page loads.
+	// page's bindings apply when the page loads.
 	partial class FrMain
 	{
 		private readonly List<global::Windows.UI.Xaml.DependencyObject> bindingComponents = new List<global::Windows.UI.Xaml.DependencyObject>();
 
-		internal void A(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
-		internal void A(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void F(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void a(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
-		internal void a(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void f(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void B(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
-		internal void B(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void G(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void b(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
-		internal void b(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void g(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
-		internal void C(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
-		internal void A(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void J(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void c(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
-		internal void a(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void j(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void D(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
-		internal void B(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void K(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
-		internal void A(global::Windows.UI.Xaml.Controls.StackPanel element) => bindingComponents.Add(element);
-		internal void a(global::Windows.UI.Xaml.Controls.StackPanel element) => bindingComponents.Add(element);
-		internal void d(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
-		internal void E(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignFirstToggleImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignFirstToggle(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
+		internal void AssignFirstToggleComponent(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
+		internal void AssignSecondToggleImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignSecondToggle(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
+		internal void AssignSecondToggleComponent(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
+		internal void AssignThirdToggleImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignThirdToggle(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
+		internal void AssignThirdToggleComponent(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
+		internal void AssignFourthToggleImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignFourthToggle(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
+		internal void AssignFourthToggleComponent(global::Windows.UI.Xaml.Controls.Primitives.ToggleButton element) => bindingComponents.Add(element);
+		internal void AssignFirstButtonImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignFirstButton(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
+		internal void AssignFirstButtonComponent(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
+		internal void AssignSecondButtonImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignSecondButton(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
+		internal void AssignSecondButtonComponent(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
+		internal void AssignThirdButtonImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignThirdButton(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
+		internal void AssignThirdButtonComponent(global::Windows.UI.Xaml.Controls.Button element) => bindingComponents.Add(element);
+		internal void AssignToolbarHostPanel(global::Windows.UI.Xaml.Controls.StackPanel element) => bindingComponents.Add(element);
+		internal void AssignToolbarPanel(global::Windows.UI.Xaml.Controls.StackPanel element) => bindingComponents.Add(element);
+		internal void AssignMenuBarItemImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
+		internal void AssignOpenFileItemImage(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);
 		internal void SetMtmiMenuOpenFile(global::IxreVik.WpfControls.MyToggleMenuFlyoutItem element) => _mtmiMenuOpenFile = element;
 		internal void StoreMtmiMenuOpenFileComponent(global::IxreVik.WpfControls.MyToggleMenuFlyoutItem element) => bindingComponents.Add(element);
 		internal void StoreToggleImageComponent(global::Windows.UI.Xaml.Controls.Image element) => bindingComponents.Add(element);

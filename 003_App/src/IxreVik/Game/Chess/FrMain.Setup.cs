@@ -44,8 +44,8 @@ namespace IxreVik.Game.Chess
 
             internal void OnPageLoading(FrameworkElement sender, object args)
             {
-                OwnerPage.worker.Detach();
-                OwnerPage.worker.Reset();
+                OwnerPage.pageBindings.Update();
+                OwnerPage.pageBindings.UpdateResources();
             }
 
             // The elements below are named by BuildLayout; each is registered in the page's scope
@@ -70,19 +70,19 @@ namespace IxreVik.Game.Chess
 
             internal void SetupTabView(TabView element)
             {
-                AttachedProperties.A(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 Complete(element);
             }
 
             internal void SetupTabContentStack(StackPanel element)
             {
-                AttachedProperties.A(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 Complete(element);
             }
 
             internal void SetupDetailStack(StackPanel element)
             {
-                AttachedProperties.A(element, 1d);
+                AttachedProperties.SetWeight(element, 1d);
                 Complete(element);
             }
 

@@ -1,10 +1,7 @@
-// Written for the first commit's missing engine interfaces: Pages.g (also called IEngine,
-// BookQueryEngine and, by GameSession, Pages.EngineControl), the host interface Pages.h, the host
+// Written for the first commit's missing engine interfaces: Pages.EngineControl, the host interface Pages.h, the host
 // states Pages.f (GameSession's Pages.EngineState), Pages.G, and the cloud socket's callbacks
 // Pages.u/V/v/W (NativeHelper's WebSocket*Callback). The aliases below join the other names
 // (bgd is CloudEngineClient's name of EngineBase, R AppRuntime's).
-global using IEngine = global::Pages.g;
-global using BookQueryEngine = global::Pages.g;
 global using EngineHost2 = global::App.EngineHost.EngineWrapper;
 global using bgd = global::App.EngineHost.EngineBase;
 global using WebSocketOpenedCallback = global::Pages.u;
@@ -81,10 +78,6 @@ namespace Pages
         void Execute(string m, string o, string p);
     }
 
-    internal interface g : EngineControl
-    {
-    }
-
     /// <summary>EngineProxy.Profile's type; nothing uses it.</summary>
     internal interface G
     {
@@ -140,7 +133,7 @@ namespace Pages
     /// <summary>OpenbookLoader's call form of EngineControl.Format.</summary>
     internal static class BookQueries
     {
-        public static string QueryBookItems(this g engine, List<string> keys)
+        public static string QueryBookItems(this EngineControl engine, List<string> keys)
         {
             return engine.Format(keys);
         }

@@ -37,7 +37,7 @@ namespace Pages
             {
                 // Passing the engine that is already attached does nothing, so that engine is
                 // neither detached nor disposed. A null engine just empties the wrapper.
-                IEngine current = target._GetInnerTarget();
+                EngineControl current = target._GetInnerTarget();
                 // the parameter engine maybe null, that means weak uciengine target is null
                 if(current != engine)
                 {
@@ -90,7 +90,7 @@ namespace Pages
                 }
                 //regist a new reference
                 AttachEngine(target, EngineBase.Create(options, target));
-                ((IEngine)target).Apply(false);
+                ((EngineControl)target).Apply(false);
                 Log.Error(ResourceKeys.Lu());
             }
         }
@@ -107,7 +107,7 @@ namespace Pages
             }
             lock(target)
             {
-                IEngine current = target._GetInnerTarget();
+                EngineControl current = target._GetInnerTarget();
                 return current != null;
             }
         }

@@ -11,7 +11,7 @@ namespace Pages
         /// </summary>
         public static string GetEngineDisplayName(this EngineHost2 target)
         {
-            return Path.GetFileName(Path.GetDirectoryName(((IEngine)target).Title())) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(((IEngine)target).Title());
+            return Path.GetFileName(Path.GetDirectoryName(target.Title())) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(target.Title());
         }
     }
 }

@@ -122,7 +122,7 @@ namespace Pages
                     var vmoveList = new List<string>() { vmove.ToString() };
                     if (vmove != vmove2)
                         vmoveList.Add(vmove2.ToString());
-                    var res = ((BookQueryEngine)GameSession.Instance.ActiveEngines().FirstOrDefault()).QueryBookItems(vmoveList);
+                    var res = GameSession.Instance.ActiveEngines().FirstOrDefault().QueryBookItems(vmoveList);
                     if (string.IsNullOrEmpty(res)) return new List<BookItem>();
                     CsvConfiguration csvConfig = new CsvConfiguration(CultureInfo.InvariantCulture)
                                     {

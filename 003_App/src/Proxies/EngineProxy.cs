@@ -13,9 +13,9 @@ namespace Proxies
     /// serialized with the proxy, so the target must be serializable too.
     /// </summary>
     [Serializable]
-    class EngineProxy : ITargetProxy<Pages.g>, Pages.g, App.EngineHost.b
+    class EngineProxy : ITargetProxy<Pages.EngineControl>, Pages.EngineControl, App.EngineHost.b
     {
-        private Pages.g _denk;
+        private Pages.EngineControl _denk;
 
         /// <summary>
         /// Returns and sets the target's Options, never this proxy, even though the proxy
@@ -99,12 +99,12 @@ namespace Proxies
         /// Replacing the target redirects all later calls. The previous target is neither disposed
         /// nor released here.
         /// </summary>
-        public virtual void _SetInnerTarget(Pages.g target)
+        public virtual void _SetInnerTarget(Pages.EngineControl target)
         {
             _denk = target;
         }
 
-        public virtual Pages.g _GetInnerTarget()
+        public virtual Pages.EngineControl _GetInnerTarget()
         {
             return _denk;
         }

@@ -27,7 +27,7 @@ namespace App.EngineHost
         private static string lastErrorMessage;
 
         bool disposed = false;
-        private Pages.g host;
+        private Pages.EngineControl host;
         private string configPath;
         private Guid serverGuid;
         private bool connectStarted = false;
@@ -36,8 +36,8 @@ namespace App.EngineHost
         private Action<string> outputHandler = null;
         private Action<string> errorHandler = null;
         private bool stopRequested = false;
-        public Pages.g GetHost() { return this.host; }
-        private void SetHost(Pages.g localClientProxy) { this.host = localClientProxy; }
+        public Pages.EngineControl GetHost() { return this.host; }
+        private void SetHost(Pages.EngineControl localClientProxy) { this.host = localClientProxy; }
         protected log4net.ILog sessionLog = log4net.MyLogManager.GetLogger(ResourceKeys.anJ());
         protected log4net.ILog traceLog = log4net.MyLogManager.GetLogger(ResourceKeys.anj());
         DateTime startedAt = DateTime.Now;
@@ -45,7 +45,7 @@ namespace App.EngineHost
         private DateTime lastDebugLogTime = DateTime.Now;
         private readonly Object disposeLock = new Object();
 
-        internal CloudEngineClient(Guid serverGuid, Pages.g host)
+        internal CloudEngineClient(Guid serverGuid, Pages.EngineControl host)
         {
             this.serverGuid = serverGuid;
             this.SetHost(host);

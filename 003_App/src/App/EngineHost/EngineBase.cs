@@ -31,7 +31,7 @@ namespace App.EngineHost
     /// TransformOutput and HandleOutput, and the base reads the search-info and best-move lines
     /// into the think info and the move the session plays.
     /// </summary>
-    internal abstract class EngineBase : Engine, Pages.g, IDisposable
+    internal abstract class EngineBase : Engine, Pages.EngineControl, IDisposable
     {
         private static readonly Random random = new Random();
         private readonly Guid id = Guid.NewGuid();

@@ -11,7 +11,7 @@ namespace App.EngineHost
     /// The wrapper that stays in an EngineSetting while the engine behind it is replaced; the
     /// engine helpers call it EngineHost2.
     /// </summary>
-    internal interface EngineWrapper : ITargetProxy<Pages.g>, Pages.g
+    internal interface EngineWrapper : ITargetProxy<Pages.EngineControl>, Pages.EngineControl
     {
     }
 

@@ -18,13 +18,13 @@ namespace App.EngineHost
     {
         protected static log4net.ILog typeLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
         bool disposed = false;
-        private Pages.g host;
+        private Pages.EngineControl host;
         protected System.Diagnostics.Process engineProcess;
         private string engineFile;
         private Guid serverGuid;
         public System.DateTime GetStartTime() { if (this.engineProcess == null) { return System.DateTime.MinValue; } return this.engineProcess.StartTime; }
-        public Pages.g GetHost() { return this.host; }
-        private void SetHost(Pages.g localClientProxy) { this.host = localClientProxy; }
+        public Pages.EngineControl GetHost() { return this.host; }
+        private void SetHost(Pages.EngineControl localClientProxy) { this.host = localClientProxy; }
         protected log4net.ILog sessionLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
         protected log4net.ILog traceLog = log4net.MyLogManager.GetLogger(ResourceKeys.anN());
         private bool ready = true;
@@ -32,7 +32,7 @@ namespace App.EngineHost
         private readonly Object ExitStateOrKillingProcessLock = new Object();
         bool checkingStatus = false;
 
-        internal ProcessEngine(Guid serverGuid, Pages.g host)
+        internal ProcessEngine(Guid serverGuid, Pages.EngineControl host)
         {
             this.serverGuid = serverGuid;
             this.SetHost(host);

@@ -1,9 +1,7 @@
 // Written for the first commit's missing engine interfaces: Pages.EngineControl, the host interface Pages.h, the host
 // states Pages.f (GameSession's Pages.EngineState), Pages.G, and the cloud socket's callbacks
 // Pages.u/V/v/W (NativeHelper's WebSocket*Callback). The aliases below join the other names
-// (bgd is CloudEngineClient's name of EngineBase, R AppRuntime's).
-global using EngineHost2 = global::App.EngineHost.EngineWrapper;
-global using bgd = global::App.EngineHost.EngineBase;
+// (R is AppRuntime's).
 global using WebSocketOpenedCallback = global::Pages.u;
 global using WebSocketMessageCallback = global::Pages.V;
 global using WebSocketClosedCallback = global::Pages.v;
@@ -26,7 +24,7 @@ namespace Pages
     internal interface EngineControl
     {
         /// <summary>The wrapper that owns the engine; null when none does (no restart then).</summary>
-        App.EngineHost.b Options { get; set; }
+        App.EngineHost.EngineWrapper Options { get; set; }
         EngineSetting EngineConfig { get; set; }
         G Profile { get; set; }
         /// <summary>The engine program's path.</summary>

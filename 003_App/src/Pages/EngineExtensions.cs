@@ -7,7 +7,7 @@ using ResourceKeys = BindingNames.ResourceKeys;
 namespace Pages
 {
     /// <summary>
-    /// Helpers that bind an EngineBase to an EngineHost2 wrapper. Every helper locks on the
+    /// Helpers that bind an EngineBase to an EngineWrapper. Every helper locks on the
     /// wrapper, so attach, restart and query all see one consistent inner engine.
     /// </summary>
     internal static class EngineExtensions
@@ -17,7 +17,7 @@ namespace Pages
         /// create one new WeakUciEngine object from one uci engine
         /// </summary>
         /// <returns></returns>
-        public static EngineHost2 CreateTarget()
+        public static EngineWrapper CreateTarget()
         {
             return new EngineProxy(); //create one new weak object, this new object link to null engine object.
         }
@@ -27,7 +27,7 @@ namespace Pages
         /// </summary>
         /// <param name="target"></param>
         /// <param name="engine"></param>
-        internal static void AttachEngine(this EngineHost2 target, EngineBase engine)
+        internal static void AttachEngine(this EngineWrapper target, EngineBase engine)
         {
             if(target == null)
             {
@@ -68,7 +68,7 @@ namespace Pages
         /// It will keep a WeakUciengine object available to call
         /// </summary>
         /// <param name="target"></param>
-        public static void RestartEngine(this EngineHost2 target)
+        public static void RestartEngine(this EngineWrapper target)
         {
             if(target == null)
             {
@@ -99,7 +99,7 @@ namespace Pages
         /// This reads under the same lock as AttachEngine, so the answer is never taken in the
         /// middle of a swap.
         /// </summary>
-        public static bool HasInnerTarget(this EngineHost2 target)
+        public static bool HasInnerTarget(this EngineWrapper target)
         {
             if(target == null)
             {

@@ -9,7 +9,7 @@ namespace Pages
         /// <summary>
         /// Parent folder name of Title, then a separator, then the file name without its extension.
         /// </summary>
-        public static string GetEngineDisplayName(this EngineHost2 target)
+        public static string GetEngineDisplayName(this EngineWrapper target)
         {
             return Path.GetFileName(Path.GetDirectoryName(target.Title())) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(target.Title());
         }

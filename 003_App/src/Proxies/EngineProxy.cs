@@ -13,7 +13,7 @@ namespace Proxies
     /// serialized with the proxy, so the target must be serializable too.
     /// </summary>
     [Serializable]
-    class EngineProxy : ITargetProxy<Pages.EngineControl>, Pages.EngineControl, App.EngineHost.b
+    class EngineProxy : ITargetProxy<Pages.EngineControl>, Pages.EngineControl, App.EngineHost.EngineWrapper
     {
         private Pages.EngineControl _denk;
 
@@ -21,7 +21,7 @@ namespace Proxies
         /// Returns and sets the target's Options, never this proxy, even though the proxy
         /// implements the same type.
         /// </summary>
-        public virtual App.EngineHost.b Options
+        public virtual App.EngineHost.EngineWrapper Options
         {
             get { return _denk.Options; }
             set { _denk.Options = value; }

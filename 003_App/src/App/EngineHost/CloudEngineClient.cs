@@ -91,7 +91,7 @@ namespace App.EngineHost
             }
             log4net.MyLogHelper.Trace(this.sessionLog, ResourceKeys.anK() + config);
             CloudEngineConfig remoteConfig = JsonConvert.DeserializeObject<CloudEngineConfig>(config);
-            bgd engineHost = this.GetHost() as bgd;
+            EngineBase engineHost = this.GetHost() as EngineBase;
             bool changed = false;
             if (!engineHost.a().CloudEngineConfig.engine_name_list.SequenceEqual(remoteConfig.engine_name_list))
             {

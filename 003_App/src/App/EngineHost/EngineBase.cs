@@ -1,4 +1,4 @@
-// Written for the first commit's missing EngineBase (CloudEngineClient's bgd, "MyUciEngineImpl"
+// Written for the first commit's missing EngineBase ("MyUciEngineImpl"
 // in EngineExtensions) and EngineOptions.
 using System;
 using System.Collections.Concurrent;
@@ -40,7 +40,7 @@ namespace App.EngineHost
         private readonly BlockingCollection<string> commands = new BlockingCollection<string>();
         private readonly Thread sender;
         private readonly object searchLock = new object();
-        private b owner;
+        private EngineWrapper owner;
         private bool nonStandard;
         private bool disposed;
         private bool pondering;
@@ -71,11 +71,11 @@ namespace App.EngineHost
         /// EngineType comes from the engine item its setting names; a Cloud engine's name is the
         /// server address.
         /// </summary>
-        protected EngineBase(GameSession session, EngineHost2 target, EngineSetting setting, string name, string arguments)
+        protected EngineBase(GameSession session, EngineWrapper target, EngineSetting setting, string name, string arguments)
         {
             EngineType type = AppRuntime.Config2?.EngineConfigItemByGuid(setting.EngineGuid)?.EngineType ?? EngineType.UCI;
             options = new EngineOptions { Session = session, Setting = setting, Name = name, Arguments = arguments, Type = type };
-            owner = target as b;
+            owner = target;
             Log = MyLogManager.GetLogger(GetType().FullName);
             host = type == EngineType.Cloud ? (Pages.h)new CloudEngineClient(id, this) : new ProcessEngine(id, this);
             host.AddOutputHandler(OnOutput);
@@ -105,7 +105,7 @@ namespace App.EngineHost
         /// The adapter the type has a place for: UCI_PF the encrypted one, UCI and Cloud the plain
         /// one; started.
         /// </summary>
-        public static EngineBase Create(EngineOptions o, EngineHost2 target)
+        public static EngineBase Create(EngineOptions o, EngineWrapper target)
         {
             EngineBase engine = o.Type == EngineType.UCI_PF
                 ? new EncryptedEngine(o.Session, target, o.Setting, o.Name, o.Arguments)
@@ -507,7 +507,7 @@ namespace App.EngineHost
             }
         }
 
-        b Pages.EngineControl.Options { get { return owner; } set { owner = value; } }
+        EngineWrapper Pages.EngineControl.Options { get { return owner; } set { owner = value; } }
         EngineSetting Pages.EngineControl.EngineConfig { get { return options.Setting; } set { options.Setting = value; } }
         string Pages.EngineControl.Title { get { return options.Name; } }
         EngineType Pages.EngineControl.EngineKind { get { return options.Type; } }

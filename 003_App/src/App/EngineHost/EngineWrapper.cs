@@ -1,5 +1,5 @@
-// Written for the first commit's missing wrapper interfaces (EngineWrapper = EngineHost2, and b,
-// which EngineProxy implements) and for the call forms the engine code uses on engines and hosts.
+// Written for the first commit's missing wrapper interface EngineWrapper, which EngineProxy
+// implements, and for the call forms the engine code uses on engines and hosts.
 using System;
 using IxreVik.DynamicLoader.StaticInterface;
 using IxreVik.Game.Chess;
@@ -8,15 +8,9 @@ using App.Flyouts;
 namespace App.EngineHost
 {
     /// <summary>
-    /// The wrapper that stays in an EngineSetting while the engine behind it is replaced; the
-    /// engine helpers call it EngineHost2.
+    /// The wrapper that stays in an EngineSetting while the engine behind it is replaced.
     /// </summary>
     internal interface EngineWrapper : ITargetProxy<Pages.EngineControl>, Pages.EngineControl
-    {
-    }
-
-    /// <summary>The wrapper interface EngineProxy implements.</summary>
-    internal interface b : EngineWrapper
     {
     }
 
@@ -40,10 +34,9 @@ namespace App.EngineHost
             return engine.EngineConfig;
         }
 
-        /// <summary>Every wrapper is an EngineProxy, so it is a b.</summary>
-        public static void AttachOwner(this Pages.EngineControl engine, EngineHost2 owner)
+        public static void AttachOwner(this Pages.EngineControl engine, EngineWrapper owner)
         {
-            engine.Options = (b)owner;
+            engine.Options = owner;
         }
 
         public static bool HasExited(this Pages.h host)

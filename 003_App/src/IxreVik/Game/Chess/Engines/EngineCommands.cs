@@ -7,7 +7,7 @@ namespace IxreVik.Game.Chess.Engines
 {
     internal static class EngineCommands
     {
-        public static App.EngineHost.b A(this Pages.EngineControl engine)
+        public static App.EngineHost.EngineWrapper A(this Pages.EngineControl engine)
         {
             return engine.Options;
         }

@@ -117,10 +117,10 @@ public class EngineTests
             var process = (System.Diagnostics.Process)typeof(ProcessEngine).GetField("engineProcess", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(first.G());
             process.Kill();
             process.WaitForExit(5000);
-            Assert.Equal(Pages.EngineState.a, first.h());
+            Assert.Equal(Pages.EngineState.Dead, first.h());
             Pages.EngineExtensions.RestartEngine((EngineWrapper)setting.EngineWrapper);
             Assert.NotSame(first, Engine(setting));
-            Assert.Equal(Pages.EngineState.A, Engine(setting).h());
+            Assert.Equal(Pages.EngineState.Alive, Engine(setting).h());
             Assert.False(Engine(setting).G().HasExited());
         }
         finally

@@ -1,6 +1,6 @@
-// Written for the first commit's missing engine interfaces: Pages.EngineControl, the host interface Pages.h, the host
-// states Pages.f (GameSession's Pages.EngineState), Pages.G, and the cloud socket's callbacks
-// Pages.u/V/v/W (NativeHelper's WebSocket*Callback). The aliases below join the other names
+// Written for the first commit's missing engine interfaces: Pages.EngineControl, the host
+// interface Pages.IEngineHost, the host states Pages.EngineState, Pages.G, and the cloud socket's
+// callbacks Pages.u/V/v/W (NativeHelper's WebSocket*Callback). The aliases below join the other names
 // (R is AppRuntime's).
 global using WebSocketOpenedCallback = global::Pages.u;
 global using WebSocketMessageCallback = global::Pages.V;
@@ -39,7 +39,7 @@ namespace Pages
         string Description { get; set; }
         bool IsEnabled { get; set; }
         /// <summary>The host the engine runs in.</summary>
-        h Status { get; }
+        IEngineHost Status { get; }
         /// <summary>The position changed outside a move: false for an engine just restarted.</summary>
         void Apply(bool m);
         /// <summary>Stops thinking; the running search's move is not played.</summary>
@@ -48,7 +48,7 @@ namespace Pages
         string Format(List<string> m);
         void Start();
         /// <summary>The host's state.</summary>
-        f CreateSession();
+        EngineState CreateSession();
         void Stop();
         void Dispose();
         void Release();
@@ -85,31 +85,23 @@ namespace Pages
     /// The host an engine runs in (ProcessEngine, CloudEngineClient). Their start, write, exit and
     /// start-time members differ in name; EngineBase and EngineCalls.HasExited reach them by type.
     /// </summary>
-    internal interface h
+    internal interface IEngineHost
     {
         void AddOutputHandler(Action<string> handler);
         void RemoveOutputHandler(Action<string> handler);
         void AddErrorHandler(Action<string> handler);
         void RemoveErrorHandler(Action<string> handler);
-        f GetStatus();
+        EngineState GetStatus();
         void Stop();
         void Dispose();
     }
 
-    /// <summary>A host's state: A alive, a dead.</summary>
-    [Flags]
-    internal enum f
-    {
-        A = 0,
-        a = 1
-    }
-
-    /// <summary>The same states under GameSession's name.</summary>
+    /// <summary>A host's state.</summary>
     [Flags]
     internal enum EngineState
     {
-        A = 0,
-        a = 1
+        Alive = 0,
+        Dead = 1
     }
 
     /// <summary>The cloud socket opened: the server's config, and a second text.</summary>

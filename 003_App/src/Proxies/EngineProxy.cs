@@ -89,7 +89,7 @@ namespace Proxies
         /// <summary>
         /// Unlike the other members, Status is not virtual, so subclasses cannot override it.
         /// </summary>
-        public Pages.h Status
+        public Pages.IEngineHost Status
         {
             get { return _denk.Status; }
         }
@@ -134,7 +134,7 @@ namespace Proxies
             _denk.Start();
         }
 
-        public virtual Pages.f CreateSession()
+        public virtual Pages.EngineState CreateSession()
         {
             return _denk.CreateSession();
         }

@@ -16,7 +16,7 @@ namespace App.EngineHost
     /// connect and close callbacks set and clear readiness. Each received message goes to the
     /// output handlers.
     /// </summary>
-    class CloudEngineClient : Pages.h, IDisposable
+    class CloudEngineClient : Pages.IEngineHost, IDisposable
     {
         protected static log4net.ILog typeLog = log4net.MyLogManager.GetLogger(ResourceKeys.anJ());
         /// <summary>
@@ -227,11 +227,11 @@ namespace App.EngineHost
             this.errorHandler?.Invoke(result);
         }
 
-        public Pages.f GetStatus()
+        public Pages.EngineState GetStatus()
         {
             if (this.disposed)
             {
-                return Pages.f.A;
+                return Pages.EngineState.Alive;
             }
             // When R.F() holds, status polling also sends this command, at most once per 60
             // seconds.
@@ -240,12 +240,12 @@ namespace App.EngineHost
                 this.SendCommand(ResourceKeys.anM());
                 lastDebugLogTime = DateTime.Now;
             }
-            Pages.f result = Pages.f.A;
-            // For the first 3 seconds after construction the result is always A. After that, a
-            // socket that is not ready reports a.
+            Pages.EngineState result = Pages.EngineState.Alive;
+            // For the first 3 seconds after construction the result is always Alive. After that, a
+            // socket that is not ready reports Dead.
             if (DateTime.Now - startedAt > TimeSpan.FromSeconds(3) && !this.IsReady())
             {
-                result = Pages.f.a;
+                result = Pages.EngineState.Dead;
             }
             return result;
         }

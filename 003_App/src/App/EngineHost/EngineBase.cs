@@ -36,7 +36,7 @@ namespace App.EngineHost
         private static readonly Random random = new Random();
         private readonly Guid id = Guid.NewGuid();
         private readonly EngineOptions options;
-        private readonly Pages.h host;
+        private readonly Pages.IEngineHost host;
         private readonly BlockingCollection<string> commands = new BlockingCollection<string>();
         private readonly Thread sender;
         private readonly object searchLock = new object();
@@ -77,7 +77,7 @@ namespace App.EngineHost
             options = new EngineOptions { Session = session, Setting = setting, Name = name, Arguments = arguments, Type = type };
             owner = target;
             Log = MyLogManager.GetLogger(GetType().FullName);
-            host = type == EngineType.Cloud ? (Pages.h)new CloudEngineClient(id, this) : new ProcessEngine(id, this);
+            host = type == EngineType.Cloud ? (Pages.IEngineHost)new CloudEngineClient(id, this) : new ProcessEngine(id, this);
             host.AddOutputHandler(OnOutput);
             host.AddErrorHandler(OnError);
             if (host is CloudEngineClient cloud)
@@ -119,7 +119,7 @@ namespace App.EngineHost
             return new EngineOptions { Session = options.Session, Setting = options.Setting, Name = options.Name, Arguments = options.Arguments, Type = options.Type };
         }
 
-        public Pages.h GetProcess()
+        public Pages.IEngineHost GetProcess()
         {
             return host;
         }
@@ -490,7 +490,7 @@ namespace App.EngineHost
             return null;
         }
 
-        Pages.f Pages.EngineControl.CreateSession()
+        Pages.EngineState Pages.EngineControl.CreateSession()
         {
             return host.GetStatus();
         }
@@ -513,7 +513,7 @@ namespace App.EngineHost
         EngineType Pages.EngineControl.EngineKind { get { return options.Type; } }
         bool Pages.EngineControl.IsReady { get { return pondering; } }
         Guid Pages.EngineControl.Id { get { return id; } }
-        Pages.h Pages.EngineControl.Status { get { return host; } }
+        Pages.IEngineHost Pages.EngineControl.Status { get { return host; } }
 
         // EngineProxy forwards these too; nothing calls them.
         Pages.G Pages.EngineControl.Profile { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }

@@ -39,7 +39,7 @@ namespace App.EngineHost
             engine.Options = owner;
         }
 
-        public static bool HasExited(this Pages.h host)
+        public static bool HasExited(this Pages.IEngineHost host)
         {
             return host is CloudEngineClient cloud ? cloud.IsDisposed() : ((ProcessEngine)host).IsExited();
         }

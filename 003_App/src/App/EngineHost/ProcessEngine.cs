@@ -14,7 +14,7 @@ namespace App.EngineHost
     /// threads pass each stdout line to the output handlers and each stderr line to the error
     /// handlers.
     /// </summary>
-    class ProcessEngine : Pages.h, IDisposable
+    class ProcessEngine : Pages.IEngineHost, IDisposable
     {
         protected static log4net.ILog typeLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
         bool disposed = false;
@@ -164,25 +164,25 @@ namespace App.EngineHost
                 }
         }
 
-        public Pages.f GetStatus()
+        public Pages.EngineState GetStatus()
         {
             if (this.disposed)
             {
-                return Pages.f.A;
+                return Pages.EngineState.Alive;
             }
-            Pages.f result = Pages.f.A;
+            Pages.EngineState result = Pages.EngineState.Alive;
 
             try
             {
                 this.sessionLog.Debug(String.Format(ResourceKeys.anp(), this.serverGuid));
-                // The flag skips the check on re-entrant calls, which return A. The finally block
+                // The flag skips the check on re-entrant calls, which return Alive. The finally block
                 // clears the flag on every path.
                 if (!this.checkingStatus)
                 {
                     this.checkingStatus = true;
                     if (this.engineProcess == null || this.engineProcess.HasExited)
                     {
-                        result = result | Pages.f.a;
+                        result = result | Pages.EngineState.Dead;
                     }
                 }
                 return result;

@@ -27,7 +27,7 @@ namespace IxreVik.Game.Chess.Engines
             return engine.IsReady;
         }
 
-        public static Pages.h G(this Pages.EngineControl engine)
+        public static Pages.IEngineHost G(this Pages.EngineControl engine)
         {
             return engine.Status;
         }
@@ -44,7 +44,7 @@ namespace IxreVik.Game.Chess.Engines
 
         public static Pages.EngineState h(this Pages.EngineControl engine)
         {
-            return (Pages.EngineState)engine.CreateSession();
+            return engine.CreateSession();
         }
 
         public static DateTime j(this Pages.EngineControl engine)

@@ -1,11 +1,6 @@
 // Written for the first commit's missing engine interfaces: Pages.EngineControl, the host
 // interface Pages.IEngineHost, the host states Pages.EngineState, Pages.G, and the cloud socket's
-// callbacks Pages.u/V/v/W (NativeHelper's WebSocket*Callback). The aliases below join the other names
-// (R is AppRuntime's).
-global using WebSocketOpenedCallback = global::Pages.u;
-global using WebSocketMessageCallback = global::Pages.V;
-global using WebSocketClosedCallback = global::Pages.v;
-global using WebSocketErrorCallback = global::Pages.W;
+// callbacks Pages.WebSocket*Callback. The alias below joins another name (R is AppRuntime's).
 global using R = global::App.Flyouts.AppRuntime;
 
 using System;
@@ -106,19 +101,19 @@ namespace Pages
 
     /// <summary>The cloud socket opened: the server's config, and a second text.</summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void u([MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string config, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string unused);
+    internal delegate void WebSocketOpenedCallback([MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string config, [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string unused);
 
     /// <summary>A message from the cloud socket.</summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void V([MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string message);
+    internal delegate void WebSocketMessageCallback([MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string message);
 
-    /// <summary>An error of the cloud socket (passed in NativeHelper's "Closed" slot).</summary>
+    /// <summary>An error of the cloud socket.</summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void v([MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string error);
+    internal delegate void WebSocketErrorCallback([MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string error);
 
-    /// <summary>The cloud socket closed (passed in NativeHelper's "Error" slot).</summary>
+    /// <summary>The cloud socket closed.</summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    internal delegate void W();
+    internal delegate void WebSocketClosedCallback();
 
     /// <summary>OpenbookLoader's call form of EngineControl.Format.</summary>
     internal static class BookQueries

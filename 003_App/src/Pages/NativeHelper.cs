@@ -32,8 +32,8 @@ namespace Pages
             [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string p1,
 WebSocketOpenedCallback p2,
 WebSocketMessageCallback p3,
-WebSocketClosedCallback p4,
-WebSocketErrorCallback p5,
+WebSocketErrorCallback p4,
+WebSocketClosedCallback p5,
 [MarshalAs(UnmanagedType.U1)]            bool p6,
 [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))]            string p7
         );

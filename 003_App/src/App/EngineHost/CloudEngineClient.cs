@@ -72,7 +72,7 @@ namespace App.EngineHost
             Task.Run(() =>
             {
                 string config = JsonConvert.SerializeObject(this.GetHost().a().CloudEngineConfig);
-                Pages.NativeHelper.ConnectWebSocket(configPath, config, new Pages.u(this.OnConnected), new Pages.V(this.OnMessage), new Pages.v(this.OnError), new Pages.W(this.OnClosed), false, ResourceKeys.BQ());
+                Pages.NativeHelper.ConnectWebSocket(configPath, config, new Pages.WebSocketOpenedCallback(this.OnConnected), new Pages.WebSocketMessageCallback(this.OnMessage), new Pages.WebSocketErrorCallback(this.OnError), new Pages.WebSocketClosedCallback(this.OnClosed), false, ResourceKeys.BQ());
             });
         }
 

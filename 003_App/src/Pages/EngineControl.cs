@@ -1,6 +1,7 @@
 // Written for the first commit's missing engine interfaces: Pages.EngineControl, the host
-// interface Pages.IEngineHost, the host states Pages.EngineState, Pages.G, and the cloud socket's
-// callbacks Pages.WebSocket*Callback. The alias below joins another name (R is AppRuntime's).
+// interface Pages.IEngineHost, the host states Pages.EngineState, Pages.EngineProfile, and the
+// cloud socket's callbacks Pages.WebSocket*Callback. The alias below joins another name (R is
+// AppRuntime's).
 global using R = global::App.Flyouts.AppRuntime;
 
 using System;
@@ -21,7 +22,7 @@ namespace Pages
         /// <summary>The wrapper that owns the engine; null when none does (no restart then).</summary>
         App.EngineHost.EngineWrapper Options { get; set; }
         EngineSetting EngineConfig { get; set; }
-        G Profile { get; set; }
+        EngineProfile Profile { get; set; }
         /// <summary>The engine program's path.</summary>
         string Title { get; }
         string Path { get; }
@@ -72,7 +73,7 @@ namespace Pages
     }
 
     /// <summary>EngineProxy.Profile's type; nothing uses it.</summary>
-    internal interface G
+    internal interface EngineProfile
     {
     }
 

@@ -33,7 +33,7 @@ namespace Proxies
             set { _denk.EngineConfig = value; }
         }
 
-        public virtual Pages.G Profile
+        public virtual Pages.EngineProfile Profile
         {
             get { return _denk.Profile; }
             set { _denk.Profile = value; }

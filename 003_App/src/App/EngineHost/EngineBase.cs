@@ -516,7 +516,7 @@ namespace App.EngineHost
         Pages.IEngineHost Pages.EngineControl.Status { get { return host; } }
 
         // EngineProxy forwards these too; nothing calls them.
-        Pages.G Pages.EngineControl.Profile { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+        Pages.EngineProfile Pages.EngineControl.Profile { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         string Pages.EngineControl.Path { get { throw new NotSupportedException(); } }
         bool Pages.EngineControl.IsRunning { get { throw new NotSupportedException(); } }
         bool Pages.EngineControl.IsActive { get { throw new NotSupportedException(); } }

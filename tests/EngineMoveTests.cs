@@ -2,7 +2,6 @@ using System.Threading;
 using App.Flyouts;
 using ChessMobile.Host;
 using IxreVik.Game.Chess;
-using IxreVik.Game.Chess.Engines;
 using Xunit;
 using static EngineTests;
 using static GameTests;

@@ -6,7 +6,6 @@ using App.EngineHost;
 using App.Flyouts;
 using ChessMobile.Host;
 using IxreVik.Game.Chess;
-using IxreVik.Game.Chess.Engines;
 using Windows.UI.Xaml;
 using Xunit;
 using static GameTests;
@@ -114,14 +113,14 @@ public class EngineTests
         try
         {
             var first = Engine(setting);
-            var process = (System.Diagnostics.Process)typeof(ProcessEngine).GetField("engineProcess", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(first.G());
+            var process = (System.Diagnostics.Process)typeof(ProcessEngine).GetField("engineProcess", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(first.Host);
             process.Kill();
             process.WaitForExit(5000);
-            Assert.Equal(Pages.EngineState.Dead, first.h());
+            Assert.Equal(Pages.EngineState.Dead, first.GetHostState());
             Pages.EngineExtensions.RestartEngine((EngineWrapper)setting.EngineWrapper);
             Assert.NotSame(first, Engine(setting));
-            Assert.Equal(Pages.EngineState.Alive, Engine(setting).h());
-            Assert.False(Engine(setting).G().HasExited());
+            Assert.Equal(Pages.EngineState.Alive, Engine(setting).GetHostState());
+            Assert.False(Engine(setting).Host.HasExited());
         }
         finally
         {
@@ -137,8 +136,8 @@ public class EngineTests
         try
         {
             Assert.False(AppRuntime.b());
-            var cloud = Assert.IsType<CloudEngineClient>(Engine(setting).G());
-            Engine(setting).A(false, global::App.Flyouts.Board.StartingFen, null);
+            var cloud = Assert.IsType<CloudEngineClient>(Engine(setting).Host);
+            Engine(setting).StartSearch(false, global::App.Flyouts.Board.StartingFen, null);
             Thread.Sleep(500);
             Assert.False(cloud.IsReady());
             // The native socket library is not there: a call into it would throw and be logged.
@@ -158,10 +157,10 @@ public class EngineTests
         try
         {
             var engine = Assert.IsType<Encryption.EncryptedEngine>(Engine(setting));
-            Engine(setting).A(64);
-            Engine(setting).a(2);
-            Engine(setting).a(true);
-            Engine(setting).A(false, global::App.Flyouts.Board.StartingFen, null);
+            Engine(setting).SetHashSize(64);
+            Engine(setting).SetThreads(2);
+            Engine(setting).StartNewGame(true);
+            Engine(setting).StartSearch(false, global::App.Flyouts.Board.StartingFen, null);
             Thread.Sleep(500);
             Assert.False(engine.Activated);
             Assert.Equal(new[] { Keys.aPM() }, File.ReadAllLines(trace));

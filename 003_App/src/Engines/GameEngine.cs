@@ -60,13 +60,13 @@ namespace Engines
             //if the uci engine process exit
             if(this.GetProcess().HasExited())
             {
-                string m = ResourceKeys.aPq() + this.Title();
+                string m = ResourceKeys.aPq() + this.ProgramPath();
                 Log.Error(m);
                 result = false;
             }
             else if(result == false)
             {
-                string message = ResourceKeys.apb() + this.Title();
+                string message = ResourceKeys.apb() + this.ProgramPath();
                 Log.Error(message);
             }
             else

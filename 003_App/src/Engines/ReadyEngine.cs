@@ -55,13 +55,13 @@ namespace Engines
             if(this.GetProcess().HasExited())
             {
                 result = false;
-                string m = ResourceKeys.aPq() + this.Title();
+                string m = ResourceKeys.aPq() + this.ProgramPath();
                 _log.Error(m);
                 AppPaths.ReportFault(m);
             }
             else if(result == false)
             {
-                string message = ResourceKeys.aPR() + this.Title();
+                string message = ResourceKeys.aPR() + this.ProgramPath();
                 _log.Error(message);
                 AppPaths.ReportFault(message);
             }

@@ -14,56 +14,54 @@ namespace Pages
 {
     /// <summary>
     /// An engine as the session, its wrapper (EngineProxy) and the books see it: EngineProxy's
-    /// members in its order. GameSession calls them by letters (IxreVik.Game.Chess.Engines), the
-    /// engine helpers by the forms in App.EngineHost.EngineCalls.
+    /// members in its order. The engine helpers also call them by the forms in
+    /// App.EngineHost.EngineCalls.
     /// </summary>
     internal interface EngineControl
     {
         /// <summary>The wrapper that owns the engine; null when none does (no restart then).</summary>
-        App.EngineHost.EngineWrapper Options { get; set; }
+        App.EngineHost.EngineWrapper Owner { get; set; }
         EngineSetting EngineConfig { get; set; }
         EngineProfile Profile { get; set; }
         /// <summary>The engine program's path.</summary>
-        string Title { get; }
+        string ProgramPath { get; }
         string Path { get; }
         EngineType EngineKind { get; }
         /// <summary>True while a ponder search runs.</summary>
-        bool IsReady { get; }
+        bool IsPondering { get; }
         bool IsRunning { get; }
         bool IsActive { get; }
         Guid Id { get; }
         string Description { get; set; }
         bool IsEnabled { get; set; }
         /// <summary>The host the engine runs in.</summary>
-        IEngineHost Status { get; }
+        IEngineHost Host { get; }
         /// <summary>The position changed outside a move: false for an engine just restarted.</summary>
-        void Apply(bool m);
+        void StartNewGame(bool startCompute);
         /// <summary>Stops thinking; the running search's move is not played.</summary>
-        void Reset();
+        void StopSearch();
         /// <summary>Book moves for position keys, as CSV.</summary>
-        string Format(List<string> m);
+        string QueryBookItems(List<string> keys);
         void Start();
         /// <summary>The host's state.</summary>
-        EngineState CreateSession();
+        EngineState GetHostState();
         void Stop();
         void Dispose();
         void Release();
         void Refresh();
         /// <summary>When the engine program started.</summary>
-        DateTime GetTimestamp();
+        DateTime GetStartTime();
         /// <summary>Searches a position (FEN, cz, moves): ponder flag, position, banned moves.</summary>
-        void Configure(bool m, string o, string p);
+        void StartSearch(bool ponder, string position, string banned);
         void Pause();
         bool HasPendingWork();
         void Save();
         /// <summary>Background thinking on or off.</summary>
-        void SetVerbose(bool m);
+        void SetBackgroundThinking(bool on);
         void Apply(string m);
         void SetOutputPath(string m);
-        /// <summary>Hash size.</summary>
-        void SetDepth(int m);
-        /// <summary>Thread count.</summary>
-        void Apply(int m);
+        void SetHashSize(int hashSize);
+        void SetThreads(int threads);
         void SetName(string m);
         void SetDescription(string m);
         void SetEnabled(bool m);
@@ -115,13 +113,4 @@ namespace Pages
     /// <summary>The cloud socket closed.</summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     internal delegate void WebSocketClosedCallback();
-
-    /// <summary>OpenbookLoader's call form of EngineControl.Format.</summary>
-    internal static class BookQueries
-    {
-        public static string QueryBookItems(this EngineControl engine, List<string> keys)
-        {
-            return engine.Format(keys);
-        }
-    }
 }

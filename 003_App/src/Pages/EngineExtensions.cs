@@ -90,7 +90,7 @@ namespace Pages
                 }
                 //regist a new reference
                 AttachEngine(target, EngineBase.Create(options, target));
-                ((EngineControl)target).Apply(false);
+                target.StartNewGame(false);
                 Log.Error(ResourceKeys.Lu());
             }
         }

@@ -11,7 +11,7 @@ namespace Pages
         /// </summary>
         public static string GetEngineDisplayName(this EngineWrapper target)
         {
-            return Path.GetFileName(Path.GetDirectoryName(target.Title())) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(target.Title());
+            return Path.GetFileName(Path.GetDirectoryName(target.ProgramPath)) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(target.ProgramPath);
         }
     }
 }

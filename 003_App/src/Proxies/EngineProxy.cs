@@ -1,7 +1,6 @@
 using IxreVik.Common;
 using IxreVik.DynamicLoader.StaticInterface;
 using IxreVik.Game.Chess;
-using IxreVik.Game.Chess.Engines;
 using System;
 using System.Collections.Generic;
 
@@ -18,13 +17,13 @@ namespace Proxies
         private Pages.EngineControl _denk;
 
         /// <summary>
-        /// Returns and sets the target's Options, never this proxy, even though the proxy
+        /// Returns and sets the target's Owner, never this proxy, even though the proxy
         /// implements the same type.
         /// </summary>
-        public virtual App.EngineHost.EngineWrapper Options
+        public virtual App.EngineHost.EngineWrapper Owner
         {
-            get { return _denk.Options; }
-            set { _denk.Options = value; }
+            get { return _denk.Owner; }
+            set { _denk.Owner = value; }
         }
 
         public virtual EngineSetting EngineConfig
@@ -39,9 +38,9 @@ namespace Proxies
             set { _denk.Profile = value; }
         }
 
-        public virtual string Title
+        public virtual string ProgramPath
         {
-            get { return _denk.Title; }
+            get { return _denk.ProgramPath; }
         }
 
         public virtual string Path
@@ -54,9 +53,9 @@ namespace Proxies
             get { return _denk.EngineKind; }
         }
 
-        public virtual bool IsReady
+        public virtual bool IsPondering
         {
-            get { return _denk.IsReady; }
+            get { return _denk.IsPondering; }
         }
 
         public virtual bool IsRunning
@@ -87,11 +86,11 @@ namespace Proxies
         }
 
         /// <summary>
-        /// Unlike the other members, Status is not virtual, so subclasses cannot override it.
+        /// Unlike the other members, Host is not virtual, so subclasses cannot override it.
         /// </summary>
-        public Pages.IEngineHost Status
+        public Pages.IEngineHost Host
         {
-            get { return _denk.Status; }
+            get { return _denk.Host; }
         }
 
 
@@ -111,22 +110,21 @@ namespace Proxies
 
 
         /// <summary>
-        /// The three Apply overloads are chosen at compile time by argument type (bool, string,
-        /// int). Each one reaches the matching overload on the target.
+        /// Each member reaches the member of the same name on the target.
         /// </summary>
-        public virtual void Apply(bool m)
+        public virtual void StartNewGame(bool startCompute)
         {
-            _denk.Apply(m);
+            _denk.StartNewGame(startCompute);
         }
 
-        public virtual void Reset()
+        public virtual void StopSearch()
         {
-            _denk.Reset();
+            _denk.StopSearch();
         }
 
-        public virtual System.String Format(List<System.String> m)
+        public virtual System.String QueryBookItems(List<System.String> keys)
         {
-            return _denk.Format(m);
+            return _denk.QueryBookItems(keys);
         }
 
         public virtual void Start()
@@ -134,9 +132,9 @@ namespace Proxies
             _denk.Start();
         }
 
-        public virtual Pages.EngineState CreateSession()
+        public virtual Pages.EngineState GetHostState()
         {
-            return _denk.CreateSession();
+            return _denk.GetHostState();
         }
 
         public virtual void Stop()
@@ -163,14 +161,14 @@ namespace Proxies
             _denk.Refresh();
         }
 
-        public virtual DateTime GetTimestamp()
+        public virtual DateTime GetStartTime()
         {
-            return _denk.GetTimestamp();
+            return _denk.GetStartTime();
         }
 
-        public virtual void Configure(bool m, System.String o, System.String p)
+        public virtual void StartSearch(bool ponder, System.String position, System.String banned)
         {
-            _denk.Configure(m, o, p);
+            _denk.StartSearch(ponder, position, banned);
         }
 
         public virtual void Pause()
@@ -188,9 +186,9 @@ namespace Proxies
             _denk.Save();
         }
 
-        public virtual void SetVerbose(bool m)
+        public virtual void SetBackgroundThinking(bool on)
         {
-            _denk.SetVerbose(m);
+            _denk.SetBackgroundThinking(on);
         }
 
         public virtual void Apply(System.String m)
@@ -203,14 +201,14 @@ namespace Proxies
             _denk.SetOutputPath(m);
         }
 
-        public virtual void SetDepth(System.Int32 m)
+        public virtual void SetHashSize(System.Int32 hashSize)
         {
-            _denk.SetDepth(m);
+            _denk.SetHashSize(hashSize);
         }
 
-        public virtual void Apply(System.Int32 m)
+        public virtual void SetThreads(System.Int32 threads)
         {
-            _denk.Apply(m);
+            _denk.SetThreads(threads);
         }
 
         public virtual void SetName(System.String m)

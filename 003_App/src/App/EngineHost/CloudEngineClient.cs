@@ -71,7 +71,7 @@ namespace App.EngineHost
             // Readiness arrives later through OnConnected.
             Task.Run(() =>
             {
-                string config = JsonConvert.SerializeObject(this.GetHost().a().CloudEngineConfig);
+                string config = JsonConvert.SerializeObject(this.GetHost().EngineConfig.CloudEngineConfig);
                 Pages.NativeHelper.ConnectWebSocket(configPath, config, new Pages.WebSocketOpenedCallback(this.OnConnected), new Pages.WebSocketMessageCallback(this.OnMessage), new Pages.WebSocketErrorCallback(this.OnError), new Pages.WebSocketClosedCallback(this.OnClosed), false, ResourceKeys.BQ());
             });
         }
@@ -91,28 +91,28 @@ namespace App.EngineHost
             }
             log4net.MyLogHelper.Trace(this.sessionLog, ResourceKeys.anK() + config);
             CloudEngineConfig remoteConfig = JsonConvert.DeserializeObject<CloudEngineConfig>(config);
-            EngineBase engineHost = this.GetHost() as EngineBase;
+            Pages.EngineControl engine = this.GetHost();
             bool changed = false;
-            if (!engineHost.a().CloudEngineConfig.engine_name_list.SequenceEqual(remoteConfig.engine_name_list))
+            if (!engine.EngineConfig.CloudEngineConfig.engine_name_list.SequenceEqual(remoteConfig.engine_name_list))
             {
-                engineHost.a().CloudEngineConfig.engine_name_list = remoteConfig.engine_name_list;
+                engine.EngineConfig.CloudEngineConfig.engine_name_list = remoteConfig.engine_name_list;
                 changed = true;
             }
-            if (!engineHost.a().CloudEngineConfig.openbook_name_list.SequenceEqual(remoteConfig.openbook_name_list))
+            if (!engine.EngineConfig.CloudEngineConfig.openbook_name_list.SequenceEqual(remoteConfig.openbook_name_list))
             {
-                engineHost.a().CloudEngineConfig.openbook_name_list = remoteConfig.openbook_name_list;
+                engine.EngineConfig.CloudEngineConfig.openbook_name_list = remoteConfig.openbook_name_list;
                 changed = true;
             }
             // This runs after the list replacement, so the selection is checked against the new
             // list. A missing selection falls back to the first entry, or null when the list is
             // empty.
-            if (!engineHost.a().CloudEngineConfig.engine_name_list.Contains(engineHost.a().CloudEngineConfig.engine_name))
+            if (!engine.EngineConfig.CloudEngineConfig.engine_name_list.Contains(engine.EngineConfig.CloudEngineConfig.engine_name))
             {
-                engineHost.a().CloudEngineConfig.engine_name = engineHost.a().CloudEngineConfig.engine_name_list.FirstOrDefault();
+                engine.EngineConfig.CloudEngineConfig.engine_name = engine.EngineConfig.CloudEngineConfig.engine_name_list.FirstOrDefault();
             }
-            if (!engineHost.a().CloudEngineConfig.openbook_name_list.Contains(engineHost.a().CloudEngineConfig.openbook_name))
+            if (!engine.EngineConfig.CloudEngineConfig.openbook_name_list.Contains(engine.EngineConfig.CloudEngineConfig.openbook_name))
             {
-                engineHost.a().CloudEngineConfig.openbook_name = engineHost.a().CloudEngineConfig.openbook_name_list.FirstOrDefault();
+                engine.EngineConfig.CloudEngineConfig.openbook_name = engine.EngineConfig.CloudEngineConfig.openbook_name_list.FirstOrDefault();
             }
             if (changed)
             {
@@ -120,7 +120,7 @@ namespace App.EngineHost
                 // lowered again right after it.
                 CloudEngineConfig.BypassSelectChangeEvent = true;
                 string propertyName = ResourceKeys.ank();
-                engineHost.a().NotifyPropertyChanged(propertyName);
+                engine.EngineConfig.NotifyPropertyChanged(propertyName);
                 CloudEngineConfig.BypassSelectChangeEvent = false;
             }
         }

@@ -410,7 +410,7 @@ namespace App.EngineHost
             }
         }
 
-        void Pages.EngineControl.Configure(bool ponder, string position, string banned)
+        void Pages.EngineControl.StartSearch(bool ponder, string position, string banned)
         {
             lock (searchLock)
             {
@@ -434,7 +434,7 @@ namespace App.EngineHost
             }
         }
 
-        void Pages.EngineControl.Reset()
+        void Pages.EngineControl.StopSearch()
         {
             lock (searchLock)
             {
@@ -451,9 +451,9 @@ namespace App.EngineHost
         /// Ends the search and starts a new game; an engine just restarted (false) first gets the
         /// setting's hash size and threads again.
         /// </summary>
-        void Pages.EngineControl.Apply(bool startCompute)
+        void Pages.EngineControl.StartNewGame(bool startCompute)
         {
-            ((Pages.EngineControl)this).Reset();
+            ((Pages.EngineControl)this).StopSearch();
             if (!startCompute && options.Setting.HashSize > 0)
             {
                 SendHashSize(options.Setting.HashSize);
@@ -465,7 +465,7 @@ namespace App.EngineHost
             SendNewGame();
         }
 
-        void Pages.EngineControl.SetVerbose(bool on)
+        void Pages.EngineControl.SetBackgroundThinking(bool on)
         {
             if (on != background)
             {
@@ -474,28 +474,28 @@ namespace App.EngineHost
             }
         }
 
-        void Pages.EngineControl.SetDepth(int hashSize)
+        void Pages.EngineControl.SetHashSize(int hashSize)
         {
             SendHashSize(hashSize);
         }
 
-        void Pages.EngineControl.Apply(int threads)
+        void Pages.EngineControl.SetThreads(int threads)
         {
             SendThreads(threads);
         }
 
         /// <summary>No book answer: book moves come only from the cloud server, and none answers here.</summary>
-        string Pages.EngineControl.Format(List<string> keys)
+        string Pages.EngineControl.QueryBookItems(List<string> keys)
         {
             return null;
         }
 
-        Pages.EngineState Pages.EngineControl.CreateSession()
+        Pages.EngineState Pages.EngineControl.GetHostState()
         {
             return host.GetStatus();
         }
 
-        DateTime Pages.EngineControl.GetTimestamp()
+        DateTime Pages.EngineControl.GetStartTime()
         {
             try
             {
@@ -507,13 +507,13 @@ namespace App.EngineHost
             }
         }
 
-        EngineWrapper Pages.EngineControl.Options { get { return owner; } set { owner = value; } }
+        EngineWrapper Pages.EngineControl.Owner { get { return owner; } set { owner = value; } }
         EngineSetting Pages.EngineControl.EngineConfig { get { return options.Setting; } set { options.Setting = value; } }
-        string Pages.EngineControl.Title { get { return options.Name; } }
+        string Pages.EngineControl.ProgramPath { get { return options.Name; } }
         EngineType Pages.EngineControl.EngineKind { get { return options.Type; } }
-        bool Pages.EngineControl.IsReady { get { return pondering; } }
+        bool Pages.EngineControl.IsPondering { get { return pondering; } }
         Guid Pages.EngineControl.Id { get { return id; } }
-        Pages.IEngineHost Pages.EngineControl.Status { get { return host; } }
+        Pages.IEngineHost Pages.EngineControl.Host { get { return host; } }
 
         // EngineProxy forwards these too; nothing calls them.
         Pages.EngineProfile Pages.EngineControl.Profile { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }

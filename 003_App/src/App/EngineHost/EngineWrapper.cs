@@ -19,9 +19,9 @@ namespace App.EngineHost
     /// </summary>
     internal static class EngineCalls
     {
-        public static string Title(this Pages.EngineControl engine)
+        public static string ProgramPath(this Pages.EngineControl engine)
         {
-            return engine.Title;
+            return engine.ProgramPath;
         }
 
         public static Guid Id(this Pages.EngineControl engine)
@@ -29,14 +29,9 @@ namespace App.EngineHost
             return engine.Id;
         }
 
-        public static EngineSetting a(this Pages.EngineControl engine)
-        {
-            return engine.EngineConfig;
-        }
-
         public static void AttachOwner(this Pages.EngineControl engine, EngineWrapper owner)
         {
-            engine.Options = owner;
+            engine.Owner = owner;
         }
 
         public static bool HasExited(this Pages.IEngineHost host)

@@ -1,5 +1,4 @@
 using IxreVik.Game.Chess;
-using IxreVik.Game.Chess.Engines;
 using IxreVik.Game.Chess.Record;
 using IxreVik.MyLog4net;
 using log4net;
@@ -196,8 +195,8 @@ namespace App.Flyouts
                 EngineConfigItem item = AppRuntime.Config2.EngineConfigItemByGuid(setting.EngineGuid);
                 global::App.EngineHost.EngineWrapper engine = setting.EngineWrapper as global::App.EngineHost.EngineWrapper;
                 global::App.EngineHost.EngineBinder.A(Instance, engine, setting, item.Arguments, item.EngineType);
-                ((global::Pages.EngineControl)engine).A(setting.HashSize);
-                ((global::Pages.EngineControl)engine).a(setting.ThreadNumber);
+                engine.SetHashSize(setting.HashSize);
+                engine.SetThreads(setting.ThreadNumber);
                 return true;
             }
             catch (Exception ee)
@@ -365,7 +364,7 @@ namespace App.Flyouts
             await Board().Dispatcher.RunAsync(CoreDispatcherPriority.High, () => LoadPosition(str));
             foreach (global::App.EngineHost.EngineWrapper item in ActiveEngines())
             {
-                ((global::Pages.EngineControl)item).a(bStartCompute);
+                item.StartNewGame(bStartCompute);
             }
             log.Debug(BindingNames.ResourceKeys.aiu());
             ApplyBackgroundThinking();
@@ -422,7 +421,7 @@ namespace App.Flyouts
             {
                 if (global::Pages.EngineExtensions.HasInnerTarget(item))
                 {
-                    ((global::Pages.EngineControl)item).B(bb);
+                    item.SetBackgroundThinking(bb);
                 }
             }
         }
@@ -579,14 +578,14 @@ namespace App.Flyouts
                             if (inner != null)
                             {
                                 log.Debug(BindingNames.ResourceKeys.DK());
-                                global::Pages.EngineState engineState = inner.h();
+                                global::Pages.EngineState engineState = inner.GetHostState();
                                 log.Debug(BindingNames.ResourceKeys.Dk());
                                 // Bit 0 of the engine state triggers a restart, but only when
                                 // inner.A() is non-null. A restarted engine that plays the side to
                                 // move is given the current position again.
                                 if (((int)engineState & 1) > 0)
                                 {
-                                    if (inner.A() == null)
+                                    if (inner.Owner == null)
                                     {
                                         log.Warn(BindingNames.ResourceKeys.DL());
                                     }
@@ -597,7 +596,7 @@ namespace App.Flyouts
                                         if (CurrentEngines().Contains(item))
                                         {
                                             log.Error(BindingNames.ResourceKeys.DM());
-                                            ((global::Pages.EngineControl)item).A(false, CurrentMoveText(), null);
+                                            item.StartSearch(false, CurrentMoveText(), null);
                                         }
                                     }
                                 }
@@ -956,7 +955,7 @@ namespace App.Flyouts
                     }
                     // UCI_PF engines whose j() time is more than 60 minutes ago are restarted when
                     // a game loads.
-                    if (DateTime.Now - ((global::Pages.EngineControl)item).j() > TimeSpan.FromMinutes(60) && ((global::Pages.EngineControl)item).c() == EngineType.UCI_PF)
+                    if (DateTime.Now - item.GetStartTime() > TimeSpan.FromMinutes(60) && item.EngineKind == EngineType.UCI_PF)
                     {
                         global::Pages.EngineExtensions.RestartEngine(item);
                     }
@@ -1030,8 +1029,8 @@ namespace App.Flyouts
             {
                 if (global::Pages.EngineExtensions.HasInnerTarget(item))
                 {
-                    ((global::Pages.EngineControl)item).B(false);
-                    ((global::Pages.EngineControl)item).g();
+                    item.SetBackgroundThinking(false);
+                    item.StopSearch();
                 }
             }
         }
@@ -1356,8 +1355,8 @@ namespace App.Flyouts
             bool bMate = MoveValidator.B(curside, Board().enm);
             if (Settings().InSimulateGame)
             {
-                var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
-                var tSecondName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.BlackSimulationEngine)?.a()?.EngineGuid)?.Name;
+                var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(SimulationState.RedSimulationEngine?.EngineConfig?.EngineGuid)?.Name;
+                var tSecondName = AppRuntime.Config2.EngineConfigItemByGuid(SimulationState.BlackSimulationEngine?.EngineConfig?.EngineGuid)?.Name;
                 // A draw is called once the no-capture counter exceeds 120.
                 if (MoveTree.GetChildData().Data.NoEatCount > 120)
                 {
@@ -1466,8 +1465,8 @@ namespace App.Flyouts
             }
             if (Settings().InSimulateGame)
             {
-                var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.RedSimulationEngine)?.a()?.EngineGuid)?.Name;
-                var tSecondName = AppRuntime.Config2.EngineConfigItemByGuid(((global::Pages.EngineControl)SimulationState.BlackSimulationEngine)?.a()?.EngineGuid)?.Name;
+                var tFirstName = AppRuntime.Config2.EngineConfigItemByGuid(SimulationState.RedSimulationEngine?.EngineConfig?.EngineGuid)?.Name;
+                var tSecondName = AppRuntime.Config2.EngineConfigItemByGuid(SimulationState.BlackSimulationEngine?.EngineConfig?.EngineGuid)?.Name;
                 if (bMate)
                 {
                     result = false;
@@ -1708,9 +1707,9 @@ namespace App.Flyouts
             // when no engine plays the side to move and background thinking is on.
             foreach (global::App.EngineHost.EngineWrapper item in ThinkingEngines())
             {
-                if (global::Pages.EngineExtensions.HasInnerTarget(item) && !((global::Pages.EngineControl)item).D())
+                if (global::Pages.EngineExtensions.HasInnerTarget(item) && !item.IsPondering)
                 {
-                    ((global::Pages.EngineControl)item).g();
+                    item.StopSearch();
                     if (CurrentEngines().Count == 0 && Settings().BackgroudThink)
                     {
                         if (Settings().BackgroudThinkOnlyWhenBookNoMoves)
@@ -1721,13 +1720,13 @@ namespace App.Flyouts
                             if (!BookAllowed())
                             {
                                 string b = CurrentMoveText();
-                                ((global::Pages.EngineControl)item).A(false, b, null);
+                                item.StartSearch(false, b, null);
                             }
                         }
                         else
                         {
                             string b = CurrentMoveText();
-                            ((global::Pages.EngineControl)item).A(false, b, null);
+                            item.StartSearch(false, b, null);
                         }
                     }
                 }
@@ -1749,7 +1748,7 @@ namespace App.Flyouts
                     if (Settings().IsAnalysisMode)
                     {
                         log.Warn(BindingNames.ResourceKeys.dm());
-                        ((global::Pages.EngineControl)item).g();
+                        item.StopSearch();
                     }
                     // BookAllowed is updated only inside this loop. With no current engine it
                     // keeps its previous value.
@@ -1758,7 +1757,7 @@ namespace App.Flyouts
                     // cannot both move.
                     if (!bEval)
                     {
-                        ((global::Pages.EngineControl)item).A(false, CurrentMoveText(), null);
+                        item.StartSearch(false, CurrentMoveText(), null);
                     }
                 }
                 else
@@ -1816,7 +1815,7 @@ namespace App.Flyouts
                     // The cloud engine's own book is inserted at index 0, ahead even of a cloud
                     // book placed first. This happens only when the first active engine reports a
                     // CloudEngineClient.
-                    if (((global::Pages.EngineControl)ActiveEngines().FirstOrDefault())?.G() is global::App.EngineHost.CloudEngineClient)
+                    if (ActiveEngines().FirstOrDefault()?.Host is global::App.EngineHost.CloudEngineClient)
                     {
                         books.Insert(0, new OpenbookConfigItem
                         {
@@ -2019,7 +2018,7 @@ namespace App.Flyouts
                 {
                     if (global::Pages.EngineExtensions.HasInnerTarget(item))
                     {
-                        ((global::Pages.EngineControl)item).g();
+                        item.StopSearch();
                     }
                 }
                 foreach (global::App.EngineHost.EngineWrapper item in ActiveEngines())
@@ -2030,7 +2029,7 @@ namespace App.Flyouts
                     notice.Margin = new Thickness(0, 5, 0, 5);
                     notice.TextWrapping = TextWrapping.NoWrap;
                     notice.Text = BindingNames.ResourceKeys.dT();
-                    (((global::Pages.EngineControl)item).a().ListBoxEngineThinkingInfo as ListBox)?.Items?.Insert(0, notice);
+                    (item.EngineConfig.ListBoxEngineThinkingInfo as ListBox)?.Items?.Insert(0, notice);
                 }
             }
             catch (Exception ee)

@@ -14,7 +14,7 @@ namespace App.EngineHost
         /// place for (EngineBase.Create), and puts it in the wrapper. A relative program path is in
         /// the app's installed files; a Cloud engine's is the server's address.
         /// </summary>
-        public static void A(GameSession session, EngineWrapper wrapper, EngineSetting setting, string arguments, EngineType type)
+        public static void BindEngine(GameSession session, EngineWrapper wrapper, EngineSetting setting, string arguments, EngineType type)
         {
             EngineConfigItem item = AppRuntime.Config2.EngineConfigItemByGuid(setting.EngineGuid);
             EngineBase engine = EngineBase.Create(new EngineOptions { Session = session, Setting = setting, Name = type == EngineType.Cloud ? item.FilePath : Path.Combine(Package.Current.InstalledLocation.Path, item.FilePath), Arguments = arguments, Type = type }, wrapper);

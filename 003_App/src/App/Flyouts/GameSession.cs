@@ -194,7 +194,7 @@ namespace App.Flyouts
                 setting.EngineWrapper = global::Pages.EngineExtensions.CreateTarget();
                 EngineConfigItem item = AppRuntime.Config2.EngineConfigItemByGuid(setting.EngineGuid);
                 global::App.EngineHost.EngineWrapper engine = setting.EngineWrapper as global::App.EngineHost.EngineWrapper;
-                global::App.EngineHost.EngineBinder.A(Instance, engine, setting, item.Arguments, item.EngineType);
+                global::App.EngineHost.EngineBinder.BindEngine(Instance, engine, setting, item.Arguments, item.EngineType);
                 engine.SetHashSize(setting.HashSize);
                 engine.SetThreads(setting.ThreadNumber);
                 return true;

@@ -27,7 +27,7 @@ namespace App.EngineHost
         private static string lastErrorMessage;
 
         bool disposed = false;
-        private Pages.EngineControl host;
+        private Pages.EngineControl engine;
         private string configPath;
         private Guid serverGuid;
         private bool connectStarted = false;
@@ -36,8 +36,8 @@ namespace App.EngineHost
         private Action<string> outputHandler = null;
         private Action<string> errorHandler = null;
         private bool stopRequested = false;
-        public Pages.EngineControl GetHost() { return this.host; }
-        private void SetHost(Pages.EngineControl localClientProxy) { this.host = localClientProxy; }
+        public Pages.EngineControl GetEngine() { return this.engine; }
+        private void SetEngine(Pages.EngineControl engine) { this.engine = engine; }
         protected log4net.ILog sessionLog = log4net.MyLogManager.GetLogger(ResourceKeys.anJ());
         protected log4net.ILog traceLog = log4net.MyLogManager.GetLogger(ResourceKeys.anj());
         DateTime startedAt = DateTime.Now;
@@ -45,10 +45,10 @@ namespace App.EngineHost
         private DateTime lastDebugLogTime = DateTime.Now;
         private readonly Object disposeLock = new Object();
 
-        internal CloudEngineClient(Guid serverGuid, Pages.EngineControl host)
+        internal CloudEngineClient(Guid serverGuid, Pages.EngineControl engine)
         {
             this.serverGuid = serverGuid;
-            this.SetHost(host);
+            this.SetEngine(engine);
         }
 
         public DateTime GetStartedAt() { return startedAt; }
@@ -71,7 +71,7 @@ namespace App.EngineHost
             // Readiness arrives later through OnConnected.
             Task.Run(() =>
             {
-                string config = JsonConvert.SerializeObject(this.GetHost().EngineConfig.CloudEngineConfig);
+                string config = JsonConvert.SerializeObject(this.GetEngine().EngineConfig.CloudEngineConfig);
                 Pages.NativeHelper.ConnectWebSocket(configPath, config, new Pages.WebSocketOpenedCallback(this.OnConnected), new Pages.WebSocketMessageCallback(this.OnMessage), new Pages.WebSocketErrorCallback(this.OnError), new Pages.WebSocketClosedCallback(this.OnClosed), false, ResourceKeys.BQ());
             });
         }
@@ -91,7 +91,6 @@ namespace App.EngineHost
             }
             log4net.MyLogHelper.Trace(this.sessionLog, ResourceKeys.anK() + config);
             CloudEngineConfig remoteConfig = JsonConvert.DeserializeObject<CloudEngineConfig>(config);
-            Pages.EngineControl engine = this.GetHost();
             bool changed = false;
             if (!engine.EngineConfig.CloudEngineConfig.engine_name_list.SequenceEqual(remoteConfig.engine_name_list))
             {
@@ -119,8 +118,7 @@ namespace App.EngineHost
                 // The static flag is raised only for the length of this one notification and
                 // lowered again right after it.
                 CloudEngineConfig.BypassSelectChangeEvent = true;
-                string propertyName = ResourceKeys.ank();
-                engine.EngineConfig.NotifyPropertyChanged(propertyName);
+                engine.EngineConfig.NotifyPropertyChanged(ResourceKeys.ank());
                 CloudEngineConfig.BypassSelectChangeEvent = false;
             }
         }

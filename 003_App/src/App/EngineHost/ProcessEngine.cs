@@ -18,13 +18,13 @@ namespace App.EngineHost
     {
         protected static log4net.ILog typeLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
         bool disposed = false;
-        private Pages.EngineControl host;
+        private Pages.EngineControl engine;
         protected System.Diagnostics.Process engineProcess;
         private string engineFile;
         private Guid serverGuid;
         public System.DateTime GetStartTime() { if (this.engineProcess == null) { return System.DateTime.MinValue; } return this.engineProcess.StartTime; }
-        public Pages.EngineControl GetHost() { return this.host; }
-        private void SetHost(Pages.EngineControl localClientProxy) { this.host = localClientProxy; }
+        public Pages.EngineControl GetEngine() { return this.engine; }
+        private void SetEngine(Pages.EngineControl engine) { this.engine = engine; }
         protected log4net.ILog sessionLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
         protected log4net.ILog traceLog = log4net.MyLogManager.GetLogger(ResourceKeys.anN());
         private bool ready = true;
@@ -32,10 +32,10 @@ namespace App.EngineHost
         private readonly Object ExitStateOrKillingProcessLock = new Object();
         bool checkingStatus = false;
 
-        internal ProcessEngine(Guid serverGuid, Pages.EngineControl host)
+        internal ProcessEngine(Guid serverGuid, Pages.EngineControl engine)
         {
             this.serverGuid = serverGuid;
-            this.SetHost(host);
+            this.SetEngine(engine);
         }
 
         public bool IsReady() { return this.ready; }

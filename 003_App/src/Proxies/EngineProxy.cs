@@ -14,7 +14,7 @@ namespace Proxies
     [Serializable]
     class EngineProxy : ITargetProxy<Pages.EngineControl>, Pages.EngineControl, App.EngineHost.EngineWrapper
     {
-        private Pages.EngineControl _denk;
+        private Pages.EngineControl _target;
 
         /// <summary>
         /// Returns and sets the target's Owner, never this proxy, even though the proxy
@@ -22,67 +22,67 @@ namespace Proxies
         /// </summary>
         public virtual App.EngineHost.EngineWrapper Owner
         {
-            get { return _denk.Owner; }
-            set { _denk.Owner = value; }
+            get { return _target.Owner; }
+            set { _target.Owner = value; }
         }
 
         public virtual EngineSetting EngineConfig
         {
-            get { return _denk.EngineConfig; }
-            set { _denk.EngineConfig = value; }
+            get { return _target.EngineConfig; }
+            set { _target.EngineConfig = value; }
         }
 
         public virtual Pages.EngineProfile Profile
         {
-            get { return _denk.Profile; }
-            set { _denk.Profile = value; }
+            get { return _target.Profile; }
+            set { _target.Profile = value; }
         }
 
         public virtual string ProgramPath
         {
-            get { return _denk.ProgramPath; }
+            get { return _target.ProgramPath; }
         }
 
         public virtual string Path
         {
-            get { return _denk.Path; }
+            get { return _target.Path; }
         }
 
         public virtual EngineType EngineKind
         {
-            get { return _denk.EngineKind; }
+            get { return _target.EngineKind; }
         }
 
         public virtual bool IsPondering
         {
-            get { return _denk.IsPondering; }
+            get { return _target.IsPondering; }
         }
 
         public virtual bool IsRunning
         {
-            get { return _denk.IsRunning; }
+            get { return _target.IsRunning; }
         }
 
         public virtual bool IsActive
         {
-            get { return _denk.IsActive; }
+            get { return _target.IsActive; }
         }
 
         public virtual Guid Id
         {
-            get { return _denk.Id; }
+            get { return _target.Id; }
         }
 
         public virtual string Description
         {
-            get { return _denk.Description; }
-            set { _denk.Description = value; }
+            get { return _target.Description; }
+            set { _target.Description = value; }
         }
 
         public virtual bool IsEnabled
         {
-            get { return _denk.IsEnabled; }
-            set { _denk.IsEnabled = value; }
+            get { return _target.IsEnabled; }
+            set { _target.IsEnabled = value; }
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Proxies
         /// </summary>
         public Pages.IEngineHost Host
         {
-            get { return _denk.Host; }
+            get { return _target.Host; }
         }
 
 
@@ -100,12 +100,12 @@ namespace Proxies
         /// </summary>
         public virtual void _SetInnerTarget(Pages.EngineControl target)
         {
-            _denk = target;
+            _target = target;
         }
 
         public virtual Pages.EngineControl _GetInnerTarget()
         {
-            return _denk;
+            return _target;
         }
 
 
@@ -114,32 +114,32 @@ namespace Proxies
         /// </summary>
         public virtual void StartNewGame(bool startCompute)
         {
-            _denk.StartNewGame(startCompute);
+            _target.StartNewGame(startCompute);
         }
 
         public virtual void StopSearch()
         {
-            _denk.StopSearch();
+            _target.StopSearch();
         }
 
         public virtual System.String QueryBookItems(List<System.String> keys)
         {
-            return _denk.QueryBookItems(keys);
+            return _target.QueryBookItems(keys);
         }
 
         public virtual void Start()
         {
-            _denk.Start();
+            _target.Start();
         }
 
         public virtual Pages.EngineState GetHostState()
         {
-            return _denk.GetHostState();
+            return _target.GetHostState();
         }
 
         public virtual void Stop()
         {
-            _denk.Stop();
+            _target.Stop();
         }
 
         /// <summary>
@@ -148,97 +148,97 @@ namespace Proxies
         /// </summary>
         public virtual void Dispose()
         {
-            _denk.Dispose();
+            _target.Dispose();
         }
 
         public virtual void Release()
         {
-            _denk.Release();
+            _target.Release();
         }
 
         public virtual void Refresh()
         {
-            _denk.Refresh();
+            _target.Refresh();
         }
 
         public virtual DateTime GetStartTime()
         {
-            return _denk.GetStartTime();
+            return _target.GetStartTime();
         }
 
         public virtual void StartSearch(bool ponder, System.String position, System.String banned)
         {
-            _denk.StartSearch(ponder, position, banned);
+            _target.StartSearch(ponder, position, banned);
         }
 
         public virtual void Pause()
         {
-            _denk.Pause();
+            _target.Pause();
         }
 
         public virtual bool HasPendingWork()
         {
-            return _denk.HasPendingWork();
+            return _target.HasPendingWork();
         }
 
         public virtual void Save()
         {
-            _denk.Save();
+            _target.Save();
         }
 
         public virtual void SetBackgroundThinking(bool on)
         {
-            _denk.SetBackgroundThinking(on);
+            _target.SetBackgroundThinking(on);
         }
 
         public virtual void Apply(System.String m)
         {
-            _denk.Apply(m);
+            _target.Apply(m);
         }
 
         public virtual void SetOutputPath(System.String m)
         {
-            _denk.SetOutputPath(m);
+            _target.SetOutputPath(m);
         }
 
         public virtual void SetHashSize(System.Int32 hashSize)
         {
-            _denk.SetHashSize(hashSize);
+            _target.SetHashSize(hashSize);
         }
 
         public virtual void SetThreads(System.Int32 threads)
         {
-            _denk.SetThreads(threads);
+            _target.SetThreads(threads);
         }
 
         public virtual void SetName(System.String m)
         {
-            _denk.SetName(m);
+            _target.SetName(m);
         }
 
         public virtual void SetDescription(System.String m)
         {
-            _denk.SetDescription(m);
+            _target.SetDescription(m);
         }
 
         public virtual void SetEnabled(System.Boolean m)
         {
-            _denk.SetEnabled(m);
+            _target.SetEnabled(m);
         }
 
         public virtual void Open()
         {
-            _denk.Open();
+            _target.Open();
         }
 
         public virtual void SetReady(System.Boolean m)
         {
-            _denk.SetReady(m);
+            _target.SetReady(m);
         }
 
         public virtual void Execute(System.String m, System.String o, System.String p)
         {
-            _denk.Execute(m, o, p);
+            _target.Execute(m, o, p);
         }
 
     }

@@ -264,13 +264,13 @@ namespace App.EngineHost
         /// Runs once under disposeLock, from both Dispose and the finalizer. The socket is closed
         /// only if a connect was started.
         /// </summary>
-        private void Dispose(bool v)
+        private void Dispose(bool disposing)
         {
             lock (disposeLock)
             {
                 if (!this.disposed)
                 {
-                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, v));
+                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, disposing));
                     if (this.connectStarted)
                     {
                         Pages.NativeHelper.CloseWebSocket(this.configPath);

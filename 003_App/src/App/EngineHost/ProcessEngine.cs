@@ -87,10 +87,9 @@ namespace App.EngineHost
             this.engineProcess.StartInfo.RedirectStandardError = true;
             this.engineProcess.StartInfo.RedirectStandardInput = true;
             this.engineProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-            FileInfo f1 = new FileInfo(processExeFile);
             // The working directory is the engine's own folder, so relative paths the engine opens
             // resolve beside it.
-            this.engineProcess.StartInfo.WorkingDirectory = f1.Directory.FullName;
+            this.engineProcess.StartInfo.WorkingDirectory = new FileInfo(processExeFile).Directory.FullName;
             this.engineProcess.Start();
             // PriorityClass can only be set on a started process, so this must follow Start.
             this.engineProcess.PriorityClass = ProcessPriorityClass.Idle;
@@ -135,10 +134,10 @@ namespace App.EngineHost
 
                // The delegate is copied first, so a concurrent RemoveOutputHandler cannot null it
                // between the check and the call.
-               Action<String> gg1 = this.outputHandler;
-                if (gg1 != null)
+               Action<String> handler = this.outputHandler;
+                if (handler != null)
                 {
-                    gg1(result);
+                    handler(result);
                 }
         }
 
@@ -157,10 +156,10 @@ namespace App.EngineHost
         internal virtual void RaiseError(String result)
         {
 
-                Action<String> hh1 = this.errorHandler;
-                if (hh1 != null)
+                Action<String> handler = this.errorHandler;
+                if (handler != null)
                 {
-                    hh1(result);
+                    handler(result);
                 }
         }
 
@@ -253,11 +252,11 @@ namespace App.EngineHost
             this.sessionLog.Warn(ResourceKeys.anr());
         }
 
-        bool IsKillPrecess = false;
+        bool stopRequested = false;
 
         public void Stop()
         {
-            IsKillPrecess = true;
+            stopRequested = true;
             Dispose();
         }
 
@@ -273,25 +272,25 @@ namespace App.EngineHost
         /// is then killed on a task given 2 s. If that times out, an external command targets the
         /// process id and is waited on for 5 s.
         /// </summary>
-        private void Dispose(bool v)
+        private void Dispose(bool disposing)
         {
             lock (ExitStateOrKillingProcessLock)
             {
                 if (!this.disposed)
                 {
-                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, v));
-                    bool k = true;
+                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, disposing));
+                    bool exited = true;
                     try
                     {
                         if (this.engineProcess != null)
                         {
-                            if (this.IsKillPrecess)
+                            if (this.stopRequested)
                             {
-                                k = this.engineProcess.WaitForExit(3000);
+                                exited = this.engineProcess.WaitForExit(3000);
                             }
                             else
                             {
-                                k = this.engineProcess.WaitForExit(0);
+                                exited = this.engineProcess.WaitForExit(0);
                             }
                         }
                     }
@@ -300,7 +299,7 @@ namespace App.EngineHost
                         this.sessionLog.Error(ex.Message, ex);
                     }
 
-                    if (k)
+                    if (exited)
                     {
                         this.sessionLog.Error(ResourceKeys.anS());
                     }
@@ -320,12 +319,12 @@ namespace App.EngineHost
                             {
                                 this.sessionLog.Warn(ResourceKeys.anT());
                                 this.sessionLog.Warn(ResourceKeys.ant());
-                                ProcessStartInfo _processStartInfo1 = new ProcessStartInfo(ResourceKeys.anU(), String.Format(ResourceKeys.anu(), myProcId));
-                                _processStartInfo1.CreateNoWindow = true;
-                                _processStartInfo1.WindowStyle =
+                                ProcessStartInfo killInfo = new ProcessStartInfo(ResourceKeys.anU(), String.Format(ResourceKeys.anu(), myProcId));
+                                killInfo.CreateNoWindow = true;
+                                killInfo.WindowStyle =
                                   ProcessWindowStyle.Hidden;
-                                Process pp = Process.Start(_processStartInfo1);
-                                wait = pp.WaitForExit(5000);
+                                Process killer = Process.Start(killInfo);
+                                wait = killer.WaitForExit(5000);
                                 if (wait)
                                 {
                                     this.sessionLog.Warn(ResourceKeys.anV());
@@ -335,9 +334,9 @@ namespace App.EngineHost
                                     this.sessionLog.Warn(ResourceKeys.anv());
                                 }
                             }
-                            catch (Exception eeeeee)
+                            catch (Exception ex)
                             {
-                                this.sessionLog.Error(eeeeee.Message, eeeeee);
+                                this.sessionLog.Error(ex.Message, ex);
                             }
                         }
 

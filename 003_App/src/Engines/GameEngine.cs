@@ -111,11 +111,11 @@ namespace Engines
             this.SendCommand(ResourceKeys.apF() + enabled.ToString().ToLower());
         }
 
-        protected override void SendSetup()
+        protected override void SendPonderHit()
         {
             this.SendCommand(ResourceKeys.amv());
         }
-        protected override void SendPing()
+        protected override void SendQuit()
         {
             this.SendCommand(ResourceKeys.aPn());
         }

@@ -114,7 +114,7 @@ namespace Engines
             throw new NotSupportedException();
         }
 
-        protected override void SendPing()
+        protected override void SendQuit()
         {
            
                 // This is skipped once the process has exited, so nothing is written to a dead
@@ -138,7 +138,7 @@ namespace Engines
             throw new NotSupportedException();
         }
 
-        protected override void SendSetup()
+        protected override void SendPonderHit()
         {
             throw new NotSupportedException();
         }

@@ -78,11 +78,11 @@ namespace Engines
         }
 
 
-        protected override void SendSetup()
+        protected override void SendPonderHit()
         {
             // do nothing
         }
-        protected override void SendPing()
+        protected override void SendQuit()
         {
             this.SendCommand(ResourceKeys.aig());
         }

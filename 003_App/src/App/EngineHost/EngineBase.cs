@@ -134,9 +134,9 @@ namespace App.EngineHost
         public abstract void SendShowCurrLine(bool enabled);
         public abstract void SendStop();
         /// <summary>The engine goes on with its ponder search as the real one.</summary>
-        protected abstract void SendSetup();
+        protected abstract void SendPonderHit();
         /// <summary>Ends the engine program; sent only when the engine is disposed.</summary>
-        protected abstract void SendPing();
+        protected abstract void SendQuit();
         protected abstract void SendPosition(string position);
         protected abstract void SendGo();
         protected abstract void SendDepth(bool ponder, int depth);
@@ -417,7 +417,7 @@ namespace App.EngineHost
                 if (pondering && !ponder && position == searching)
                 {
                     pondering = false;
-                    SendSetup();
+                    SendPonderHit();
                     return;
                 }
                 if (searches > 0)
@@ -557,7 +557,7 @@ namespace App.EngineHost
             {
                 if (!host.HasExited())
                 {
-                    SendPing();
+                    SendQuit();
                 }
             }
             catch (Exception ex)

@@ -58,7 +58,7 @@ namespace Engines
             // reported.
             bool result = ReadyEvent.WaitOne((int)(AppSettings.Current.EngineInitMaxWaitSeconds * 1000d), true);
             //if the uci engine process exit
-            if(this.GetProcess().HasExited())
+            if(this.GetHost().HasExited())
             {
                 string m = ResourceKeys.aPq() + this.ProgramPath();
                 Log.Error(m);
@@ -273,7 +273,7 @@ namespace Engines
             // activation, or here after the process has exited.
             while(!ReadyEvent.WaitOne(1000))
             {
-                if(this.GetProcess().HasExited())
+                if(this.GetHost().HasExited())
                 {
                     Log.Error(ResourceKeys.apJ());
                     ReadyEvent.Set();

@@ -42,7 +42,7 @@ namespace Engines
                     }
                     return true;
                 }
-                if(this.GetProcess().HasExited())
+                if(this.GetHost().HasExited())
                 {
                     return false;
                 }
@@ -119,7 +119,7 @@ namespace Engines
            
                 // This is skipped once the process has exited, so nothing is written to a dead
                 // process.
-                if(!this.GetProcess().HasExited())
+                if(!this.GetHost().HasExited())
                 {
                     this.SendCommand(ResourceKeys.aPn());
                 }
@@ -127,7 +127,7 @@ namespace Engines
 
         public override void SendStop()
         {
-            if(!this.GetProcess().HasExited())
+            if(!this.GetHost().HasExited())
             {
                 this.SendCommand(ResourceKeys.aPO());
             }

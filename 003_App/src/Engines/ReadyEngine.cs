@@ -52,7 +52,7 @@ namespace Engines
 
             bool result = ReadyEvent.WaitOne(5000, true);
             //if the uci engine process exit
-            if(this.GetProcess().HasExited())
+            if(this.GetHost().HasExited())
             {
                 result = false;
                 string m = ResourceKeys.aPq() + this.ProgramPath();
@@ -188,7 +188,7 @@ namespace Engines
             // or here after the process has exited.
             while(!ReadyEvent.WaitOne(1000))
             {
-                if(this.GetProcess().HasExited())
+                if(this.GetHost().HasExited())
                 {
                     _log.Error(ResourceKeys.apA());
                     ReadyEvent.Set();

@@ -119,7 +119,7 @@ namespace App.EngineHost
             return new EngineOptions { Session = options.Session, Setting = options.Setting, Name = options.Name, Arguments = options.Arguments, Type = options.Type };
         }
 
-        public Pages.IEngineHost GetProcess()
+        public Pages.IEngineHost GetHost()
         {
             return host;
         }

@@ -52,7 +52,7 @@ namespace Engines
             ReadyEvent.Reset();
             this.SendCommandNow(ResourceKeys.aPM()); //send isready command
 
-            Task t = Task.Factory.StartNew(this.MonitorProcess);
+            Task.Factory.StartNew(this.MonitorProcess);
             // The setting is in seconds, so 2.5 becomes 2500 ms, and the int cast drops any
             // fractional millisecond. Unlike ReadyEngine, failures here are only logged, not
             // reported.

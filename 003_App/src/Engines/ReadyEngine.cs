@@ -48,7 +48,7 @@ namespace Engines
             ReadyEvent.Reset();
             this.SendCommandNow(ResourceKeys.aPQ());
 
-            Task t = Task.Factory.StartNew(this.MonitorProcess);
+            Task.Factory.StartNew(this.MonitorProcess);
 
             bool result = ReadyEvent.WaitOne(5000, true);
             //if the uci engine process exit

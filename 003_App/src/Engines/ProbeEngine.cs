@@ -17,7 +17,7 @@ namespace Engines
         private bool _readyok;
         private bool _isLoaded;
         private ILog _log = MyLogManager.GetLogger(ResourceKeys.aPL());
-        public ProbeEngine(GameSession session, string name, string arguments) : base(session, EngineExtensions.CreateTarget(), new EngineSetting(), name, arguments)
+        public ProbeEngine(GameSession session, string name, string arguments) : base(session, EngineExtensions.CreateWrapper(), new EngineSetting(), name, arguments)
         {
             _log = MyLogManager.GetLogger(ResourceKeys.aPl() + Name);
         }

@@ -17,7 +17,7 @@ namespace Pages
         /// create one new WeakUciEngine object from one uci engine
         /// </summary>
         /// <returns></returns>
-        public static EngineWrapper CreateTarget()
+        public static EngineWrapper CreateWrapper()
         {
             return new EngineProxy(); //create one new weak object, this new object link to null engine object.
         }

@@ -191,7 +191,7 @@ namespace App.Flyouts
         {
             try
             {
-                setting.EngineWrapper = global::Pages.EngineExtensions.CreateTarget();
+                setting.EngineWrapper = global::Pages.EngineExtensions.CreateWrapper();
                 EngineConfigItem item = AppRuntime.Config2.EngineConfigItemByGuid(setting.EngineGuid);
                 global::App.EngineHost.EngineWrapper engine = setting.EngineWrapper as global::App.EngineHost.EngineWrapper;
                 global::App.EngineHost.EngineBinder.BindEngine(Instance, engine, setting, item.Arguments, item.EngineType);

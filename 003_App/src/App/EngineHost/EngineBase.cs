@@ -105,11 +105,11 @@ namespace App.EngineHost
         /// The adapter the type has a place for: UCI_PF the encrypted one, UCI and Cloud the plain
         /// one; started.
         /// </summary>
-        public static EngineBase Create(EngineOptions o, EngineWrapper target)
+        public static EngineBase Create(EngineOptions options, EngineWrapper target)
         {
-            EngineBase engine = o.Type == EngineType.UCI_PF
-                ? new EncryptedEngine(o.Session, target, o.Setting, o.Name, o.Arguments)
-                : (EngineBase)new GameEngine(o.Session, target, o.Setting, o.Name, o.Arguments);
+            EngineBase engine = options.Type == EngineType.UCI_PF
+                ? new EncryptedEngine(options.Session, target, options.Setting, options.Name, options.Arguments)
+                : new GameEngine(options.Session, target, options.Setting, options.Name, options.Arguments);
             engine.StartEngine();
             return engine;
         }
@@ -210,26 +210,26 @@ namespace App.EngineHost
 
         protected virtual bool HandleOutput(ref string line)
         {
-            string[] t = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (t.Length == 0)
+            string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
             {
                 return false;
             }
-            bool best = t[0] == ResourceKeys.apM() || t[0] == NoMoveReply;
-            if (!best && t[0] != ResourceKeys.apN())
+            bool best = words[0] == ResourceKeys.apM() || words[0] == NoMoveReply;
+            if (!best && words[0] != ResourceKeys.apN())
             {
                 return false;
             }
             string move = null;
             if (best)
             {
-                move = t[0] == ResourceKeys.apM() && t.Length > 1 ? t[1] : null;
+                move = words[0] == ResourceKeys.apM() && words.Length > 1 ? words[1] : null;
             }
             else
             {
-                ReadScore(t);
-                int at = Array.IndexOf(t, LineWord);
-                move = at > 0 && at + 1 < t.Length ? t[at + 1] : null;
+                ReadScore(words);
+                int at = Array.IndexOf(words, LineWord);
+                move = at > 0 && at + 1 < words.Length ? words[at + 1] : null;
             }
             lock (searchLock)
             {
@@ -251,24 +251,24 @@ namespace App.EngineHost
             return true;
         }
 
-        private void ReadScore(string[] t)
+        private void ReadScore(string[] words)
         {
-            int at = Array.IndexOf(t, ScoreWord);
-            if (at < 0 || at + 1 >= t.Length)
+            int at = Array.IndexOf(words, ScoreWord);
+            if (at < 0 || at + 1 >= words.Length)
             {
                 return;
             }
             if (!nonStandard)
             {
-                int.TryParse(t[at + 1], out score);
+                int.TryParse(words[at + 1], out score);
             }
-            else if (at + 2 < t.Length && int.TryParse(t[at + 2], out int n))
+            else if (at + 2 < words.Length && int.TryParse(words[at + 2], out int n))
             {
-                if (t[at + 1] == CentipawnWord)
+                if (words[at + 1] == CentipawnWord)
                 {
                     score = n;
                 }
-                else if (t[at + 1] == MateWord)
+                else if (words[at + 1] == MateWord)
                 {
                     score = n > 0 ? 30000 - n : -30000 - n;
                 }
@@ -319,8 +319,8 @@ namespace App.EngineHost
                     return;
                 }
                 FrMain.Instance.lastThinkInfo = info;
-                Config c = session.Settings();
-                double delay = (c.MinEngineDelaySeconds + random.NextDouble() * Math.Max(0, c.MaxEngineDelaySeconds - c.MinEngineDelaySeconds)) * 1000 - (DateTime.Now - session.TurnStartTime()).TotalMilliseconds;
+                Config config = session.Settings();
+                double delay = (config.MinEngineDelaySeconds + random.NextDouble() * Math.Max(0, config.MaxEngineDelaySeconds - config.MinEngineDelaySeconds)) * 1000 - (DateTime.Now - session.TurnStartTime()).TotalMilliseconds;
                 session.Board().A(new Pages.PendingMove { A = info.Move }, Math.Max(1, delay), null);
                 session.IdleSeconds = 0;
             }
@@ -384,29 +384,29 @@ namespace App.EngineHost
         /// </summary>
         private void Search(bool ponder)
         {
-            Config c = AppSettings.Current;
-            if (c.IsAnalysisMode)
+            Config config = AppSettings.Current;
+            if (config.IsAnalysisMode)
             {
                 SendGo();
             }
-            else if (c.ExactStepTime_Enabled && c.Depth_Enabled)
+            else if (config.ExactStepTime_Enabled && config.Depth_Enabled)
             {
-                SendTimeWithDepth(ponder, c.ExactStepTime * 1000, c.Depth);
+                SendTimeWithDepth(ponder, config.ExactStepTime * 1000, config.Depth);
             }
-            else if (c.ExactStepTime_Enabled)
+            else if (config.ExactStepTime_Enabled)
             {
-                SendMoveTime(ponder, c.ExactStepTime * 1000);
+                SendMoveTime(ponder, config.ExactStepTime * 1000);
             }
-            else if (c.Depth_Enabled)
+            else if (config.Depth_Enabled)
             {
-                SendDepth(ponder, c.Depth);
+                SendDepth(ponder, config.Depth);
             }
             else
             {
                 bool red = SideToMove(Position) == ChessManSideType.Red;
                 TimeSpan own = red ? Session.RedRemainingTime() : Session.BlackRemainingTime();
                 TimeSpan other = red ? Session.BlackRemainingTime() : Session.RedRemainingTime();
-                SendClockSearch(ponder, own.TotalMilliseconds, other.TotalMilliseconds, c.AddTimePerStep * 1000);
+                SendClockSearch(ponder, own.TotalMilliseconds, other.TotalMilliseconds, config.AddTimePerStep * 1000);
             }
         }
 

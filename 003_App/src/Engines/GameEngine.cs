@@ -60,8 +60,8 @@ namespace Engines
             //if the uci engine process exit
             if(this.GetHost().HasExited())
             {
-                string m = ResourceKeys.aPq() + this.ProgramPath();
-                Log.Error(m);
+                string message = ResourceKeys.aPq() + this.ProgramPath();
+                Log.Error(message);
                 result = false;
             }
             else if(result == false)
@@ -167,88 +167,88 @@ namespace Engines
         /// </summary>
         protected override void SendGo()
         {
-            string m = ResourceKeys.aPw();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            string command = ResourceKeys.aPw();
+            this.AppendUnplayedMoves(ref command);
+            this.SendCommand(command);
         }
         protected override void SendDepth(bool ponder, int depth)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aPY() + depth.ToString();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            command += ResourceKeys.aPY() + depth.ToString();
+            this.AppendUnplayedMoves(ref command);
+            this.SendCommand(command);
         }
 
         protected override void SendMoveTime(bool ponder, double time)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aph() + time.ToString();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            command += ResourceKeys.aph() + time.ToString();
+            this.AppendUnplayedMoves(ref command);
+            this.SendCommand(command);
         }
         protected override void SendTimeWithDepth(bool ponder, double time, int depth)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
             // Move time and depth go in one command, joined by the list separator.
-            m = m + ResourceKeys.aph() + time.ToString() + ResourceKeys.cv();
-            m += ResourceKeys.aPY() + depth.ToString();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            command = command + ResourceKeys.aph() + time.ToString() + ResourceKeys.cv();
+            command += ResourceKeys.aPY() + depth.ToString();
+            this.AppendUnplayedMoves(ref command);
+            this.SendCommand(command);
         }
         protected override void SendTimedSearch(bool ponder, double time, int movesToGo)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m = m + OwnTimeKey() + ResourceKeys.cv();
-            m += time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            command = command + OwnTimeKey() + ResourceKeys.cv();
+            command += time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString();
+            this.AppendUnplayedMoves(ref command);
+            this.SendCommand(command);
         }
 
         protected override void SendClockSearch(bool ponder, double time, double opponentTime, double increment)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
 
             // Own clock comes first, then the opponent clock, each keyed by the side to move.
-            m = m + OwnTimeKey() + ResourceKeys.cv();
-            m = m + time.ToString() + ResourceKeys.cv() + OpponentTimeKey() + ResourceKeys.cv() + opponentTime.ToString();
+            command = command + OwnTimeKey() + ResourceKeys.cv();
+            command = command + time.ToString() + ResourceKeys.cv() + OpponentTimeKey() + ResourceKeys.cv() + opponentTime.ToString();
             // A negative increment means none and is left out, while zero is still sent.
             if(increment >= 0)
             {
-                m = m + ResourceKeys.apI() + increment.ToString();
+                command = command + ResourceKeys.apI() + increment.ToString();
             }
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            this.AppendUnplayedMoves(ref command);
+            this.SendCommand(command);
         }
 
         /// <summary>
         /// Adds nothing when Moves is empty, so the search is then unrestricted.
         /// </summary>
-        private void AppendUnplayedMoves(ref string s)
+        private void AppendUnplayedMoves(ref string command)
         {
             if(Moves.Count > 0)
             {
                 string unMoves = GetMoveList();
-                s = s + ResourceKeys.api() + unMoves;
+                command = command + ResourceKeys.api() + unMoves;
             }
         }
 

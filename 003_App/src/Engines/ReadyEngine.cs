@@ -55,9 +55,9 @@ namespace Engines
             if(this.GetHost().HasExited())
             {
                 result = false;
-                string m = ResourceKeys.aPq() + this.ProgramPath();
-                _log.Error(m);
-                AppPaths.ReportFault(m);
+                string message = ResourceKeys.aPq() + this.ProgramPath();
+                _log.Error(message);
+                AppPaths.ReportFault(message);
             }
             else if(result == false)
             {
@@ -136,24 +136,24 @@ namespace Engines
         }
         protected override void SendDepth(bool ponder, int depth)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aPY();
-            this.SendCommand(m + depth.ToString());
+            command += ResourceKeys.aPY();
+            this.SendCommand(command + depth.ToString());
         }
 
         protected override void SendTimedSearch(bool ponder, double time, int movesToGo)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aPy();
-            this.SendCommand(m + time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString());
+            command += ResourceKeys.aPy();
+            this.SendCommand(command + time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString());
         }
 
         protected override void SendMoveTime(bool ponder, double time)
@@ -170,13 +170,13 @@ namespace Engines
         /// </summary>
         protected override void SendClockSearch(bool ponder, double time, double opponentTime, double increment)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aPy();
-            this.SendCommand(m + time.ToString() + ResourceKeys.aPz() + opponentTime.ToString());
+            command += ResourceKeys.aPy();
+            this.SendCommand(command + time.ToString() + ResourceKeys.aPz() + opponentTime.ToString());
         }
 
         /**

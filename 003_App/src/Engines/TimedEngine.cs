@@ -97,8 +97,8 @@ namespace Engines
             FenParts parts = Board.ParseFen(position);
             string[] moves = parts.Moves.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
-            string s = Board.BuildFen(parts.Placement, parts.Side, parts.Flags, parts.HalfMoveClock, parts.FullMoveNumber);
-            this.SendCommand(ResourceKeys.app() + s);
+            string fen = Board.BuildFen(parts.Placement, parts.Side, parts.Flags, parts.HalfMoveClock, parts.FullMoveNumber);
+            this.SendCommand(ResourceKeys.app() + fen);
 
             foreach(string move in moves)
             {

@@ -28,25 +28,25 @@ namespace Pages
         /// </summary>
         [DllImport(libName, EntryPoint = "ffi_connect_ws", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
         internal static extern void ConnectWebSocket(
-            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string p0,
-            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string p1,
-WebSocketOpenedCallback p2,
-WebSocketMessageCallback p3,
-WebSocketErrorCallback p4,
-WebSocketClosedCallback p5,
+            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string url,
+            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string config,
+WebSocketOpenedCallback onOpened,
+WebSocketMessageCallback onMessage,
+WebSocketErrorCallback onError,
+WebSocketClosedCallback onClosed,
 [MarshalAs(UnmanagedType.U1)]            bool p6,
 [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))]            string p7
         );
 
         [DllImport(libName, EntryPoint = "ffi_send_msg", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
         internal static extern void SendMessage(
-            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string p0,
-            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string p1
+            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string url,
+            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string message
         );
 
         [DllImport(libName, EntryPoint = "ffi_close_ws", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
         internal static extern void CloseWebSocket(
-            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string p0
+            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(UTF8Marshaler))] string url
         );
 
         /// <summary>

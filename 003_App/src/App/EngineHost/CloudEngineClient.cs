@@ -28,7 +28,7 @@ namespace App.EngineHost
 
         bool disposed = false;
         private Pages.EngineControl engine;
-        private string configPath;
+        private string serverUrl;
         private Guid serverGuid;
         private bool connectStarted = false;
         private bool ready = false;
@@ -53,7 +53,7 @@ namespace App.EngineHost
 
         public DateTime GetStartedAt() { return startedAt; }
 
-        public void UploadConfig(string configPath, string unused)
+        public void UploadConfig(string serverUrl, string unused)
         {
             if (!R.b())
             {
@@ -66,13 +66,13 @@ namespace App.EngineHost
             // This flag makes UploadConfig one-shot. A later call returns early without
             // reconnecting, even after the socket has closed.
             this.connectStarted = true;
-            this.configPath = configPath;
+            this.serverUrl = serverUrl;
             // The connect runs on a pool task, so the caller returns before the socket is up.
             // Readiness arrives later through OnConnected.
             Task.Run(() =>
             {
                 string config = JsonConvert.SerializeObject(this.GetEngine().EngineConfig.CloudEngineConfig);
-                Pages.NativeHelper.ConnectWebSocket(configPath, config, new Pages.WebSocketOpenedCallback(this.OnConnected), new Pages.WebSocketMessageCallback(this.OnMessage), new Pages.WebSocketErrorCallback(this.OnError), new Pages.WebSocketClosedCallback(this.OnClosed), false, ResourceKeys.BQ());
+                Pages.NativeHelper.ConnectWebSocket(serverUrl, config, new Pages.WebSocketOpenedCallback(this.OnConnected), new Pages.WebSocketMessageCallback(this.OnMessage), new Pages.WebSocketErrorCallback(this.OnError), new Pages.WebSocketClosedCallback(this.OnClosed), false, ResourceKeys.BQ());
             });
         }
 
@@ -192,7 +192,7 @@ namespace App.EngineHost
                 }
                 Thread.Sleep(interval);
             }
-            Pages.NativeHelper.SendMessage(this.configPath, command);
+            Pages.NativeHelper.SendMessage(this.serverUrl, command);
         }
 
         public void AddOutputHandler(Action<String> handler)
@@ -273,7 +273,7 @@ namespace App.EngineHost
                     this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, disposing));
                     if (this.connectStarted)
                     {
-                        Pages.NativeHelper.CloseWebSocket(this.configPath);
+                        Pages.NativeHelper.CloseWebSocket(this.serverUrl);
                     }
                     this.disposed = true;
                     this.sessionLog.Error(ResourceKeys.ang());

@@ -94,14 +94,14 @@ namespace App.EngineHost
             // PriorityClass can only be set on a started process, so this must follow Start.
             this.engineProcess.PriorityClass = ProcessPriorityClass.Idle;
             
-            Thread thStdOut = new Thread(new ParameterizedThreadStart(this.ReadStandardOutput));
+            Thread outputReader = new Thread(new ParameterizedThreadStart(this.ReadStandardOutput));
             // Both readers get serverGuid and stop once this object is disposed, the guid or
             // process instance changes, or the process exits. This lets a restart retire the old
             // readers.
-            thStdOut.Start(this.serverGuid);
+            outputReader.Start(this.serverGuid);
 
-            Thread thStdError = new Thread(new ParameterizedThreadStart(this.ReadStandardError));
-            thStdError.Start(this.serverGuid);
+            Thread errorReader = new Thread(new ParameterizedThreadStart(this.ReadStandardError));
+            errorReader.Start(this.serverGuid);
         }
 
         public bool IsExited()
@@ -309,7 +309,7 @@ namespace App.EngineHost
 
                         // The id is captured before the kill so the fallback command can name the
                         // same process.
-                        int myProcId = this.engineProcess.Id;
+                        int processId = this.engineProcess.Id;
                         bool wait = Task.Factory.StartNew(new Action(this.KillProcess)).Wait(2000);
 
 
@@ -319,7 +319,7 @@ namespace App.EngineHost
                             {
                                 this.sessionLog.Warn(ResourceKeys.anT());
                                 this.sessionLog.Warn(ResourceKeys.ant());
-                                ProcessStartInfo killInfo = new ProcessStartInfo(ResourceKeys.anU(), String.Format(ResourceKeys.anu(), myProcId));
+                                ProcessStartInfo killInfo = new ProcessStartInfo(ResourceKeys.anU(), String.Format(ResourceKeys.anu(), processId));
                                 killInfo.CreateNoWindow = true;
                                 killInfo.WindowStyle =
                                   ProcessWindowStyle.Hidden;

@@ -65,7 +65,7 @@ namespace Engines
             }
             return false;
         }
-        protected override void OnSearchUpdate(string info, bool flag, int value, Guid id)
+        protected override void OnSearchUpdate(string move, bool best, int value, Guid engine)
         {
         }
 

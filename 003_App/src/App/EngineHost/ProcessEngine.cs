@@ -197,12 +197,12 @@ namespace App.EngineHost
             try
             {
                 this.sessionLog.Info(ResourceKeys.anQ());
-                Guid g = (Guid)identifier;
+                Guid guid = (Guid)identifier;
                 var proc = this.engineProcess;
-                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + g.ToString();
+                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + guid.ToString();
                 // ReadLine blocks, so the exit conditions are only re-checked after a line
                 // arrives.
-                while (!disposed && g == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
+                while (!disposed && guid == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
                 {
                     try
                     {
@@ -229,10 +229,10 @@ namespace App.EngineHost
             try
             {
                 this.sessionLog.Info(ResourceKeys.anR());
-                Guid g = (Guid)identifier;
+                Guid guid = (Guid)identifier;
                 var proc = this.engineProcess;
-                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + g.ToString();
-                while (!disposed && g == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
+                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + guid.ToString();
+                while (!disposed && guid == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
                 {
                     try
                     {

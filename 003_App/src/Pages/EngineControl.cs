@@ -59,14 +59,14 @@ namespace Pages
         /// <summary>Background thinking on or off.</summary>
         void SetBackgroundThinking(bool on);
         void Apply(string m);
-        void SetOutputPath(string m);
+        void SetOutputPath(string path);
         void SetHashSize(int hashSize);
         void SetThreads(int threads);
-        void SetName(string m);
-        void SetDescription(string m);
-        void SetEnabled(bool m);
+        void SetName(string name);
+        void SetDescription(string description);
+        void SetEnabled(bool enabled);
         void Open();
-        void SetReady(bool m);
+        void SetReady(bool ready);
         void Execute(string m, string o, string p);
     }
 

@@ -196,9 +196,9 @@ namespace Proxies
             _target.Apply(m);
         }
 
-        public virtual void SetOutputPath(System.String m)
+        public virtual void SetOutputPath(System.String path)
         {
-            _target.SetOutputPath(m);
+            _target.SetOutputPath(path);
         }
 
         public virtual void SetHashSize(System.Int32 hashSize)
@@ -211,19 +211,19 @@ namespace Proxies
             _target.SetThreads(threads);
         }
 
-        public virtual void SetName(System.String m)
+        public virtual void SetName(System.String name)
         {
-            _target.SetName(m);
+            _target.SetName(name);
         }
 
-        public virtual void SetDescription(System.String m)
+        public virtual void SetDescription(System.String description)
         {
-            _target.SetDescription(m);
+            _target.SetDescription(description);
         }
 
-        public virtual void SetEnabled(System.Boolean m)
+        public virtual void SetEnabled(System.Boolean enabled)
         {
-            _target.SetEnabled(m);
+            _target.SetEnabled(enabled);
         }
 
         public virtual void Open()
@@ -231,9 +231,9 @@ namespace Proxies
             _target.Open();
         }
 
-        public virtual void SetReady(System.Boolean m)
+        public virtual void SetReady(System.Boolean ready)
         {
-            _target.SetReady(m);
+            _target.SetReady(ready);
         }
 
         public virtual void Execute(System.String m, System.String o, System.String p)

@@ -530,12 +530,12 @@ namespace App.EngineHost
         bool Pages.EngineControl.HasPendingWork() { throw new NotSupportedException(); }
         void Pages.EngineControl.Save() { throw new NotSupportedException(); }
         void Pages.EngineControl.Apply(string m) { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetOutputPath(string m) { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetName(string m) { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetDescription(string m) { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetEnabled(bool m) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetOutputPath(string path) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetName(string name) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetDescription(string description) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetEnabled(bool enabled) { throw new NotSupportedException(); }
         void Pages.EngineControl.Open() { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetReady(bool m) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetReady(bool ready) { throw new NotSupportedException(); }
         void Pages.EngineControl.Execute(string m, string o, string p) { throw new NotSupportedException(); }
 
         /// <summary>

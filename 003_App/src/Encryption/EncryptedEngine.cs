@@ -26,7 +26,7 @@ namespace Encryption
         private DateTime _authTime;
         //signal of the engine acknowledging before commands are sent
         protected ManualResetEvent AckEvent = new ManualResetEvent(false);
-        public EncryptedEngine(GameSession session, EngineWrapper target, EngineSetting setting, string name, string arguments) : base(session, target, setting, name, arguments)
+        public EncryptedEngine(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments) : base(session, wrapper, setting, name, arguments)
         {
             Log = MyLogManager.GetLogger(ResourceKeys.aQA() + Name + ResourceKeys.cF() + this.Id().ToString());
         }

@@ -19,7 +19,7 @@ namespace Engines
     {
         //signal of recieving all first line response from uci engine
         protected ManualResetEvent ReadyEvent = new ManualResetEvent(false);
-        public GameEngine(GameSession session, EngineWrapper target, EngineSetting setting, string name, string arguments) : base(session, target, setting, name, arguments)
+        public GameEngine(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments) : base(session, wrapper, setting, name, arguments)
         {
             this.SetNonStandard(true);
             Log = MyLogManager.GetLogger(ResourceKeys.apa() + Name + ResourceKeys.cF() + this.Id().ToString());

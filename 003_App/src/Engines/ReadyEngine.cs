@@ -18,7 +18,7 @@ namespace Engines
         private ILog _log = MyLogManager.GetLogger(ResourceKeys.aPo());
         //signal of recieving all first line response from uci engine
         protected ManualResetEvent ReadyEvent = new ManualResetEvent(false);
-        public ReadyEngine(GameSession session, EngineWrapper target, EngineSetting setting, string name, string arguments) : base(session, target, setting, name, arguments)
+        public ReadyEngine(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments) : base(session, wrapper, setting, name, arguments)
         {
             _log = MyLogManager.GetLogger(ResourceKeys.aPP() + Name);
         }

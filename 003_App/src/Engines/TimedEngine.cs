@@ -16,7 +16,7 @@ namespace Engines
     class TimedEngine : EngineBase
     {
         private ILog _log = MyLogManager.GetLogger(ResourceKeys.apj());
-        public TimedEngine(GameSession session, EngineWrapper target, EngineSetting setting, string name, string arguments) : base(session, target, setting, name, arguments)
+        public TimedEngine(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments) : base(session, wrapper, setting, name, arguments)
         {
             this.SetNonStandard(true);
             _log = MyLogManager.GetLogger(ResourceKeys.apK() + Name);

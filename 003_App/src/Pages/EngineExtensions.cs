@@ -25,19 +25,19 @@ namespace Pages
         /// <summary>
         /// link one new uciengine to WeakUciEngine, that means WeakUciEngine reference this uciengine
         /// </summary>
-        /// <param name="target"></param>
+        /// <param name="wrapper"></param>
         /// <param name="engine"></param>
-        internal static void AttachEngine(this EngineWrapper target, EngineBase engine)
+        internal static void AttachEngine(this EngineWrapper wrapper, EngineBase engine)
         {
-            if(target == null)
+            if(wrapper == null)
             {
                 throw new Exception(ResourceKeys.Ls());
             }
-            lock(target)
+            lock(wrapper)
             {
                 // Passing the engine that is already attached does nothing, so that engine is
                 // neither detached nor disposed. A null engine just empties the wrapper.
-                EngineControl current = target._GetInnerTarget();
+                EngineControl current = wrapper._GetInnerTarget();
                 // the parameter engine maybe null, that means weak uciengine target is null
                 if(current != engine)
                 {
@@ -55,9 +55,9 @@ namespace Pages
                     if(engine != null)
                     {
                         // The new engine gets its owner before the wrapper points to it.
-                        engine.AttachOwner(target);
+                        engine.AttachOwner(wrapper);
                     }
-                    target._SetInnerTarget(engine);
+                    wrapper._SetInnerTarget(engine);
                 }
             }
         }
@@ -67,20 +67,20 @@ namespace Pages
         /// or the excecute is completed, and then reungister a new uciengine with the same setting to current WeakUciEngine
         /// It will keep a WeakUciengine object available to call
         /// </summary>
-        /// <param name="target"></param>
-        public static void RestartEngine(this EngineWrapper target)
+        /// <param name="wrapper"></param>
+        public static void RestartEngine(this EngineWrapper wrapper)
         {
-            if(target == null)
+            if(wrapper == null)
             {
                 throw new Exception(ResourceKeys.Ls());
             }
-            lock(target)
+            lock(wrapper)
             {
                 // The whole restart runs under the wrapper lock. No other helper can see the gap
                 // between disposing the old engine and attaching the new one.
                 Log.Error(ResourceKeys.LU());
                 //varify wether the original object is MyUciEngineImpl object
-                if(!(target._GetInnerTarget() is EngineBase current)) return;
+                if(!(wrapper._GetInnerTarget() is EngineBase current)) return;
                 EngineOptions options = current.GetOptions();
                 if(current != null)
                 {
@@ -89,8 +89,8 @@ namespace Pages
                     current.Dispose();
                 }
                 //regist a new reference
-                AttachEngine(target, EngineBase.Create(options, target));
-                target.StartNewGame(false);
+                AttachEngine(wrapper, EngineBase.Create(options, wrapper));
+                wrapper.StartNewGame(false);
                 Log.Error(ResourceKeys.Lu());
             }
         }
@@ -99,16 +99,15 @@ namespace Pages
         /// This reads under the same lock as AttachEngine, so the answer is never taken in the
         /// middle of a swap.
         /// </summary>
-        public static bool HasInnerTarget(this EngineWrapper target)
+        public static bool HasInnerTarget(this EngineWrapper wrapper)
         {
-            if(target == null)
+            if(wrapper == null)
             {
                 throw new Exception(ResourceKeys.Ls());
             }
-            lock(target)
+            lock(wrapper)
             {
-                EngineControl current = target._GetInnerTarget();
-                return current != null;
+                return wrapper._GetInnerTarget() != null;
             }
         }
     }

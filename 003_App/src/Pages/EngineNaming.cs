@@ -9,9 +9,9 @@ namespace Pages
         /// <summary>
         /// Parent folder name of Title, then a separator, then the file name without its extension.
         /// </summary>
-        public static string GetEngineDisplayName(this EngineWrapper target)
+        public static string GetEngineDisplayName(this EngineWrapper wrapper)
         {
-            return Path.GetFileName(Path.GetDirectoryName(target.ProgramPath)) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(target.ProgramPath);
+            return Path.GetFileName(Path.GetDirectoryName(wrapper.ProgramPath)) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(wrapper.ProgramPath);
         }
     }
 }

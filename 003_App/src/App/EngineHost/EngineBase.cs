@@ -71,11 +71,11 @@ namespace App.EngineHost
         /// EngineType comes from the engine item its setting names; a Cloud engine's name is the
         /// server address.
         /// </summary>
-        protected EngineBase(GameSession session, EngineWrapper target, EngineSetting setting, string name, string arguments)
+        protected EngineBase(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments)
         {
             EngineType type = AppRuntime.Config2?.EngineConfigItemByGuid(setting.EngineGuid)?.EngineType ?? EngineType.UCI;
             options = new EngineOptions { Session = session, Setting = setting, Name = name, Arguments = arguments, Type = type };
-            owner = target;
+            owner = wrapper;
             Log = MyLogManager.GetLogger(GetType().FullName);
             host = type == EngineType.Cloud ? (Pages.IEngineHost)new CloudEngineClient(id, this) : new ProcessEngine(id, this);
             host.AddOutputHandler(OnOutput);
@@ -105,11 +105,11 @@ namespace App.EngineHost
         /// The adapter the type has a place for: UCI_PF the encrypted one, UCI and Cloud the plain
         /// one; started.
         /// </summary>
-        public static EngineBase Create(EngineOptions options, EngineWrapper target)
+        public static EngineBase Create(EngineOptions options, EngineWrapper wrapper)
         {
             EngineBase engine = options.Type == EngineType.UCI_PF
-                ? new EncryptedEngine(options.Session, target, options.Setting, options.Name, options.Arguments)
-                : new GameEngine(options.Session, target, options.Setting, options.Name, options.Arguments);
+                ? new EncryptedEngine(options.Session, wrapper, options.Setting, options.Name, options.Arguments)
+                : new GameEngine(options.Session, wrapper, options.Setting, options.Name, options.Arguments);
             engine.StartEngine();
             return engine;
         }

@@ -15,7 +15,7 @@ using System.Linq;
 using System.Text;
 using App.EngineHost;
 using App.Flyouts;
-using K = BindingNames.ResourceKeys;
+using ResourceKeys = BindingNames.ResourceKeys;
 
 namespace StandInEngine
 {
@@ -63,30 +63,30 @@ namespace StandInEngine
         /// <summary>GameEngine: ready query, position, searches (limited ones answered at once).</summary>
         private static bool Uci(string line)
         {
-            string key = Match(line, K.aPM(), K.aPn(), K.aPO(), K.amv(), K.aPv(), K.aPw(), K.aPX());
+            string key = Match(line, ResourceKeys.aPM(), ResourceKeys.aPn(), ResourceKeys.aPO(), ResourceKeys.amv(), ResourceKeys.aPv(), ResourceKeys.aPw(), ResourceKeys.aPX());
             string rest = key == null ? null : line.Substring(key.Length);
-            if (key == K.aPM())
+            if (key == ResourceKeys.aPM())
             {
-                Say(K.aPm() + (dialect == "pf" ? " " + K.aPN() : ""));
+                Say(ResourceKeys.aPm() + (dialect == "pf" ? " " + ResourceKeys.aPN() : ""));
             }
-            else if (key == K.aPn())
+            else if (key == ResourceKeys.aPn())
             {
                 return false;
             }
-            else if ((key == K.aPO() || key == K.amv()) && waiting)
+            else if ((key == ResourceKeys.aPO() || key == ResourceKeys.amv()) && waiting)
             {
                 Answer();
             }
-            else if (key == K.aPv())
+            else if (key == ResourceKeys.aPv())
             {
                 SetPosition(rest);
             }
-            else if (key == K.aPw() || key == K.aPX())
+            else if (key == ResourceKeys.aPw() || key == ResourceKeys.aPX())
             {
                 // The moves after api are the only ones allowed; none listed allows all.
-                int at = rest.IndexOf(K.api(), StringComparison.Ordinal);
-                only = at < 0 ? new List<string>() : Moves(rest.Substring(at + K.api().Length));
-                Go(key == K.aPw() || rest.StartsWith(K.aPx(), StringComparison.Ordinal));
+                int at = rest.IndexOf(ResourceKeys.api(), StringComparison.Ordinal);
+                only = at < 0 ? new List<string>() : Moves(rest.Substring(at + ResourceKeys.api().Length));
+                Go(key == ResourceKeys.aPw() || rest.StartsWith(ResourceKeys.aPx(), StringComparison.Ordinal));
             }
             return true;
         }
@@ -94,31 +94,31 @@ namespace StandInEngine
         /// <summary>ReadyEngine: handshake, position and banned moves, searches.</summary>
         private static bool Ready(string line)
         {
-            string key = Match(line, K.aPQ(), K.aPn(), K.aPO(), K.amv(), K.aPv(), K.aPW(), K.aPw(), K.aPX());
+            string key = Match(line, ResourceKeys.aPQ(), ResourceKeys.aPn(), ResourceKeys.aPO(), ResourceKeys.amv(), ResourceKeys.aPv(), ResourceKeys.aPW(), ResourceKeys.aPw(), ResourceKeys.aPX());
             string rest = key == null ? null : line.Substring(key.Length);
-            if (key == K.aPQ())
+            if (key == ResourceKeys.aPQ())
             {
-                Say(K.aPp());
+                Say(ResourceKeys.aPp());
             }
-            else if (key == K.aPn())
+            else if (key == ResourceKeys.aPn())
             {
                 return false;
             }
-            else if ((key == K.aPO() || key == K.amv()) && waiting)
+            else if ((key == ResourceKeys.aPO() || key == ResourceKeys.amv()) && waiting)
             {
                 Answer();
             }
-            else if (key == K.aPv())
+            else if (key == ResourceKeys.aPv())
             {
                 SetPosition(rest);
             }
-            else if (key == K.aPW())
+            else if (key == ResourceKeys.aPW())
             {
                 banned = Moves(rest);
             }
-            else if (key == K.aPw() || key == K.aPX())
+            else if (key == ResourceKeys.aPw() || key == ResourceKeys.aPX())
             {
-                Go(key == K.aPw() || rest.StartsWith(K.aPx(), StringComparison.Ordinal));
+                Go(key == ResourceKeys.aPw() || rest.StartsWith(ResourceKeys.aPx(), StringComparison.Ordinal));
             }
             return true;
         }
@@ -126,21 +126,21 @@ namespace StandInEngine
         /// <summary>TimedEngine: a bare FEN, one command per move, limits, then go; the quit on ping.</summary>
         private static bool Timed(string line)
         {
-            string key = Match(line, K.app(), K.apQ(), K.amV(), K.aig());
+            string key = Match(line, ResourceKeys.app(), ResourceKeys.apQ(), ResourceKeys.amV(), ResourceKeys.aig());
             string rest = key == null ? null : line.Substring(key.Length).Trim();
-            if (key == K.app())
+            if (key == ResourceKeys.app())
             {
                 SetPosition(rest);
             }
-            else if (key == K.apQ() && rest.Length > 0)
+            else if (key == ResourceKeys.apQ() && rest.Length > 0)
             {
                 board.ApplyMove(rest);
             }
-            else if (key == K.amV())
+            else if (key == ResourceKeys.amV())
             {
                 Answer();
             }
-            else if (key == K.aig())
+            else if (key == ResourceKeys.aig())
             {
                 return false;
             }
@@ -155,7 +155,7 @@ namespace StandInEngine
 
         private static List<string> Moves(string text)
         {
-            return text.Split(new[] { K.cv(), " " }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            return text.Split(new[] { ResourceKeys.cv(), " " }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
         /// <summary>A FEN, then cz and the moves, which are played.</summary>
@@ -189,13 +189,13 @@ namespace StandInEngine
                 .OrderByDescending(Gain).FirstOrDefault();
             if (move == null)
             {
-                Say(dialect == "ready" ? EngineBase.NoMoveReply : dialect == "timed" ? K.apk() : K.apM());
+                Say(dialect == "ready" ? EngineBase.NoMoveReply : dialect == "timed" ? ResourceKeys.apk() : ResourceKeys.apM());
                 return;
             }
             string score = (dialect == "ready" ? "" : EngineBase.CentipawnWord + " ") + Material(move);
             string info = " " + EngineBase.ScoreWord + " " + score + " " + EngineBase.LineWord + " " + move;
-            Say((dialect == "timed" ? K.apL() : K.apN()) + info);
-            Say((dialect == "timed" ? K.apk() : K.apM()) + " " + move);
+            Say((dialect == "timed" ? ResourceKeys.apL() : ResourceKeys.apN()) + info);
+            Say((dialect == "timed" ? ResourceKeys.apk() : ResourceKeys.apM()) + " " + move);
         }
 
         private static int Gain(string move)

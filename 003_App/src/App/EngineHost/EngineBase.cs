@@ -77,7 +77,7 @@ namespace App.EngineHost
             options = new EngineOptions { Session = session, Setting = setting, Name = name, Arguments = arguments, Type = type };
             owner = wrapper;
             Log = MyLogManager.GetLogger(GetType().FullName);
-            host = type == EngineType.Cloud ? (Pages.IEngineHost)new CloudEngineClient(id, this) : new ProcessEngine(id, this);
+            host = type == EngineType.Cloud ? new CloudEngineClient(id, this) : new ProcessEngine(id, this);
             host.AddOutputHandler(OnOutput);
             host.AddErrorHandler(OnError);
             if (host is CloudEngineClient cloud)

@@ -60,14 +60,12 @@ namespace Engines
             //if the uci engine process exit
             if(this.GetHost().HasExited())
             {
-                string message = ResourceKeys.aPq() + this.ProgramPath();
-                Log.Error(message);
+                Log.Error(ResourceKeys.aPq() + this.ProgramPath());
                 result = false;
             }
             else if(result == false)
             {
-                string message = ResourceKeys.apb() + this.ProgramPath();
-                Log.Error(message);
+                Log.Error(ResourceKeys.apb() + this.ProgramPath());
             }
             else
             {

@@ -129,9 +129,8 @@ namespace App.EngineHost
             this.RaiseOutput(message);
         }
 
-        private void OnError(string error)
+        private void OnError(string message)
         {
-            string message = error;
             this.sessionLog.Error(ResourceKeys.ef() + message);
             // The same message is shown at most once per 3 minutes, and a different message is
             // shown at once. For example, one error at 0:00 and again at 2:00 shows once, then

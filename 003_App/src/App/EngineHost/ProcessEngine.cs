@@ -208,8 +208,7 @@ namespace App.EngineHost
                     {
                         // At end of stream ReadLine returns null, and the null is passed on to the
                         // handlers unchanged.
-                        string thinkIn = proc.StandardOutput.ReadLine();
-                        this.RaiseOutput(thinkIn);
+                        this.RaiseOutput(proc.StandardOutput.ReadLine());
                     }
                     catch (Exception ex)
                     {
@@ -236,8 +235,7 @@ namespace App.EngineHost
                 {
                     try
                     {
-                        string thinkError = proc.StandardError.ReadLine();
-                        this.RaiseError(thinkError);
+                        this.RaiseError(proc.StandardError.ReadLine());
                     }
                     catch (Exception ex)
                     {

@@ -161,12 +161,12 @@ namespace Engines
             return ResourceKeys.apH();
         }
         /// <summary>
-        /// Every search command ends with the same unplayed-move suffix.
+        /// Every search command ends with the same allowed-move suffix.
         /// </summary>
         protected override void SendGo()
         {
             string command = ResourceKeys.aPw();
-            this.AppendUnplayedMoves(ref command);
+            this.AppendAllowedMoves(ref command);
             this.SendCommand(command);
         }
         protected override void SendDepth(bool ponder, int depth)
@@ -177,7 +177,7 @@ namespace Engines
                 command += ResourceKeys.aPx();
             }
             command += ResourceKeys.aPY() + depth.ToString();
-            this.AppendUnplayedMoves(ref command);
+            this.AppendAllowedMoves(ref command);
             this.SendCommand(command);
         }
 
@@ -189,7 +189,7 @@ namespace Engines
                 command += ResourceKeys.aPx();
             }
             command += ResourceKeys.aph() + time.ToString();
-            this.AppendUnplayedMoves(ref command);
+            this.AppendAllowedMoves(ref command);
             this.SendCommand(command);
         }
         protected override void SendTimeWithDepth(bool ponder, double time, int depth)
@@ -202,7 +202,7 @@ namespace Engines
             // Move time and depth go in one command, joined by the list separator.
             command = command + ResourceKeys.aph() + time.ToString() + ResourceKeys.cv();
             command += ResourceKeys.aPY() + depth.ToString();
-            this.AppendUnplayedMoves(ref command);
+            this.AppendAllowedMoves(ref command);
             this.SendCommand(command);
         }
         protected override void SendTimedSearch(bool ponder, double time, int movesToGo)
@@ -214,7 +214,7 @@ namespace Engines
             }
             command = command + OwnTimeKey() + ResourceKeys.cv();
             command += time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString();
-            this.AppendUnplayedMoves(ref command);
+            this.AppendAllowedMoves(ref command);
             this.SendCommand(command);
         }
 
@@ -234,19 +234,18 @@ namespace Engines
             {
                 command = command + ResourceKeys.apI() + increment.ToString();
             }
-            this.AppendUnplayedMoves(ref command);
+            this.AppendAllowedMoves(ref command);
             this.SendCommand(command);
         }
 
         /// <summary>
         /// Adds nothing when Moves is empty, so the search is then unrestricted.
         /// </summary>
-        private void AppendUnplayedMoves(ref string command)
+        private void AppendAllowedMoves(ref string command)
         {
             if(Moves.Count > 0)
             {
-                string unMoves = GetMoveList();
-                command = command + ResourceKeys.api() + unMoves;
+                command = command + ResourceKeys.api() + GetAllowedMoves();
             }
         }
 
@@ -254,12 +253,12 @@ namespace Engines
         /// Returns the legal moves for the side to move in Position, minus any already in Moves,
         /// joined by the separator. If every legal move is in Moves, the result is empty.
         /// </summary>
-        public string GetMoveList()
+        public string GetAllowedMoves()
         {
             Board board = new Board(Position, false);
             List<string> allMoves = MoveGenerator.GenerateMoves(board.Grid, board.SideToMove);
-            List<string> unMoves = allMoves.Where(this.IsNotPlayed).ToList();
-            return string.Join(ResourceKeys.cv(), unMoves.ToArray());
+            List<string> allowedMoves = allMoves.Where(this.IsAllowed).ToList();
+            return string.Join(ResourceKeys.cv(), allowedMoves.ToArray());
         }
 
         /**
@@ -281,7 +280,7 @@ namespace Engines
         /// <summary>
         /// Exact string match against Moves.
         /// </summary>
-        private bool IsNotPlayed(string move)
+        private bool IsAllowed(string move)
         {
             return !Moves.Contains(move);
         }

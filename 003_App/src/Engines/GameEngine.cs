@@ -19,7 +19,7 @@ namespace Engines
     {
         //signal of recieving all first line response from uci engine
         protected ManualResetEvent ReadyEvent = new ManualResetEvent(false);
-        public GameEngine(GameSession session, EngineHost2 target, EngineSetting setting, string name, string arguments) : base(session, target, setting, name, arguments)
+        public GameEngine(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments) : base(session, wrapper, setting, name, arguments)
         {
             this.SetNonStandard(true);
             Log = MyLogManager.GetLogger(ResourceKeys.apa() + Name + ResourceKeys.cF() + this.Id().ToString());
@@ -52,22 +52,20 @@ namespace Engines
             ReadyEvent.Reset();
             this.SendCommandNow(ResourceKeys.aPM()); //send isready command
 
-            Task t = Task.Factory.StartNew(this.MonitorProcess);
+            Task.Factory.StartNew(this.MonitorProcess);
             // The setting is in seconds, so 2.5 becomes 2500 ms, and the int cast drops any
             // fractional millisecond. Unlike ReadyEngine, failures here are only logged, not
             // reported.
             bool result = ReadyEvent.WaitOne((int)(AppSettings.Current.EngineInitMaxWaitSeconds * 1000d), true);
             //if the uci engine process exit
-            if(this.GetProcess().HasExited())
+            if(this.GetHost().HasExited())
             {
-                string m = ResourceKeys.aPq() + this.Title();
-                Log.Error(m);
+                Log.Error(ResourceKeys.aPq() + this.ProgramPath());
                 result = false;
             }
             else if(result == false)
             {
-                string message = ResourceKeys.apb() + this.Title();
-                Log.Error(message);
+                Log.Error(ResourceKeys.apb() + this.ProgramPath());
             }
             else
             {
@@ -111,11 +109,11 @@ namespace Engines
             this.SendCommand(ResourceKeys.apF() + enabled.ToString().ToLower());
         }
 
-        protected override void SendSetup()
+        protected override void SendPonderHit()
         {
             this.SendCommand(ResourceKeys.amv());
         }
-        protected override void SendPing()
+        protected override void SendQuit()
         {
             this.SendCommand(ResourceKeys.aPn());
         }
@@ -163,92 +161,91 @@ namespace Engines
             return ResourceKeys.apH();
         }
         /// <summary>
-        /// Every search command ends with the same unplayed-move suffix.
+        /// Every search command ends with the same allowed-move suffix.
         /// </summary>
         protected override void SendGo()
         {
-            string m = ResourceKeys.aPw();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            string command = ResourceKeys.aPw();
+            this.AppendAllowedMoves(ref command);
+            this.SendCommand(command);
         }
         protected override void SendDepth(bool ponder, int depth)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aPY() + depth.ToString();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            command += ResourceKeys.aPY() + depth.ToString();
+            this.AppendAllowedMoves(ref command);
+            this.SendCommand(command);
         }
 
         protected override void SendMoveTime(bool ponder, double time)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aph() + time.ToString();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            command += ResourceKeys.aph() + time.ToString();
+            this.AppendAllowedMoves(ref command);
+            this.SendCommand(command);
         }
         protected override void SendTimeWithDepth(bool ponder, double time, int depth)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
             // Move time and depth go in one command, joined by the list separator.
-            m = m + ResourceKeys.aph() + time.ToString() + ResourceKeys.cv();
-            m += ResourceKeys.aPY() + depth.ToString();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            command = command + ResourceKeys.aph() + time.ToString() + ResourceKeys.cv();
+            command += ResourceKeys.aPY() + depth.ToString();
+            this.AppendAllowedMoves(ref command);
+            this.SendCommand(command);
         }
         protected override void SendTimedSearch(bool ponder, double time, int movesToGo)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m = m + OwnTimeKey() + ResourceKeys.cv();
-            m += time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString();
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            command = command + OwnTimeKey() + ResourceKeys.cv();
+            command += time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString();
+            this.AppendAllowedMoves(ref command);
+            this.SendCommand(command);
         }
 
         protected override void SendClockSearch(bool ponder, double time, double opponentTime, double increment)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
 
             // Own clock comes first, then the opponent clock, each keyed by the side to move.
-            m = m + OwnTimeKey() + ResourceKeys.cv();
-            m = m + time.ToString() + ResourceKeys.cv() + OpponentTimeKey() + ResourceKeys.cv() + opponentTime.ToString();
+            command = command + OwnTimeKey() + ResourceKeys.cv();
+            command = command + time.ToString() + ResourceKeys.cv() + OpponentTimeKey() + ResourceKeys.cv() + opponentTime.ToString();
             // A negative increment means none and is left out, while zero is still sent.
             if(increment >= 0)
             {
-                m = m + ResourceKeys.apI() + increment.ToString();
+                command = command + ResourceKeys.apI() + increment.ToString();
             }
-            this.AppendUnplayedMoves(ref m);
-            this.SendCommand(m);
+            this.AppendAllowedMoves(ref command);
+            this.SendCommand(command);
         }
 
         /// <summary>
         /// Adds nothing when Moves is empty, so the search is then unrestricted.
         /// </summary>
-        private void AppendUnplayedMoves(ref string s)
+        private void AppendAllowedMoves(ref string command)
         {
             if(Moves.Count > 0)
             {
-                string unMoves = GetMoveList();
-                s = s + ResourceKeys.api() + unMoves;
+                command = command + ResourceKeys.api() + GetAllowedMoves();
             }
         }
 
@@ -256,12 +253,12 @@ namespace Engines
         /// Returns the legal moves for the side to move in Position, minus any already in Moves,
         /// joined by the separator. If every legal move is in Moves, the result is empty.
         /// </summary>
-        public string GetMoveList()
+        public string GetAllowedMoves()
         {
             Board board = new Board(Position, false);
             List<string> allMoves = MoveGenerator.GenerateMoves(board.Grid, board.SideToMove);
-            List<string> unMoves = allMoves.Where(this.IsNotPlayed).ToList();
-            return string.Join(ResourceKeys.cv(), unMoves.ToArray());
+            List<string> allowedMoves = allMoves.Where(this.IsAllowed).ToList();
+            return string.Join(ResourceKeys.cv(), allowedMoves.ToArray());
         }
 
         /**
@@ -273,7 +270,7 @@ namespace Engines
             // activation, or here after the process has exited.
             while(!ReadyEvent.WaitOne(1000))
             {
-                if(this.GetProcess().HasExited())
+                if(this.GetHost().HasExited())
                 {
                     Log.Error(ResourceKeys.apJ());
                     ReadyEvent.Set();
@@ -283,7 +280,7 @@ namespace Engines
         /// <summary>
         /// Exact string match against Moves.
         /// </summary>
-        private bool IsNotPlayed(string move)
+        private bool IsAllowed(string move)
         {
             return !Moves.Contains(move);
         }

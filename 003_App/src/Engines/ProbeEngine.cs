@@ -17,7 +17,7 @@ namespace Engines
         private bool _readyok;
         private bool _isLoaded;
         private ILog _log = MyLogManager.GetLogger(ResourceKeys.aPL());
-        public ProbeEngine(GameSession session, string name, string arguments) : base(session, EngineExtensions.CreateTarget(), new EngineSetting(), name, arguments)
+        public ProbeEngine(GameSession session, string name, string arguments) : base(session, EngineExtensions.CreateWrapper(), new EngineSetting(), name, arguments)
         {
             _log = MyLogManager.GetLogger(ResourceKeys.aPl() + Name);
         }
@@ -42,7 +42,7 @@ namespace Engines
                     }
                     return true;
                 }
-                if(this.GetProcess().HasExited())
+                if(this.GetHost().HasExited())
                 {
                     return false;
                 }
@@ -65,7 +65,7 @@ namespace Engines
             }
             return false;
         }
-        protected override void OnSearchUpdate(string info, bool flag, int value, Guid id)
+        protected override void OnSearchUpdate(string move, bool best, int value, Guid engine)
         {
         }
 
@@ -114,12 +114,12 @@ namespace Engines
             throw new NotSupportedException();
         }
 
-        protected override void SendPing()
+        protected override void SendQuit()
         {
            
                 // This is skipped once the process has exited, so nothing is written to a dead
                 // process.
-                if(!this.GetProcess().HasExited())
+                if(!this.GetHost().HasExited())
                 {
                     this.SendCommand(ResourceKeys.aPn());
                 }
@@ -127,7 +127,7 @@ namespace Engines
 
         public override void SendStop()
         {
-            if(!this.GetProcess().HasExited())
+            if(!this.GetHost().HasExited())
             {
                 this.SendCommand(ResourceKeys.aPO());
             }
@@ -138,7 +138,7 @@ namespace Engines
             throw new NotSupportedException();
         }
 
-        protected override void SendSetup()
+        protected override void SendPonderHit()
         {
             throw new NotSupportedException();
         }

@@ -18,7 +18,7 @@ namespace Engines
         private ILog _log = MyLogManager.GetLogger(ResourceKeys.aPo());
         //signal of recieving all first line response from uci engine
         protected ManualResetEvent ReadyEvent = new ManualResetEvent(false);
-        public ReadyEngine(GameSession session, EngineHost2 target, EngineSetting setting, string name, string arguments) : base(session, target, setting, name, arguments)
+        public ReadyEngine(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments) : base(session, wrapper, setting, name, arguments)
         {
             _log = MyLogManager.GetLogger(ResourceKeys.aPP() + Name);
         }
@@ -48,20 +48,20 @@ namespace Engines
             ReadyEvent.Reset();
             this.SendCommandNow(ResourceKeys.aPQ());
 
-            Task t = Task.Factory.StartNew(this.MonitorProcess);
+            Task.Factory.StartNew(this.MonitorProcess);
 
             bool result = ReadyEvent.WaitOne(5000, true);
             //if the uci engine process exit
-            if(this.GetProcess().HasExited())
+            if(this.GetHost().HasExited())
             {
                 result = false;
-                string m = ResourceKeys.aPq() + this.Title();
-                _log.Error(m);
-                AppPaths.ReportFault(m);
+                string message = ResourceKeys.aPq() + this.ProgramPath();
+                _log.Error(message);
+                AppPaths.ReportFault(message);
             }
             else if(result == false)
             {
-                string message = ResourceKeys.aPR() + this.Title();
+                string message = ResourceKeys.aPR() + this.ProgramPath();
                 _log.Error(message);
                 AppPaths.ReportFault(message);
             }
@@ -107,11 +107,11 @@ namespace Engines
             this.SendCommand(ResourceKeys.aPV() + enabled.ToString().ToLower());
         }
 
-        protected override void SendSetup()
+        protected override void SendPonderHit()
         {
             this.SendCommand(ResourceKeys.amv());
         }
-        protected override void SendPing()
+        protected override void SendQuit()
         {
             this.SendCommand(ResourceKeys.aPn());
         }
@@ -136,24 +136,24 @@ namespace Engines
         }
         protected override void SendDepth(bool ponder, int depth)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aPY();
-            this.SendCommand(m + depth.ToString());
+            command += ResourceKeys.aPY();
+            this.SendCommand(command + depth.ToString());
         }
 
         protected override void SendTimedSearch(bool ponder, double time, int movesToGo)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aPy();
-            this.SendCommand(m + time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString());
+            command += ResourceKeys.aPy();
+            this.SendCommand(command + time.ToString() + ResourceKeys.aPZ() + movesToGo.ToString());
         }
 
         protected override void SendMoveTime(bool ponder, double time)
@@ -170,13 +170,13 @@ namespace Engines
         /// </summary>
         protected override void SendClockSearch(bool ponder, double time, double opponentTime, double increment)
         {
-            string m = ResourceKeys.aPX();
+            string command = ResourceKeys.aPX();
             if(ponder)
             {
-                m += ResourceKeys.aPx();
+                command += ResourceKeys.aPx();
             }
-            m += ResourceKeys.aPy();
-            this.SendCommand(m + time.ToString() + ResourceKeys.aPz() + opponentTime.ToString());
+            command += ResourceKeys.aPy();
+            this.SendCommand(command + time.ToString() + ResourceKeys.aPz() + opponentTime.ToString());
         }
 
         /**
@@ -188,7 +188,7 @@ namespace Engines
             // or here after the process has exited.
             while(!ReadyEvent.WaitOne(1000))
             {
-                if(this.GetProcess().HasExited())
+                if(this.GetHost().HasExited())
                 {
                     _log.Error(ResourceKeys.apA());
                     ReadyEvent.Set();

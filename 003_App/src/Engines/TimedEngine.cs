@@ -16,7 +16,7 @@ namespace Engines
     class TimedEngine : EngineBase
     {
         private ILog _log = MyLogManager.GetLogger(ResourceKeys.apj());
-        public TimedEngine(GameSession session, EngineHost2 target, EngineSetting setting, string name, string arguments) : base(session, target, setting, name, arguments)
+        public TimedEngine(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments) : base(session, wrapper, setting, name, arguments)
         {
             this.SetNonStandard(true);
             _log = MyLogManager.GetLogger(ResourceKeys.apK() + Name);
@@ -78,11 +78,11 @@ namespace Engines
         }
 
 
-        protected override void SendSetup()
+        protected override void SendPonderHit()
         {
             // do nothing
         }
-        protected override void SendPing()
+        protected override void SendQuit()
         {
             this.SendCommand(ResourceKeys.aig());
         }
@@ -97,8 +97,8 @@ namespace Engines
             FenInfo parts = Board.ParseFen(position);
             string[] moves = parts.Moves.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
-            string s = Board.BuildFen(parts.Placement, parts.SideToMove, parts.Castling, parts.HalfMoveClock, parts.FullMoveNumber);
-            this.SendCommand(ResourceKeys.app() + s);
+            string fen = Board.BuildFen(parts.Placement, parts.SideToMove, parts.Castling, parts.HalfMoveClock, parts.FullMoveNumber);
+            this.SendCommand(ResourceKeys.app() + fen);
 
             foreach(string move in moves)
             {

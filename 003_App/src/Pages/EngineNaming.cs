@@ -9,9 +9,9 @@ namespace Pages
         /// <summary>
         /// Parent folder name of Title, then a separator, then the file name without its extension.
         /// </summary>
-        public static string GetEngineDisplayName(this EngineHost2 target)
+        public static string GetEngineDisplayName(this EngineWrapper wrapper)
         {
-            return Path.GetFileName(Path.GetDirectoryName(((IEngine)target).Title())) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(((IEngine)target).Title());
+            return Path.GetFileName(Path.GetDirectoryName(wrapper.ProgramPath)) + ResourceKeys.aM() + Path.GetFileNameWithoutExtension(wrapper.ProgramPath);
         }
     }
 }

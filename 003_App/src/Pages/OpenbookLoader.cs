@@ -122,7 +122,7 @@ namespace Pages
                     var keys = new List<string>() { key.ToString() };
                     if (key != mirrorKey)
                         keys.Add(mirrorKey.ToString());
-                    var res = ((BookQueryEngine)GameSession.Instance.ActiveEngines().FirstOrDefault()).QueryBookItems(keys);
+                    var res = GameSession.Instance.ActiveEngines().FirstOrDefault().QueryBookItems(keys);
                     if (string.IsNullOrEmpty(res)) return new List<BookItem>();
                     CsvConfiguration csvConfig = new CsvConfiguration(CultureInfo.InvariantCulture)
                                     {

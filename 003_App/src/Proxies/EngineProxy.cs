@@ -1,7 +1,6 @@
 using IxreVik.Common;
 using IxreVik.DynamicLoader.StaticInterface;
 using IxreVik.Game.Chess;
-using IxreVik.Game.Chess.Engines;
 using System;
 using System.Collections.Generic;
 
@@ -13,85 +12,85 @@ namespace Proxies
     /// serialized with the proxy, so the target must be serializable too.
     /// </summary>
     [Serializable]
-    class EngineProxy : ITargetProxy<Pages.g>, Pages.g, App.EngineHost.b
+    class EngineProxy : ITargetProxy<Pages.EngineControl>, Pages.EngineControl, App.EngineHost.EngineWrapper
     {
-        private Pages.g _denk;
+        private Pages.EngineControl _target;
 
         /// <summary>
-        /// Returns and sets the target's Options, never this proxy, even though the proxy
+        /// Returns and sets the target's Owner, never this proxy, even though the proxy
         /// implements the same type.
         /// </summary>
-        public virtual App.EngineHost.b Options
+        public virtual App.EngineHost.EngineWrapper Owner
         {
-            get { return _denk.Options; }
-            set { _denk.Options = value; }
+            get { return _target.Owner; }
+            set { _target.Owner = value; }
         }
 
         public virtual EngineSetting EngineConfig
         {
-            get { return _denk.EngineConfig; }
-            set { _denk.EngineConfig = value; }
+            get { return _target.EngineConfig; }
+            set { _target.EngineConfig = value; }
         }
 
-        public virtual Pages.G Profile
+        public virtual Pages.EngineProfile Profile
         {
-            get { return _denk.Profile; }
-            set { _denk.Profile = value; }
+            get { return _target.Profile; }
+            set { _target.Profile = value; }
         }
 
-        public virtual string Title
+        public virtual string ProgramPath
         {
-            get { return _denk.Title; }
+            get { return _target.ProgramPath; }
         }
 
         public virtual string Path
         {
-            get { return _denk.Path; }
+            get { return _target.Path; }
         }
 
         public virtual EngineType EngineKind
         {
-            get { return _denk.EngineKind; }
+            get { return _target.EngineKind; }
         }
 
-        public virtual bool IsReady
+        public virtual bool IsPondering
         {
-            get { return _denk.IsReady; }
+            get { return _target.IsPondering; }
         }
 
         public virtual bool IsRunning
         {
-            get { return _denk.IsRunning; }
+            get { return _target.IsRunning; }
         }
 
         public virtual bool IsActive
         {
-            get { return _denk.IsActive; }
+            get { return _target.IsActive; }
         }
 
         public virtual Guid Id
         {
-            get { return _denk.Id; }
+            get { return _target.Id; }
         }
 
         public virtual string Description
         {
-            get { return _denk.Description; }
-            set { _denk.Description = value; }
+            get { return _target.Description; }
+            set { _target.Description = value; }
         }
 
         public virtual bool IsEnabled
         {
-            get { return _denk.IsEnabled; }
-            set { _denk.IsEnabled = value; }
+            get { return _target.IsEnabled; }
+            set { _target.IsEnabled = value; }
         }
 
         /// <summary>
-        /// Unlike the other members, Status is not virtual, so subclasses cannot override it.
+        /// Unlike the other members, Host is not virtual, so subclasses cannot override it.
         /// </summary>
-        public Pages.h Status
+        public Pages.IEngineHost Host
         {
-            get { return _denk.Status; }
+            get { return _target.Host; }
         }
 
 
@@ -99,49 +98,48 @@ namespace Proxies
         /// Replacing the target redirects all later calls. The previous target is neither disposed
         /// nor released here.
         /// </summary>
-        public virtual void _SetInnerTarget(Pages.g target)
+        public virtual void _SetInnerTarget(Pages.EngineControl target)
         {
-            _denk = target;
+            _target = target;
         }
 
-        public virtual Pages.g _GetInnerTarget()
+        public virtual Pages.EngineControl _GetInnerTarget()
         {
-            return _denk;
+            return _target;
         }
 
 
         /// <summary>
-        /// The three Apply overloads are chosen at compile time by argument type (bool, string,
-        /// int). Each one reaches the matching overload on the target.
+        /// Each member reaches the member of the same name on the target.
         /// </summary>
-        public virtual void Apply(bool m)
+        public virtual void StartNewGame(bool startCompute)
         {
-            _denk.Apply(m);
+            _target.StartNewGame(startCompute);
         }
 
-        public virtual void Reset()
+        public virtual void StopSearch()
         {
-            _denk.Reset();
+            _target.StopSearch();
         }
 
-        public virtual System.String Format(List<System.String> m)
+        public virtual System.String QueryBookItems(List<System.String> keys)
         {
-            return _denk.Format(m);
+            return _target.QueryBookItems(keys);
         }
 
         public virtual void Start()
         {
-            _denk.Start();
+            _target.Start();
         }
 
-        public virtual Pages.f CreateSession()
+        public virtual Pages.EngineState GetHostState()
         {
-            return _denk.CreateSession();
+            return _target.GetHostState();
         }
 
         public virtual void Stop()
         {
-            _denk.Stop();
+            _target.Stop();
         }
 
         /// <summary>
@@ -150,97 +148,97 @@ namespace Proxies
         /// </summary>
         public virtual void Dispose()
         {
-            _denk.Dispose();
+            _target.Dispose();
         }
 
         public virtual void Release()
         {
-            _denk.Release();
+            _target.Release();
         }
 
         public virtual void Refresh()
         {
-            _denk.Refresh();
+            _target.Refresh();
         }
 
-        public virtual DateTime GetTimestamp()
+        public virtual DateTime GetStartTime()
         {
-            return _denk.GetTimestamp();
+            return _target.GetStartTime();
         }
 
-        public virtual void Configure(bool m, System.String o, System.String p)
+        public virtual void StartSearch(bool ponder, System.String position, System.String banned)
         {
-            _denk.Configure(m, o, p);
+            _target.StartSearch(ponder, position, banned);
         }
 
         public virtual void Pause()
         {
-            _denk.Pause();
+            _target.Pause();
         }
 
         public virtual bool HasPendingWork()
         {
-            return _denk.HasPendingWork();
+            return _target.HasPendingWork();
         }
 
         public virtual void Save()
         {
-            _denk.Save();
+            _target.Save();
         }
 
-        public virtual void SetVerbose(bool m)
+        public virtual void SetBackgroundThinking(bool on)
         {
-            _denk.SetVerbose(m);
+            _target.SetBackgroundThinking(on);
         }
 
         public virtual void Apply(System.String m)
         {
-            _denk.Apply(m);
+            _target.Apply(m);
         }
 
-        public virtual void SetOutputPath(System.String m)
+        public virtual void SetOutputPath(System.String path)
         {
-            _denk.SetOutputPath(m);
+            _target.SetOutputPath(path);
         }
 
-        public virtual void SetDepth(System.Int32 m)
+        public virtual void SetHashSize(System.Int32 hashSize)
         {
-            _denk.SetDepth(m);
+            _target.SetHashSize(hashSize);
         }
 
-        public virtual void Apply(System.Int32 m)
+        public virtual void SetThreads(System.Int32 threads)
         {
-            _denk.Apply(m);
+            _target.SetThreads(threads);
         }
 
-        public virtual void SetName(System.String m)
+        public virtual void SetName(System.String name)
         {
-            _denk.SetName(m);
+            _target.SetName(name);
         }
 
-        public virtual void SetDescription(System.String m)
+        public virtual void SetDescription(System.String description)
         {
-            _denk.SetDescription(m);
+            _target.SetDescription(description);
         }
 
-        public virtual void SetEnabled(System.Boolean m)
+        public virtual void SetEnabled(System.Boolean enabled)
         {
-            _denk.SetEnabled(m);
+            _target.SetEnabled(enabled);
         }
 
         public virtual void Open()
         {
-            _denk.Open();
+            _target.Open();
         }
 
-        public virtual void SetReady(System.Boolean m)
+        public virtual void SetReady(System.Boolean ready)
         {
-            _denk.SetReady(m);
+            _target.SetReady(ready);
         }
 
         public virtual void Execute(System.String m, System.String o, System.String p)
         {
-            _denk.Execute(m, o, p);
+            _target.Execute(m, o, p);
         }
 
     }

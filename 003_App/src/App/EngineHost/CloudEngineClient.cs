@@ -16,7 +16,7 @@ namespace App.EngineHost
     /// connect and close callbacks set and clear readiness. Each received message goes to the
     /// output handlers.
     /// </summary>
-    class CloudEngineClient : Pages.h, IDisposable
+    class CloudEngineClient : Pages.IEngineHost, IDisposable
     {
         protected static log4net.ILog typeLog = log4net.MyLogManager.GetLogger(ResourceKeys.anJ());
         /// <summary>
@@ -27,8 +27,8 @@ namespace App.EngineHost
         private static string lastErrorMessage;
 
         bool disposed = false;
-        private Pages.g host;
-        private string configPath;
+        private Pages.EngineControl engine;
+        private string serverUrl;
         private Guid serverGuid;
         private bool connectStarted = false;
         private bool ready = false;
@@ -36,8 +36,8 @@ namespace App.EngineHost
         private Action<string> outputHandler = null;
         private Action<string> errorHandler = null;
         private bool stopRequested = false;
-        public Pages.g GetHost() { return this.host; }
-        private void SetHost(Pages.g localClientProxy) { this.host = localClientProxy; }
+        public Pages.EngineControl GetEngine() { return this.engine; }
+        private void SetEngine(Pages.EngineControl engine) { this.engine = engine; }
         protected log4net.ILog sessionLog = log4net.MyLogManager.GetLogger(ResourceKeys.anJ());
         protected log4net.ILog traceLog = log4net.MyLogManager.GetLogger(ResourceKeys.anj());
         DateTime startedAt = DateTime.Now;
@@ -45,15 +45,15 @@ namespace App.EngineHost
         private DateTime lastDebugLogTime = DateTime.Now;
         private readonly Object disposeLock = new Object();
 
-        internal CloudEngineClient(Guid serverGuid, Pages.g host)
+        internal CloudEngineClient(Guid serverGuid, Pages.EngineControl engine)
         {
             this.serverGuid = serverGuid;
-            this.SetHost(host);
+            this.SetEngine(engine);
         }
 
         public DateTime GetStartedAt() { return startedAt; }
 
-        public void UploadConfig(string configPath, string unused)
+        public void UploadConfig(string serverUrl, string unused)
         {
             if (!R.b())
             {
@@ -66,13 +66,13 @@ namespace App.EngineHost
             // This flag makes UploadConfig one-shot. A later call returns early without
             // reconnecting, even after the socket has closed.
             this.connectStarted = true;
-            this.configPath = configPath;
+            this.serverUrl = serverUrl;
             // The connect runs on a pool task, so the caller returns before the socket is up.
             // Readiness arrives later through OnConnected.
             Task.Run(() =>
             {
-                string config = JsonConvert.SerializeObject(this.GetHost().a().CloudEngineConfig);
-                Pages.NativeHelper.ConnectWebSocket(configPath, config, new Pages.u(this.OnConnected), new Pages.V(this.OnMessage), new Pages.v(this.OnError), new Pages.W(this.OnClosed), false, ResourceKeys.BQ());
+                string config = JsonConvert.SerializeObject(this.GetEngine().EngineConfig.CloudEngineConfig);
+                Pages.NativeHelper.ConnectWebSocket(serverUrl, config, new Pages.WebSocketOpenedCallback(this.OnConnected), new Pages.WebSocketMessageCallback(this.OnMessage), new Pages.WebSocketErrorCallback(this.OnError), new Pages.WebSocketClosedCallback(this.OnClosed), false, ResourceKeys.BQ());
             });
         }
 
@@ -91,36 +91,34 @@ namespace App.EngineHost
             }
             log4net.MyLogHelper.Trace(this.sessionLog, ResourceKeys.anK() + config);
             CloudEngineConfig remoteConfig = JsonConvert.DeserializeObject<CloudEngineConfig>(config);
-            bgd engineHost = this.GetHost() as bgd;
             bool changed = false;
-            if (!engineHost.a().CloudEngineConfig.engine_name_list.SequenceEqual(remoteConfig.engine_name_list))
+            if (!engine.EngineConfig.CloudEngineConfig.engine_name_list.SequenceEqual(remoteConfig.engine_name_list))
             {
-                engineHost.a().CloudEngineConfig.engine_name_list = remoteConfig.engine_name_list;
+                engine.EngineConfig.CloudEngineConfig.engine_name_list = remoteConfig.engine_name_list;
                 changed = true;
             }
-            if (!engineHost.a().CloudEngineConfig.openbook_name_list.SequenceEqual(remoteConfig.openbook_name_list))
+            if (!engine.EngineConfig.CloudEngineConfig.openbook_name_list.SequenceEqual(remoteConfig.openbook_name_list))
             {
-                engineHost.a().CloudEngineConfig.openbook_name_list = remoteConfig.openbook_name_list;
+                engine.EngineConfig.CloudEngineConfig.openbook_name_list = remoteConfig.openbook_name_list;
                 changed = true;
             }
             // This runs after the list replacement, so the selection is checked against the new
             // list. A missing selection falls back to the first entry, or null when the list is
             // empty.
-            if (!engineHost.a().CloudEngineConfig.engine_name_list.Contains(engineHost.a().CloudEngineConfig.engine_name))
+            if (!engine.EngineConfig.CloudEngineConfig.engine_name_list.Contains(engine.EngineConfig.CloudEngineConfig.engine_name))
             {
-                engineHost.a().CloudEngineConfig.engine_name = engineHost.a().CloudEngineConfig.engine_name_list.FirstOrDefault();
+                engine.EngineConfig.CloudEngineConfig.engine_name = engine.EngineConfig.CloudEngineConfig.engine_name_list.FirstOrDefault();
             }
-            if (!engineHost.a().CloudEngineConfig.openbook_name_list.Contains(engineHost.a().CloudEngineConfig.openbook_name))
+            if (!engine.EngineConfig.CloudEngineConfig.openbook_name_list.Contains(engine.EngineConfig.CloudEngineConfig.openbook_name))
             {
-                engineHost.a().CloudEngineConfig.openbook_name = engineHost.a().CloudEngineConfig.openbook_name_list.FirstOrDefault();
+                engine.EngineConfig.CloudEngineConfig.openbook_name = engine.EngineConfig.CloudEngineConfig.openbook_name_list.FirstOrDefault();
             }
             if (changed)
             {
                 // The static flag is raised only for the length of this one notification and
                 // lowered again right after it.
                 CloudEngineConfig.BypassSelectChangeEvent = true;
-                string propertyName = ResourceKeys.ank();
-                engineHost.a().NotifyPropertyChanged(propertyName);
+                engine.EngineConfig.NotifyPropertyChanged(ResourceKeys.ank());
                 CloudEngineConfig.BypassSelectChangeEvent = false;
             }
         }
@@ -131,9 +129,8 @@ namespace App.EngineHost
             this.RaiseOutput(message);
         }
 
-        private void OnError(string error)
+        private void OnError(string message)
         {
-            string message = error;
             this.sessionLog.Error(ResourceKeys.ef() + message);
             // The same message is shown at most once per 3 minutes, and a different message is
             // shown at once. For example, one error at 0:00 and again at 2:00 shows once, then
@@ -194,7 +191,7 @@ namespace App.EngineHost
                 }
                 Thread.Sleep(interval);
             }
-            Pages.NativeHelper.SendMessage(this.configPath, command);
+            Pages.NativeHelper.SendMessage(this.serverUrl, command);
         }
 
         public void AddOutputHandler(Action<String> handler)
@@ -227,11 +224,11 @@ namespace App.EngineHost
             this.errorHandler?.Invoke(result);
         }
 
-        public Pages.f GetStatus()
+        public Pages.EngineState GetStatus()
         {
             if (this.disposed)
             {
-                return Pages.f.A;
+                return Pages.EngineState.Alive;
             }
             // When R.F() holds, status polling also sends this command, at most once per 60
             // seconds.
@@ -240,12 +237,12 @@ namespace App.EngineHost
                 this.SendCommand(ResourceKeys.anM());
                 lastDebugLogTime = DateTime.Now;
             }
-            Pages.f result = Pages.f.A;
-            // For the first 3 seconds after construction the result is always A. After that, a
-            // socket that is not ready reports a.
+            Pages.EngineState result = Pages.EngineState.Alive;
+            // For the first 3 seconds after construction the result is always Alive. After that, a
+            // socket that is not ready reports Dead.
             if (DateTime.Now - startedAt > TimeSpan.FromSeconds(3) && !this.IsReady())
             {
-                result = Pages.f.a;
+                result = Pages.EngineState.Dead;
             }
             return result;
         }
@@ -266,16 +263,16 @@ namespace App.EngineHost
         /// Runs once under disposeLock, from both Dispose and the finalizer. The socket is closed
         /// only if a connect was started.
         /// </summary>
-        private void Dispose(bool v)
+        private void Dispose(bool disposing)
         {
             lock (disposeLock)
             {
                 if (!this.disposed)
                 {
-                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, v));
+                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, disposing));
                     if (this.connectStarted)
                     {
-                        Pages.NativeHelper.CloseWebSocket(this.configPath);
+                        Pages.NativeHelper.CloseWebSocket(this.serverUrl);
                     }
                     this.disposed = true;
                     this.sessionLog.Error(ResourceKeys.ang());

@@ -1,4 +1,4 @@
-// Written for the first commit's missing EngineBase (CloudEngineClient's bgd, "MyUciEngineImpl"
+// Written for the first commit's missing EngineBase ("MyUciEngineImpl"
 // in EngineExtensions) and EngineOptions.
 using System;
 using System.Collections.Concurrent;
@@ -31,16 +31,16 @@ namespace App.EngineHost
     /// TransformOutput and HandleOutput, and the base reads the search-info and best-move lines
     /// into the think info and the move the session plays.
     /// </summary>
-    internal abstract class EngineBase : Engine, Pages.g, IDisposable
+    internal abstract class EngineBase : Engine, Pages.EngineControl, IDisposable
     {
         private static readonly Random random = new Random();
         private readonly Guid id = Guid.NewGuid();
         private readonly EngineOptions options;
-        private readonly Pages.h host;
+        private readonly Pages.IEngineHost host;
         private readonly BlockingCollection<string> commands = new BlockingCollection<string>();
         private readonly Thread sender;
         private readonly object searchLock = new object();
-        private b owner;
+        private EngineWrapper owner;
         private bool nonStandard;
         private bool disposed;
         private bool pondering;
@@ -71,13 +71,13 @@ namespace App.EngineHost
         /// EngineType comes from the engine item its setting names; a Cloud engine's name is the
         /// server address.
         /// </summary>
-        protected EngineBase(GameSession session, EngineHost2 target, EngineSetting setting, string name, string arguments)
+        protected EngineBase(GameSession session, EngineWrapper wrapper, EngineSetting setting, string name, string arguments)
         {
             EngineType type = AppRuntime.Config2?.EngineConfigItemByGuid(setting.EngineGuid)?.EngineType ?? EngineType.UCI;
             options = new EngineOptions { Session = session, Setting = setting, Name = name, Arguments = arguments, Type = type };
-            owner = target as b;
+            owner = wrapper;
             Log = MyLogManager.GetLogger(GetType().FullName);
-            host = type == EngineType.Cloud ? (Pages.h)new CloudEngineClient(id, this) : new ProcessEngine(id, this);
+            host = type == EngineType.Cloud ? new CloudEngineClient(id, this) : new ProcessEngine(id, this);
             host.AddOutputHandler(OnOutput);
             host.AddErrorHandler(OnError);
             if (host is CloudEngineClient cloud)
@@ -105,11 +105,11 @@ namespace App.EngineHost
         /// The adapter the type has a place for: UCI_PF the encrypted one, UCI and Cloud the plain
         /// one; started.
         /// </summary>
-        public static EngineBase Create(EngineOptions o, EngineHost2 target)
+        public static EngineBase Create(EngineOptions options, EngineWrapper wrapper)
         {
-            EngineBase engine = o.Type == EngineType.UCI_PF
-                ? new EncryptedEngine(o.Session, target, o.Setting, o.Name, o.Arguments)
-                : (EngineBase)new GameEngine(o.Session, target, o.Setting, o.Name, o.Arguments);
+            EngineBase engine = options.Type == EngineType.UCI_PF
+                ? new EncryptedEngine(options.Session, wrapper, options.Setting, options.Name, options.Arguments)
+                : new GameEngine(options.Session, wrapper, options.Setting, options.Name, options.Arguments);
             engine.StartEngine();
             return engine;
         }
@@ -119,7 +119,7 @@ namespace App.EngineHost
             return new EngineOptions { Session = options.Session, Setting = options.Setting, Name = options.Name, Arguments = options.Arguments, Type = options.Type };
         }
 
-        public Pages.h GetProcess()
+        public Pages.IEngineHost GetHost()
         {
             return host;
         }
@@ -134,9 +134,9 @@ namespace App.EngineHost
         public abstract void SendShowCurrLine(bool enabled);
         public abstract void SendStop();
         /// <summary>The engine goes on with its ponder search as the real one.</summary>
-        protected abstract void SendSetup();
+        protected abstract void SendPonderHit();
         /// <summary>Ends the engine program; sent only when the engine is disposed.</summary>
-        protected abstract void SendPing();
+        protected abstract void SendQuit();
         protected abstract void SendPosition(string position);
         protected abstract void SendGo();
         protected abstract void SendDepth(bool ponder, int depth);
@@ -210,26 +210,26 @@ namespace App.EngineHost
 
         protected virtual bool HandleOutput(ref string line)
         {
-            string[] t = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (t.Length == 0)
+            string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
             {
                 return false;
             }
-            bool best = t[0] == ResourceKeys.apM() || t[0] == NoMoveReply;
-            if (!best && t[0] != ResourceKeys.apN())
+            bool best = words[0] == ResourceKeys.apM() || words[0] == NoMoveReply;
+            if (!best && words[0] != ResourceKeys.apN())
             {
                 return false;
             }
             string move = null;
             if (best)
             {
-                move = t[0] == ResourceKeys.apM() && t.Length > 1 ? t[1] : null;
+                move = words[0] == ResourceKeys.apM() && words.Length > 1 ? words[1] : null;
             }
             else
             {
-                ReadScore(t);
-                int at = Array.IndexOf(t, LineWord);
-                move = at > 0 && at + 1 < t.Length ? t[at + 1] : null;
+                ReadScore(words);
+                int at = Array.IndexOf(words, LineWord);
+                move = at > 0 && at + 1 < words.Length ? words[at + 1] : null;
             }
             lock (searchLock)
             {
@@ -251,24 +251,24 @@ namespace App.EngineHost
             return true;
         }
 
-        private void ReadScore(string[] t)
+        private void ReadScore(string[] words)
         {
-            int at = Array.IndexOf(t, ScoreWord);
-            if (at < 0 || at + 1 >= t.Length)
+            int at = Array.IndexOf(words, ScoreWord);
+            if (at < 0 || at + 1 >= words.Length)
             {
                 return;
             }
             if (!nonStandard)
             {
-                int.TryParse(t[at + 1], out score);
+                int.TryParse(words[at + 1], out score);
             }
-            else if (at + 2 < t.Length && int.TryParse(t[at + 2], out int n))
+            else if (at + 2 < words.Length && int.TryParse(words[at + 2], out int n))
             {
-                if (t[at + 1] == CentipawnWord)
+                if (words[at + 1] == CentipawnWord)
                 {
                     score = n;
                 }
-                else if (t[at + 1] == MateWord)
+                else if (words[at + 1] == MateWord)
                 {
                     score = n > 0 ? 30000 - n : -30000 - n;
                 }
@@ -319,8 +319,8 @@ namespace App.EngineHost
                     return;
                 }
                 FrMain.Instance.lastThinkInfo = info;
-                Config c = session.Settings();
-                double delay = (c.MinEngineDelaySeconds + random.NextDouble() * Math.Max(0, c.MaxEngineDelaySeconds - c.MinEngineDelaySeconds)) * 1000 - (DateTime.Now - session.TurnStartTime()).TotalMilliseconds;
+                Config config = session.Settings();
+                double delay = (config.MinEngineDelaySeconds + random.NextDouble() * Math.Max(0, config.MaxEngineDelaySeconds - config.MinEngineDelaySeconds)) * 1000 - (DateTime.Now - session.TurnStartTime()).TotalMilliseconds;
                 session.Board().PlayMoveAfterDelay(new Pages.PendingMove { Move = info.Move }, Math.Max(1, delay), null);
                 session.IdleSeconds = 0;
             }
@@ -384,40 +384,40 @@ namespace App.EngineHost
         /// </summary>
         private void Search(bool ponder)
         {
-            Config c = AppSettings.Current;
-            if (c.IsAnalysisMode)
+            Config config = AppSettings.Current;
+            if (config.IsAnalysisMode)
             {
                 SendGo();
             }
-            else if (c.ExactStepTime_Enabled && c.Depth_Enabled)
+            else if (config.ExactStepTime_Enabled && config.Depth_Enabled)
             {
-                SendTimeWithDepth(ponder, c.ExactStepTime * 1000, c.Depth);
+                SendTimeWithDepth(ponder, config.ExactStepTime * 1000, config.Depth);
             }
-            else if (c.ExactStepTime_Enabled)
+            else if (config.ExactStepTime_Enabled)
             {
-                SendMoveTime(ponder, c.ExactStepTime * 1000);
+                SendMoveTime(ponder, config.ExactStepTime * 1000);
             }
-            else if (c.Depth_Enabled)
+            else if (config.Depth_Enabled)
             {
-                SendDepth(ponder, c.Depth);
+                SendDepth(ponder, config.Depth);
             }
             else
             {
                 bool red = SideToMove(Position) == ChessManSideType.Red;
                 TimeSpan own = red ? Session.RedRemainingTime() : Session.BlackRemainingTime();
                 TimeSpan other = red ? Session.BlackRemainingTime() : Session.RedRemainingTime();
-                SendClockSearch(ponder, own.TotalMilliseconds, other.TotalMilliseconds, c.AddTimePerStep * 1000);
+                SendClockSearch(ponder, own.TotalMilliseconds, other.TotalMilliseconds, config.AddTimePerStep * 1000);
             }
         }
 
-        void Pages.EngineControl.Configure(bool ponder, string position, string banned)
+        void Pages.EngineControl.StartSearch(bool ponder, string position, string banned)
         {
             lock (searchLock)
             {
                 if (pondering && !ponder && position == searching)
                 {
                     pondering = false;
-                    SendSetup();
+                    SendPonderHit();
                     return;
                 }
                 if (searches > 0)
@@ -434,7 +434,7 @@ namespace App.EngineHost
             }
         }
 
-        void Pages.EngineControl.Reset()
+        void Pages.EngineControl.StopSearch()
         {
             lock (searchLock)
             {
@@ -451,9 +451,9 @@ namespace App.EngineHost
         /// Ends the search and starts a new game; an engine just restarted (false) first gets the
         /// setting's hash size and threads again.
         /// </summary>
-        void Pages.EngineControl.Apply(bool startCompute)
+        void Pages.EngineControl.StartNewGame(bool startCompute)
         {
-            ((Pages.EngineControl)this).Reset();
+            ((Pages.EngineControl)this).StopSearch();
             if (!startCompute && options.Setting.HashSize > 0)
             {
                 SendHashSize(options.Setting.HashSize);
@@ -465,7 +465,7 @@ namespace App.EngineHost
             SendNewGame();
         }
 
-        void Pages.EngineControl.SetVerbose(bool on)
+        void Pages.EngineControl.SetBackgroundThinking(bool on)
         {
             if (on != background)
             {
@@ -474,28 +474,28 @@ namespace App.EngineHost
             }
         }
 
-        void Pages.EngineControl.SetDepth(int hashSize)
+        void Pages.EngineControl.SetHashSize(int hashSize)
         {
             SendHashSize(hashSize);
         }
 
-        void Pages.EngineControl.Apply(int threads)
+        void Pages.EngineControl.SetThreads(int threads)
         {
             SendThreads(threads);
         }
 
         /// <summary>No book answer: book moves come only from the cloud server, and none answers here.</summary>
-        string Pages.EngineControl.Format(List<string> keys)
+        string Pages.EngineControl.QueryBookItems(List<string> keys)
         {
             return null;
         }
 
-        Pages.f Pages.EngineControl.CreateSession()
+        Pages.EngineState Pages.EngineControl.GetHostState()
         {
             return host.GetStatus();
         }
 
-        DateTime Pages.EngineControl.GetTimestamp()
+        DateTime Pages.EngineControl.GetStartTime()
         {
             try
             {
@@ -507,16 +507,16 @@ namespace App.EngineHost
             }
         }
 
-        b Pages.EngineControl.Options { get { return owner; } set { owner = value; } }
+        EngineWrapper Pages.EngineControl.Owner { get { return owner; } set { owner = value; } }
         EngineSetting Pages.EngineControl.EngineConfig { get { return options.Setting; } set { options.Setting = value; } }
-        string Pages.EngineControl.Title { get { return options.Name; } }
+        string Pages.EngineControl.ProgramPath { get { return options.Name; } }
         EngineType Pages.EngineControl.EngineKind { get { return options.Type; } }
-        bool Pages.EngineControl.IsReady { get { return pondering; } }
+        bool Pages.EngineControl.IsPondering { get { return pondering; } }
         Guid Pages.EngineControl.Id { get { return id; } }
-        Pages.h Pages.EngineControl.Status { get { return host; } }
+        Pages.IEngineHost Pages.EngineControl.Host { get { return host; } }
 
         // EngineProxy forwards these too; nothing calls them.
-        Pages.G Pages.EngineControl.Profile { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+        Pages.EngineProfile Pages.EngineControl.Profile { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         string Pages.EngineControl.Path { get { throw new NotSupportedException(); } }
         bool Pages.EngineControl.IsRunning { get { throw new NotSupportedException(); } }
         bool Pages.EngineControl.IsActive { get { throw new NotSupportedException(); } }
@@ -530,12 +530,12 @@ namespace App.EngineHost
         bool Pages.EngineControl.HasPendingWork() { throw new NotSupportedException(); }
         void Pages.EngineControl.Save() { throw new NotSupportedException(); }
         void Pages.EngineControl.Apply(string m) { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetOutputPath(string m) { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetName(string m) { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetDescription(string m) { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetEnabled(bool m) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetOutputPath(string path) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetName(string name) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetDescription(string description) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetEnabled(bool enabled) { throw new NotSupportedException(); }
         void Pages.EngineControl.Open() { throw new NotSupportedException(); }
-        void Pages.EngineControl.SetReady(bool m) { throw new NotSupportedException(); }
+        void Pages.EngineControl.SetReady(bool ready) { throw new NotSupportedException(); }
         void Pages.EngineControl.Execute(string m, string o, string p) { throw new NotSupportedException(); }
 
         /// <summary>
@@ -557,7 +557,7 @@ namespace App.EngineHost
             {
                 if (!host.HasExited())
                 {
-                    SendPing();
+                    SendQuit();
                 }
             }
             catch (Exception ex)

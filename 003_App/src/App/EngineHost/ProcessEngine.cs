@@ -14,17 +14,17 @@ namespace App.EngineHost
     /// threads pass each stdout line to the output handlers and each stderr line to the error
     /// handlers.
     /// </summary>
-    class ProcessEngine : Pages.h, IDisposable
+    class ProcessEngine : Pages.IEngineHost, IDisposable
     {
         protected static log4net.ILog typeLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
         bool disposed = false;
-        private Pages.g host;
+        private Pages.EngineControl engine;
         protected System.Diagnostics.Process engineProcess;
         private string engineFile;
         private Guid serverGuid;
         public System.DateTime GetStartTime() { if (this.engineProcess == null) { return System.DateTime.MinValue; } return this.engineProcess.StartTime; }
-        public Pages.g GetHost() { return this.host; }
-        private void SetHost(Pages.g localClientProxy) { this.host = localClientProxy; }
+        public Pages.EngineControl GetEngine() { return this.engine; }
+        private void SetEngine(Pages.EngineControl engine) { this.engine = engine; }
         protected log4net.ILog sessionLog = log4net.MyLogManager.GetLogger(ResourceKeys.anm());
         protected log4net.ILog traceLog = log4net.MyLogManager.GetLogger(ResourceKeys.anN());
         private bool ready = true;
@@ -32,10 +32,10 @@ namespace App.EngineHost
         private readonly Object ExitStateOrKillingProcessLock = new Object();
         bool checkingStatus = false;
 
-        internal ProcessEngine(Guid serverGuid, Pages.g host)
+        internal ProcessEngine(Guid serverGuid, Pages.EngineControl engine)
         {
             this.serverGuid = serverGuid;
-            this.SetHost(host);
+            this.SetEngine(engine);
         }
 
         public bool IsReady() { return this.ready; }
@@ -87,22 +87,21 @@ namespace App.EngineHost
             this.engineProcess.StartInfo.RedirectStandardError = true;
             this.engineProcess.StartInfo.RedirectStandardInput = true;
             this.engineProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-            FileInfo f1 = new FileInfo(processExeFile);
             // The working directory is the engine's own folder, so relative paths the engine opens
             // resolve beside it.
-            this.engineProcess.StartInfo.WorkingDirectory = f1.Directory.FullName;
+            this.engineProcess.StartInfo.WorkingDirectory = new FileInfo(processExeFile).Directory.FullName;
             this.engineProcess.Start();
             // PriorityClass can only be set on a started process, so this must follow Start.
             this.engineProcess.PriorityClass = ProcessPriorityClass.Idle;
             
-            Thread thStdOut = new Thread(new ParameterizedThreadStart(this.ReadStandardOutput));
+            Thread outputReader = new Thread(new ParameterizedThreadStart(this.ReadStandardOutput));
             // Both readers get serverGuid and stop once this object is disposed, the guid or
             // process instance changes, or the process exits. This lets a restart retire the old
             // readers.
-            thStdOut.Start(this.serverGuid);
+            outputReader.Start(this.serverGuid);
 
-            Thread thStdError = new Thread(new ParameterizedThreadStart(this.ReadStandardError));
-            thStdError.Start(this.serverGuid);
+            Thread errorReader = new Thread(new ParameterizedThreadStart(this.ReadStandardError));
+            errorReader.Start(this.serverGuid);
         }
 
         public bool IsExited()
@@ -135,10 +134,10 @@ namespace App.EngineHost
 
                // The delegate is copied first, so a concurrent RemoveOutputHandler cannot null it
                // between the check and the call.
-               Action<String> gg1 = this.outputHandler;
-                if (gg1 != null)
+               Action<String> handler = this.outputHandler;
+                if (handler != null)
                 {
-                    gg1(result);
+                    handler(result);
                 }
         }
 
@@ -157,32 +156,32 @@ namespace App.EngineHost
         internal virtual void RaiseError(String result)
         {
 
-                Action<String> hh1 = this.errorHandler;
-                if (hh1 != null)
+                Action<String> handler = this.errorHandler;
+                if (handler != null)
                 {
-                    hh1(result);
+                    handler(result);
                 }
         }
 
-        public Pages.f GetStatus()
+        public Pages.EngineState GetStatus()
         {
             if (this.disposed)
             {
-                return Pages.f.A;
+                return Pages.EngineState.Alive;
             }
-            Pages.f result = Pages.f.A;
+            Pages.EngineState result = Pages.EngineState.Alive;
 
             try
             {
                 this.sessionLog.Debug(String.Format(ResourceKeys.anp(), this.serverGuid));
-                // The flag skips the check on re-entrant calls, which return A. The finally block
+                // The flag skips the check on re-entrant calls, which return Alive. The finally block
                 // clears the flag on every path.
                 if (!this.checkingStatus)
                 {
                     this.checkingStatus = true;
                     if (this.engineProcess == null || this.engineProcess.HasExited)
                     {
-                        result = result | Pages.f.a;
+                        result = result | Pages.EngineState.Dead;
                     }
                 }
                 return result;
@@ -198,19 +197,18 @@ namespace App.EngineHost
             try
             {
                 this.sessionLog.Info(ResourceKeys.anQ());
-                Guid g = (Guid)identifier;
+                Guid guid = (Guid)identifier;
                 var proc = this.engineProcess;
-                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + g.ToString();
+                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + guid.ToString();
                 // ReadLine blocks, so the exit conditions are only re-checked after a line
                 // arrives.
-                while (!disposed && g == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
+                while (!disposed && guid == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
                 {
                     try
                     {
                         // At end of stream ReadLine returns null, and the null is passed on to the
                         // handlers unchanged.
-                        string thinkIn = proc.StandardOutput.ReadLine();
-                        this.RaiseOutput(thinkIn);
+                        this.RaiseOutput(proc.StandardOutput.ReadLine());
                     }
                     catch (Exception ex)
                     {
@@ -230,15 +228,14 @@ namespace App.EngineHost
             try
             {
                 this.sessionLog.Info(ResourceKeys.anR());
-                Guid g = (Guid)identifier;
+                Guid guid = (Guid)identifier;
                 var proc = this.engineProcess;
-                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + g.ToString();
-                while (!disposed && g == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
+                Thread.CurrentThread.Name = this.engineFile + ResourceKeys.cv() + guid.ToString();
+                while (!disposed && guid == this.serverGuid && !proc.HasExited && proc == this.engineProcess)
                 {
                     try
                     {
-                        string thinkError = proc.StandardError.ReadLine();
-                        this.RaiseError(thinkError);
+                        this.RaiseError(proc.StandardError.ReadLine());
                     }
                     catch (Exception ex)
                     {
@@ -253,11 +250,11 @@ namespace App.EngineHost
             this.sessionLog.Warn(ResourceKeys.anr());
         }
 
-        bool IsKillPrecess = false;
+        bool stopRequested = false;
 
         public void Stop()
         {
-            IsKillPrecess = true;
+            stopRequested = true;
             Dispose();
         }
 
@@ -273,25 +270,25 @@ namespace App.EngineHost
         /// is then killed on a task given 2 s. If that times out, an external command targets the
         /// process id and is waited on for 5 s.
         /// </summary>
-        private void Dispose(bool v)
+        private void Dispose(bool disposing)
         {
             lock (ExitStateOrKillingProcessLock)
             {
                 if (!this.disposed)
                 {
-                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, v));
-                    bool k = true;
+                    this.sessionLog.Error(String.Format(ResourceKeys.anf(), this.serverGuid, disposing));
+                    bool exited = true;
                     try
                     {
                         if (this.engineProcess != null)
                         {
-                            if (this.IsKillPrecess)
+                            if (this.stopRequested)
                             {
-                                k = this.engineProcess.WaitForExit(3000);
+                                exited = this.engineProcess.WaitForExit(3000);
                             }
                             else
                             {
-                                k = this.engineProcess.WaitForExit(0);
+                                exited = this.engineProcess.WaitForExit(0);
                             }
                         }
                     }
@@ -300,7 +297,7 @@ namespace App.EngineHost
                         this.sessionLog.Error(ex.Message, ex);
                     }
 
-                    if (k)
+                    if (exited)
                     {
                         this.sessionLog.Error(ResourceKeys.anS());
                     }
@@ -310,7 +307,7 @@ namespace App.EngineHost
 
                         // The id is captured before the kill so the fallback command can name the
                         // same process.
-                        int myProcId = this.engineProcess.Id;
+                        int processId = this.engineProcess.Id;
                         bool wait = Task.Factory.StartNew(new Action(this.KillProcess)).Wait(2000);
 
 
@@ -320,12 +317,12 @@ namespace App.EngineHost
                             {
                                 this.sessionLog.Warn(ResourceKeys.anT());
                                 this.sessionLog.Warn(ResourceKeys.ant());
-                                ProcessStartInfo _processStartInfo1 = new ProcessStartInfo(ResourceKeys.anU(), String.Format(ResourceKeys.anu(), myProcId));
-                                _processStartInfo1.CreateNoWindow = true;
-                                _processStartInfo1.WindowStyle =
+                                ProcessStartInfo killInfo = new ProcessStartInfo(ResourceKeys.anU(), String.Format(ResourceKeys.anu(), processId));
+                                killInfo.CreateNoWindow = true;
+                                killInfo.WindowStyle =
                                   ProcessWindowStyle.Hidden;
-                                Process pp = Process.Start(_processStartInfo1);
-                                wait = pp.WaitForExit(5000);
+                                Process killer = Process.Start(killInfo);
+                                wait = killer.WaitForExit(5000);
                                 if (wait)
                                 {
                                     this.sessionLog.Warn(ResourceKeys.anV());
@@ -335,9 +332,9 @@ namespace App.EngineHost
                                     this.sessionLog.Warn(ResourceKeys.anv());
                                 }
                             }
-                            catch (Exception eeeeee)
+                            catch (Exception ex)
                             {
-                                this.sessionLog.Error(eeeeee.Message, eeeeee);
+                                this.sessionLog.Error(ex.Message, ex);
                             }
                         }
 

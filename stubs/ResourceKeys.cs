@@ -619,7 +619,6 @@ namespace BindingNames
         public static string oQ() => "oQ";
         public static string OR() => "OR";
         public static string Os() => "Os";
-        public static string os() => "os";
         public static string OT() => "OT";
         public static string Ot() => "Ot";
         public static string OU() => "OU";

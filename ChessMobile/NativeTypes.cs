@@ -1,4 +1,4 @@
-// Written for the first commit's missing interop types of NativeHelper's image and zip imports
+// The interop types of NativeHelper's image and zip imports
 // (the native library is not in the app; nothing calls them).
 using System;
 using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// Written for the first commit's missing engine interfaces: Pages.EngineControl, the host
+// The engine interfaces: Pages.EngineControl, the host
 // interface Pages.IEngineHost, the host states Pages.EngineState, Pages.EngineProfile, and the
 // cloud socket's callbacks Pages.WebSocket*Callback. The alias below joins another name (R is
 // AppRuntime's).

@@ -1,5 +1,5 @@
-// Written for the first commit's missing EngineBase ("MyUciEngineImpl"
-// in EngineExtensions) and EngineOptions.
+// The engine adapters' base EngineBase ("MyUciEngineImpl" in EngineExtensions) and
+// EngineOptions.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

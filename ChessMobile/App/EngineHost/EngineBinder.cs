@@ -1,4 +1,4 @@
-// Written for the first commit's missing EngineBinder, which GameSession.TryInitEngine calls.
+// EngineBinder, which GameSession.TryInitEngine calls.
 using System.IO;
 using IxreVik.Game.Chess;
 using App.Flyouts;

@@ -1,5 +1,5 @@
-// Written for the first commit's missing wrapper interface EngineWrapper, which EngineProxy
-// implements, and for the call forms the engine code uses on engines and hosts.
+// The wrapper interface EngineWrapper, which EngineProxy implements, and the call forms the
+// engine code uses on engines and hosts.
 using System;
 using IxreVik.DynamicLoader.StaticInterface;
 using IxreVik.Game.Chess;

@@ -1,5 +1,4 @@
-// Written for the first commit's missing AppSettings: the loaded settings under the name the
-// engines use.
+// AppSettings: the loaded settings under the name the engines use.
 using IxreVik.Game.Chess;
 
 namespace App.Flyouts

@@ -1,5 +1,5 @@
-// Written for the first commit's missing CloudEngineConfig: what the cloud engine client sends the
-// server (as JSON) and adopts from its answer.
+// CloudEngineConfig: what the cloud engine client sends the server (as JSON) and adopts from
+// its answer.
 using System.Collections.Generic;
 
 namespace IxreVik.Game.Chess

@@ -86,16 +86,7 @@ namespace App.EngineHost
             }
             else
             {
-                try
-                {
-                    ((ProcessEngine)host).StartProcess(name, arguments);
-                }
-                catch
-                {
-                    // A host that never started must not run its kill sequence when finalized.
-                    GC.SuppressFinalize(host);
-                    throw;
-                }
+                ((ProcessEngine)host).StartProcess(name, arguments);
             }
             sender = new Thread(SendQueued) { IsBackground = true };
             sender.Start();

@@ -58,8 +58,9 @@ public class RecordTests
         Assert.Contains(("h2" + Keys.aL() + "e2").ToUpper(), text);
         Assert.Contains(WinSideNames.RedWins, text);
         // The placeholder template ami() holds no tag or move line, so the header scan of
-        // ParseIccsPgn runs past the end of the text (RecordFiles.cs:306).
-        Assert.Throws<NullReferenceException>(() => RecordFiles.ParseRecordText(text));
+        // ParseIccsPgn ends at the end of the text and the start position is the placeholder
+        // BQ(), which the board refuses.
+        Assert.Throws<Exception>(() => RecordFiles.ParseRecordText(text));
     }
 
     [Fact]

@@ -282,6 +282,10 @@ namespace App.Flyouts
                 do
                 {
                     lineText = sr.ReadLine();
+                    if (lineText == null)
+                    {
+                        break;
+                    }
 
                     if (lineText.StartsWith(ResourceKeys.kw()))
                     {
@@ -303,7 +307,11 @@ namespace App.Flyouts
                 string lineText;
                 while (true)
                 {
-                    lineText = sr.ReadLine().Trim();
+                    lineText = sr.ReadLine()?.Trim();
+                    if (lineText == null)
+                    {
+                        break;
+                    }
                     // The result is the text between the first and last bK(). With fewer than two
                     // of them, winSide stays Unknown.
                     if (lineText.StartsWith(ResourceKeys.kX(), StringComparison.OrdinalIgnoreCase))
@@ -439,6 +447,10 @@ namespace App.Flyouts
                 do
                 {
                     lineText = sr.ReadLine();
+                    if (lineText == null)
+                    {
+                        break;
+                    }
 
                     if (lineText.StartsWith(ResourceKeys.kw()))
                     {
@@ -470,6 +482,10 @@ namespace App.Flyouts
                 do
                 {
                     lineText = sr.ReadLine();
+                    if (lineText == null)
+                    {
+                        break;
+                    }
 
                     if (lineText.StartsWith(ResourceKeys.kw()))
                     {
@@ -493,6 +509,10 @@ namespace App.Flyouts
                 while (true)
                 {
                     string lineText = sr.ReadLine();
+                    if (lineText == null)
+                    {
+                        break;
+                    }
                     if (lineText.StartsWith(ResourceKeys.kX(), StringComparison.OrdinalIgnoreCase))
                     {
                         int start = lineText.IndexOf(ResourceKeys.bK());
@@ -520,6 +540,11 @@ namespace App.Flyouts
                         break;
                     }
                 }
+            }
+            // With no FEN tag the game starts from Board.StartingFen, as in ParseIccsPgn.
+            if (string.IsNullOrEmpty(gameFen))
+            {
+                gameFen = Board.StartingFen;
             }
 
             // The move scan restarts from the top, so header lines are passed over only because

@@ -65,6 +65,7 @@ namespace ChessMobile.Droid.MyImage
             }
             using (System.IO.Stream stream = await file.OpenStreamForWriteAsync())
             {
+                stream.SetLength(0);
                 bmpAndroid.Compress( Android.Graphics.Bitmap.CompressFormat.Png, 100, stream );
             }
 
@@ -289,8 +290,8 @@ namespace ChessMobile.Droid.MyImage
         }
 
         /// <summary>
-        /// Reads source pixels 4 bytes apart and writes 3-byte ones, reversing the first three
-        /// bytes. oldBytesPerPixel only sets the starting offset.
+        /// Reads source pixels oldBytesPerPixel bytes apart and writes 3-byte ones, reversing the
+        /// first three bytes.
         /// </summary>
         public unsafe static Bitmap GetBitmap24bppRgbFromAndoirdImageBytes( byte[] bytes, int oldRowStride, int oldBytesPerPixel, int oldWidth, int oldHeight
             , Rectangle newBmpRect )
@@ -321,7 +322,7 @@ namespace ChessMobile.Droid.MyImage
                         ptNew[l + 1] = ptOld[k + 1];
                         ptNew[l + 2] = ptOld[k];
 
-                        k += 4;
+                        k += oldBytesPerPixel;
                         l += 3;
                     }
                     iSourceIndex += iOriginalStride;

@@ -32,6 +32,9 @@ namespace App.Flyouts
         [DllImport("mscoree.dll", EntryPoint = "StrongNameGetPublicKey", CharSet = CharSet.Auto)]
         public static extern bool StrongNameGetPublicKey([MarshalAs(UnmanagedType.LPWStr)] string pwzKeyContainer, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1, SizeConst = 0)] byte[] pbPublicKeyBlob, int cbPublicKeyBlob, out IntPtr ppbPublicKeyBlob, out int pcbPublicKeyBlob);
 
+        [DllImport("mscoree.dll", EntryPoint = "StrongNameTokenFromAssemblyEx", CharSet = CharSet.Auto)]
+        public static extern bool StrongNameTokenFromAssemblyEx([MarshalAs(UnmanagedType.LPWStr)] string assemblyName, out IntPtr ppbStrongNameToken, out int pcbStrongNameToken, out IntPtr ppbPublicKeyBlob, out int pcbPublicKeyBlob);
+
         public static void ComputeStrongNameToken(byte[] rawData, out byte[] publicKey)
         {
             publicKey = null;
@@ -51,7 +54,11 @@ namespace App.Flyouts
             publicKey = null;
             int size;
             IntPtr buffer;
-            bool ok = StrongNameGetPublicKey(assemblyName, null, 0, out buffer, out size);
+            bool ok = StrongNameTokenFromAssemblyEx(assemblyName, out IntPtr token, out int tokenSize, out buffer, out size);
+            if (tokenSize > 0)
+            {
+                StrongNameFreeBuffer(token);
+            }
             if (size > 0)
             {
                 publicKey = new byte[size];
